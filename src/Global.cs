@@ -1,0 +1,812 @@
+#region Using Statements
+using System;
+using System.IO;
+using System.Collections.Generic;
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Audio;
+using Microsoft.Xna.Framework.Content;
+using Microsoft.Xna.Framework.GamerServices;
+using Microsoft.Xna.Framework.Graphics;
+using Microsoft.Xna.Framework.Input;
+using Microsoft.Xna.Framework.Media;
+using Microsoft.Xna.Framework.Net;
+using Microsoft.Xna.Framework.Storage;
+using EasyStorage;
+#endregion
+
+
+namespace TaskForce
+{
+    public partial class Global
+    {
+        public static int FrameCount;
+
+        /// <summary>
+        /// For hindsight Android, this will be true if we don't know if the device is touch based or controller based (and haven't decided the preferences yet).
+        /// </summary>
+        public static bool HIZBOLLIAMODE = false;
+
+        public static bool DEBUGALLOWED = false;
+
+        public static bool EXHIBITIONMODE = false;
+
+        public static bool DEMOMODE;
+
+        public static bool SKIPSPLASHSCREENS;
+
+        public static bool SHOWFRAMERATE = false;
+
+        public static bool SIMPLEKEYBOARD;
+
+        public static bool GERMANVERSION;
+
+        public static bool KEYBOARDONLY = false;
+
+        public static bool KeyboardAndController1Unique = true;
+
+        public static bool Keyboard4P;
+
+        /// <summary>
+        /// These hold one controller index for each of the four logical gamers, in order.
+        /// </summary>
+        public static PlayerIndex SavedLogicalGamer1ControllerIndex;
+        public static PlayerIndex SavedLogicalGamer2ControllerIndex;
+        public static PlayerIndex SavedLogicalGamer3ControllerIndex;
+        public static PlayerIndex SavedLogicalGamer4ControllerIndex;
+
+
+        public static bool DISPLAY_HITBURST = false;
+        public static bool DISPLAY_ENEMYHEALTH = false;
+        public static bool DISPLAY_ADDSPECIAL = false;
+
+        public static GameMode CurrentGameMode = GameMode.SinglePlayer;
+
+        /// <summary>
+        /// This keeps track of whether or not we're starting a completely new game, or just loading. Useful for precaching stuff.
+        /// </summary>
+        public static bool StartingNewGame = false;
+        public static bool StartingNewGameFromCutScene = false;
+
+        public static bool ProgressWasReset = false;
+
+        public static long NumberOfTimeShowingLoadingScreen = 0;
+
+        // All of data storage info
+        public static IAsyncSaveDevice SaveDevice;
+        /// <summary>
+        /// These are file names inside containerName. Renaming one points the game at a different
+        /// file, so existing saves under the old name are no longer found.
+        /// </summary>
+        public static string fileName_options = "FistPuncher_options.txt";
+        public static string fileName_keybindings = "FistPuncher_keybindings.txt";
+        public static string fileName_gamestate = "FistPuncher_gamestate.txt";
+        public static string fileName_personbuilder = "FistPuncher_personbuilder.txt";
+        public static string fileName_player1save = "FistPuncher_player1save.txt";
+        public static string fileName_player2save = "FistPuncher_player2save.txt";
+        public static string fileName_player3save = "FistPuncher_player3save.txt";
+        public static string fileName_player4save = "FistPuncher_player4save.txt";
+        /// <summary>
+        /// These defaults are replaced by GetXboxSaveFileNames with names built from the gamertags.
+        /// </summary>
+        public static string fileName_xbox_player1save = "FistPuncher_Save_Player1";
+        public static string fileName_xbox_player2save = "FistPuncher_Save_Player2";
+        public static string fileName_xbox_player3save = "FistPuncher_Save_Player3";
+        public static string fileName_xbox_player4save = "FistPuncher_Save_Player4";
+        public static string containerName = "FistPuncher";
+
+        public static bool NewStorageSelected = false;
+        public static bool NoStorageDeviceSelected = false;
+        public static bool HoldSplashUntilSaveDeviceChosen = false;
+
+        public static bool FirstLoad = false;
+        public static bool StoragePending = false;
+
+        /// <summary>
+        /// This holds the current save device size. UpdateSaveDeviceID moves the old value into
+        /// LastSaveDeviceSize before storing a new one.
+        /// </summary>
+        public static long SaveDeviceSize = 0;
+        public static long LastSaveDeviceSize = 0;
+
+        public static ScreenManager ScreenManager;
+
+        /// <summary>
+        /// Using for animations embedded in the UI screens, any animations that are not immediate player character, enemy, or weapon animations
+        /// </summary>
+        public static AnimationManager AnimationManager;
+
+        public static int ForcedTitleSafeAreaX = 0;
+        public static int ForcedTitleSafeAreaY = 0;
+
+        public static bool FullScreenOn = false;
+
+        public static bool UpdateFullScreenRequired = false;
+        public static bool UpdateMapCharacterRequired = false;
+
+        public static bool StopVideo = false;
+        public static bool CloseCharacterSelect = false;
+        public static bool PauseLevelFade = false;
+
+        public static KeyboardBindings KeyBindings;
+
+        public static bool DebugMode = false;
+        public static bool DemoMode = false;
+        public static bool friendlyfireon = true;
+        /// <summary>
+        /// This multiplies hits; 1 leaves them unchanged.
+        /// </summary>
+        public static int debughitmultiplier = 1;
+
+        /// <summary>
+        /// Volumes are scaled from 0 to 1, with 1.0 as full volume.
+        /// </summary>
+        public static float MusicVolume = 1.0f;
+        public static float SoundEffectsVolume = 1.0f;
+        public static bool VibrationOn = true;
+
+        /// <summary>
+        /// These are starting values. Stored options may replace them.
+        /// </summary>
+        public static int Difficulty = 3;
+        public static int LevelsBeat = 4;
+
+        public static bool mapModeOn = true;
+
+        public static bool ShowEnemyLifeBars = false;
+
+        public static bool ContinueScreenFinished = false;
+        public static int ContinueScreenSelection = 0;
+        public static int ContinueEntryPoint = 0;
+        public static int ContinueFightIndex = 0;
+
+        public static bool ArcadeLevelCompleteScreenFinished = false;
+        public static int TotalLevelTime = 0;
+        public static int LastWholeSecondLevelTime = 0;
+        public static bool CleanFight = true;
+        public static bool EntireFightWasSinglePlayer = true;
+
+        public static int AttemptsToBeatBoss = 0;
+
+        private static List<int> randomnumbers = new List<int>();
+        /// <summary>
+        /// whichrandom and randomnumbers are kept together: while whichrandom is -1, randomnumbers
+        /// has not been filled yet.
+        /// </summary>
+        private static int whichrandom = -1; // initializing to -1 to indicate that we haven't done the init of the random numbers list yet
+
+        public static bool StartFightScene = false;
+
+        /// <summary>
+        /// Every per-player array is sized by the number of EnumPlayerIndex names, so adding a name
+        /// to that enum grows all of them together. The save code above reads indexes 0 to 3
+        /// directly, so the enum needs at least four names.
+        /// </summary>
+        public static string[] playergamertag = new string[Enum.GetNames(typeof(EnumPlayerIndex)).Length];
+        public static string[] playergamertagshort = new string[Enum.GetNames(typeof(EnumPlayerIndex)).Length];
+        public static bool[] playerissignedin = new bool[Enum.GetNames(typeof(EnumPlayerIndex)).Length];
+        public static bool[] signedinplayerchanged = new bool[Enum.GetNames(typeof(EnumPlayerIndex)).Length];
+        public static bool[] playerisactive = new bool[Enum.GetNames(typeof(EnumPlayerIndex)).Length];
+        public static int[] playercharacter = new int[Enum.GetNames(typeof(EnumPlayerIndex)).Length];
+
+        /// <summary>
+        /// The entries start out null. Each slot must be filled with a PlayerGlobals before
+        /// SaveProgress runs, or its delegate throws.
+        /// </summary>
+        public static PlayerGlobals[] playerglobals = new PlayerGlobals[Enum.GetNames(typeof(EnumPlayerIndex)).Length];
+
+        public static string[] characternames = new string[50];
+
+        /// <summary>
+        /// This is the number of moves per character in the move list.
+        /// </summary>
+        public static int numberofmovesinmovelist = 21;
+
+        /// <summary>
+        /// This is left null here and must be created before use. Its dimensions are set by whoever
+        /// creates it.
+        /// </summary>
+        public static string[,,] movelist;
+
+        /// <summary>
+        /// There are 200 loot names, and the descriptions below use the same index.
+        /// </summary>
+        public static string[] LootNamesAsStrings = new string[200];
+
+        public static string[] LootNameDescriptionsAsStrings = new string[200];
+
+        /// <summary>
+        /// There is one row per EnumPerks name, with a fixed 9 columns per perk. PerkOrder,
+        /// PerkNames and PerkDescriptions share the same shape and are indexed together.
+        /// </summary>
+        public static int[,] PerkOrder = new int[Enum.GetNames(typeof(EnumPerks)).Length, 9];
+        public static string[,] PerkNames = new string[Enum.GetNames(typeof(EnumPerks)).Length, 9];
+        public static string[,] PerkDescriptions = new string[Enum.GetNames(typeof(EnumPerks)).Length, 9];
+
+        /// <summary>
+        /// This is sized by the EnumGameConditions names. It is separate from the 200 per-player
+        /// GameConditions that are written to the save files.
+        /// </summary>
+        public static int[] GameConditions = new int[Enum.GetNames(typeof(EnumGameConditions)).Length];
+
+        public static int ShowHintNumber = 0;
+
+        /// <summary>
+        /// There are 99 hint texts. ShowHintNumber selects among them.
+        /// </summary>
+        public static string[] hinttext = new string[99];
+
+        public Global()
+        {
+        }
+
+        /// <summary>
+        /// Creates a new manager and replaces any earlier one, so references to the previous
+        /// instance are not updated.
+        /// </summary>
+        public static void CreateAnimationManager()
+        {
+            AnimationManager = new AnimationManager();
+        }
+
+        /// <summary>
+        /// Rebuilds the four per-player save names from the current gamertags. Run it again
+        /// whenever playergamertag changes, since the names are not updated on their own.
+        /// playergamertag must have at least four entries, or this throws. A null tag is
+        /// concatenated as nothing, so players without a tag all get the same name.
+        /// </summary>
+        public static void GetXboxSaveFileNames()
+        {
+            // For example, a tag of "Ace" gives "FistPuncher_Save_Ace". Only the first four tag
+            // slots are used, in order.
+            fileName_xbox_player1save = "FistPuncher_Save_" + Global.playergamertag[0];
+            fileName_xbox_player2save = "FistPuncher_Save_" + Global.playergamertag[1];
+            fileName_xbox_player3save = "FistPuncher_Save_" + Global.playergamertag[2];
+            fileName_xbox_player4save = "FistPuncher_Save_" + Global.playergamertag[3];
+        }
+
+        /// <summary>
+        /// Keeps the previous size next to the new one, so callers can compare SaveDeviceSize with
+        /// LastSaveDeviceSize to tell whether the device has changed. On the first call,
+        /// LastSaveDeviceSize becomes the starting value of 0.
+        /// </summary>
+        public static void UpdateSaveDeviceID(long size)
+        {
+            // This must be copied before SaveDeviceSize is overwritten, or both fields end up
+            // holding the new size.
+            LastSaveDeviceSize = SaveDeviceSize;
+            SaveDeviceSize = size;
+        }
+
+        //EasyStorage stuff
+        #region save file stuff
+
+        public static void SaveProgress()
+        {
+            // This runs before any IsReady check, so it happens even when nothing gets saved.
+            ClearProhibitedCharacters();
+            // IsReady is tested again before each of the four players. If the device stops being
+            // ready partway through, only some player files are queued and the rest keep their
+            // previous contents.
+            if (((ISaveDevice)SaveDevice).IsReady)
+            {
+                // SaveAsync hands this delegate to the save device, so the writes below may run
+                // after SaveProgress has returned. The delegate reads playerglobals[0] when it
+                // runs, not when it is queued, so changes made in between end up in the file.
+                SaveDevice.SaveAsync(
+                    containerName,
+                    fileName_player1save,
+                    delegate(System.IO.Stream stream)
+                    {
+                        // The file is positional plain text with one value per line and no labels
+                        // or counts. Whatever reads it back must use exactly this order and these
+                        // loop bounds. Inserting, removing or resizing any block shifts every
+                        // later value onto the wrong field. Disposing the writer also flushes it
+                        // and closes the device stream.
+                        using (StreamWriter writer = new StreamWriter(stream))
+                        {
+                            //CampaignMode took the place of the old logractive since we no longer use arcade mode, 
+                            //and this is a more general retroactive purpose for this player's game (which may change in the future)
+                            writer.WriteLine((int)Global.playerglobals[0].CampaignMode);
+                            //GameCondition flags
+                            for (int i = 0; i < 200; i++)
+                            {
+                                writer.WriteLine(Global.playerglobals[0].GameConditions[i]);
+                            }
+                            for (int i = 0; i < 200; i++)
+                            {
+                                writer.WriteLine(Global.playerglobals[0].LevelsUnlocked[i]);
+                            }
+                            for (int i = 0; i < 200; i++)
+                            {
+                                writer.WriteLine(Global.playerglobals[0].LevelsBeaten[i]);
+                            }
+                            // Cards use 198 entries, not 200, and CardsHidden below uses the same
+                            // count. The reader must match 198 exactly, not round it to the 200
+                            // used by the neighbouring blocks.
+                            for (int i = 0; i < 198; i++)
+                            {
+                                writer.WriteLine(Global.playerglobals[0].CardsUnlocked[i]);
+                            }
+                            for (int i = 0; i < 198; i++)
+                            {
+                                writer.WriteLine(Global.playerglobals[0].CardsHidden[i]);
+                            }
+                            for (int i = 0; i < 50; i++)
+                            {
+                                writer.WriteLine(Global.playerglobals[0].CharactersUnlocked[i]);
+                            }
+                            for (int i = 0; i < 50; i++)
+                            {
+                                writer.WriteLine(Global.playerglobals[0].CharacterMaxHealth[i]);
+                            }
+                            for (int i = 0; i < 50; i++)
+                            {
+                                writer.WriteLine(Global.playerglobals[0].CharacterMaxSpecial[i]);
+                            }
+                            // This is a 50 x 12 block in row-major order: all 12 attributes of
+                            // character 0, then all 12 of character 1, and so on. That gives 600
+                            // lines.
+                            for (int i = 0; i < 50; i++)
+                            {
+                                for (int j = 0; j < 12; j++)
+                                {
+                                    writer.WriteLine(Global.playerglobals[0].CharacterAttributes[i, j]);
+                                }
+                            }
+                            for (int i = 0; i < 200; i++)
+                            {
+                                writer.WriteLine(Global.playerglobals[0].Items[i]);
+                            }
+                            for (int i = 0; i < 50; i++)
+                            {
+                                writer.WriteLine(Global.playerglobals[0].CharacterKills[i]);
+                            }
+                            // This block has 300 entries, the only 300-long block in the file.
+                            for (int i = 0; i < 300; i++)
+                            {
+                                writer.WriteLine(Global.playerglobals[0].EnemyTypeKilled[i]);
+                            }
+                            for (int i = 0; i < 200; i++)
+                            {
+                                writer.WriteLine(Global.playerglobals[0].EnemyKillMethod[i]);
+                            }
+                            for (int i = 0; i < 50; i++)
+                            {
+                                writer.WriteLine(Global.playerglobals[0].PerkPoints[i]);
+                            }
+                            // PerksUnlocked and PerksHidden are each 50 x 60 in row-major order,
+                            // so 3000 lines apiece. Together they are most of the file.
+                            for (int i = 0; i < 50; i++)
+                            {
+                                for (int j = 0; j < 60; j++)
+                                {
+                                    writer.WriteLine(Global.playerglobals[0].PerksUnlocked[i, j]);
+                                }
+                            }
+                            for (int i = 0; i < 50; i++)
+                            {
+                                for (int j = 0; j < 60; j++)
+                                {
+                                    writer.WriteLine(Global.playerglobals[0].PerksHidden[i, j]);
+                                }
+                            }
+                            for (int i = 0; i < 200; i++)
+                            {
+                                writer.WriteLine(Global.playerglobals[0].MissFistPunchersFreed[i]);
+                            }
+                            // These two single values come between the freed list and the
+                            // per-character deaths. Moving them shifts all the blocks after them.
+                            writer.WriteLine(Global.playerglobals[0].GunsConfiscated);
+                            writer.WriteLine(Global.playerglobals[0].EnemiesConverted);
+                            // This block has 20 entries per character. Here the file uses 20,
+                            // while the character blocks earlier use 50.
+                            for (int i = 0; i < 20; i++)
+                            {
+                                writer.WriteLine(Global.playerglobals[0].PlayerDeathsByCharacter[i]);
+                            }
+                            writer.WriteLine(Global.playerglobals[0].PlayerContinues);
+                            writer.WriteLine(Global.playerglobals[0].TotalSecondsPlayed);
+                            // The totals for one player file are: 1 + 3*200 + 2*198 + 3*50 + 600 +
+                            // 200 + 50 + 300 + 200 + 50 + 2*3000 + 200 + 2 + 20 + 2 + 3*20 + 100 +
+                            // 2*200 = 9311 lines.
+                            for (int i = 0; i < 20; i++)
+                            {
+                                writer.WriteLine(Global.playerglobals[0].BestComboByCharacter[i]);
+                            }
+                            for (int i = 0; i < 20; i++)
+                            {
+                                writer.WriteLine(Global.playerglobals[0].ExtraCardCounters[i]);
+                            }
+                            // This is a 100-entry spare block. Its position and size are still
+                            // part of the layout and must be kept even if no field uses it.
+                            for (int i = 0; i < 100; i++)
+                            {
+                                writer.WriteLine(Global.playerglobals[0].StuffWeForgot[i]);
+                            }
+                            for (int i = 0; i < 200; i++)
+                            {
+                                writer.WriteLine(Global.playerglobals[0].LevelBestTimesSP[i]);
+                            }
+                            for (int i = 0; i < 200; i++)
+                            {
+                                writer.WriteLine(Global.playerglobals[0].LevelBestTimesMP[i]);
+                            }
+                        }
+                    }
+                );
+            }
+            // Player 2 is saved the same way as player 1, with the same line layout.
+            if (((ISaveDevice)SaveDevice).IsReady)
+            {
+                // The file name comes from fileName_player2save, not from the per-gamertag names
+                // built by GetXboxSaveFileNames.
+                SaveDevice.SaveAsync(
+                    containerName,
+                    fileName_player2save,
+                    delegate(System.IO.Stream stream)
+                    {
+                        using (StreamWriter writer = new StreamWriter(stream))
+                        {
+                            //CampaignMode took the place of the old logractive since we no longer use arcade mode, 
+                            //and this is a more general retroactive purpose for this player's game (which may change in the future)
+                            writer.WriteLine((int)Global.playerglobals[1].CampaignMode);
+                            //GameCondition flags
+                            for (int i = 0; i < 200; i++)
+                            {
+                                writer.WriteLine(Global.playerglobals[1].GameConditions[i]);
+                            }
+                            for (int i = 0; i < 200; i++)
+                            {
+                                writer.WriteLine(Global.playerglobals[1].LevelsUnlocked[i]);
+                            }
+                            for (int i = 0; i < 200; i++)
+                            {
+                                writer.WriteLine(Global.playerglobals[1].LevelsBeaten[i]);
+                            }
+                            for (int i = 0; i < 198; i++)
+                            {
+                                writer.WriteLine(Global.playerglobals[1].CardsUnlocked[i]);
+                            }
+                            for (int i = 0; i < 198; i++)
+                            {
+                                writer.WriteLine(Global.playerglobals[1].CardsHidden[i]);
+                            }
+                            for (int i = 0; i < 50; i++)
+                            {
+                                writer.WriteLine(Global.playerglobals[1].CharactersUnlocked[i]);
+                            }
+                            for (int i = 0; i < 50; i++)
+                            {
+                                writer.WriteLine(Global.playerglobals[1].CharacterMaxHealth[i]);
+                            }
+                            for (int i = 0; i < 50; i++)
+                            {
+                                writer.WriteLine(Global.playerglobals[1].CharacterMaxSpecial[i]);
+                            }
+                            for (int i = 0; i < 50; i++)
+                            {
+                                for (int j = 0; j < 12; j++)
+                                {
+                                    writer.WriteLine(Global.playerglobals[1].CharacterAttributes[i, j]);
+                                }
+                            }
+                            for (int i = 0; i < 200; i++)
+                            {
+                                writer.WriteLine(Global.playerglobals[1].Items[i]);
+                            }
+                            for (int i = 0; i < 50; i++)
+                            {
+                                writer.WriteLine(Global.playerglobals[1].CharacterKills[i]);
+                            }
+                            for (int i = 0; i < 300; i++)
+                            {
+                                writer.WriteLine(Global.playerglobals[1].EnemyTypeKilled[i]);
+                            }
+                            for (int i = 0; i < 200; i++)
+                            {
+                                writer.WriteLine(Global.playerglobals[1].EnemyKillMethod[i]);
+                            }
+                            for (int i = 0; i < 50; i++)
+                            {
+                                writer.WriteLine(Global.playerglobals[1].PerkPoints[i]);
+                            }
+                            for (int i = 0; i < 50; i++)
+                            {
+                                for (int j = 0; j < 60; j++)
+                                {
+                                    writer.WriteLine(Global.playerglobals[1].PerksUnlocked[i, j]);
+                                }
+                            }
+                            for (int i = 0; i < 50; i++)
+                            {
+                                for (int j = 0; j < 60; j++)
+                                {
+                                    writer.WriteLine(Global.playerglobals[1].PerksHidden[i, j]);
+                                }
+                            }
+                            for (int i = 0; i < 200; i++)
+                            {
+                                writer.WriteLine(Global.playerglobals[1].MissFistPunchersFreed[i]);
+                            }
+                            writer.WriteLine(Global.playerglobals[1].GunsConfiscated);
+                            writer.WriteLine(Global.playerglobals[1].EnemiesConverted);
+                            for (int i = 0; i < 20; i++)
+                            {
+                                writer.WriteLine(Global.playerglobals[1].PlayerDeathsByCharacter[i]);
+                            }
+                            writer.WriteLine(Global.playerglobals[1].PlayerContinues);
+                            writer.WriteLine(Global.playerglobals[1].TotalSecondsPlayed);
+                            for (int i = 0; i < 20; i++)
+                            {
+                                writer.WriteLine(Global.playerglobals[1].BestComboByCharacter[i]);
+                            }
+                            for (int i = 0; i < 20; i++)
+                            {
+                                writer.WriteLine(Global.playerglobals[1].ExtraCardCounters[i]);
+                            }
+                            for (int i = 0; i < 100; i++)
+                            {
+                                writer.WriteLine(Global.playerglobals[1].StuffWeForgot[i]);
+                            }
+                            for (int i = 0; i < 200; i++)
+                            {
+                                writer.WriteLine(Global.playerglobals[1].LevelBestTimesSP[i]);
+                            }
+                            for (int i = 0; i < 200; i++)
+                            {
+                                writer.WriteLine(Global.playerglobals[1].LevelBestTimesMP[i]);
+                            }
+                        }
+                    }
+                );
+            }
+            // Player 3 is saved the same way as player 1, with the same line layout.
+            if (((ISaveDevice)SaveDevice).IsReady)
+            {
+                SaveDevice.SaveAsync(
+                    containerName,
+                    fileName_player3save,
+                    delegate(System.IO.Stream stream)
+                    {
+                        using (StreamWriter writer = new StreamWriter(stream))
+                        {
+                            //CampaignMode took the place of the old logractive since we no longer use arcade mode, 
+                            //and this is a more general retroactive purpose for this player's game (which may change in the future)
+                            writer.WriteLine((int)Global.playerglobals[2].CampaignMode);
+                            //GameCondition flags
+                            for (int i = 0; i < 200; i++)
+                            {
+                                writer.WriteLine(Global.playerglobals[2].GameConditions[i]);
+                            }
+                            for (int i = 0; i < 200; i++)
+                            {
+                                writer.WriteLine(Global.playerglobals[2].LevelsUnlocked[i]);
+                            }
+                            for (int i = 0; i < 200; i++)
+                            {
+                                writer.WriteLine(Global.playerglobals[2].LevelsBeaten[i]);
+                            }
+                            for (int i = 0; i < 198; i++)
+                            {
+                                writer.WriteLine(Global.playerglobals[2].CardsUnlocked[i]);
+                            }
+                            for (int i = 0; i < 198; i++)
+                            {
+                                writer.WriteLine(Global.playerglobals[2].CardsHidden[i]);
+                            }
+                            for (int i = 0; i < 50; i++)
+                            {
+                                writer.WriteLine(Global.playerglobals[2].CharactersUnlocked[i]);
+                            }
+                            for (int i = 0; i < 50; i++)
+                            {
+                                writer.WriteLine(Global.playerglobals[2].CharacterMaxHealth[i]);
+                            }
+                            for (int i = 0; i < 50; i++)
+                            {
+                                writer.WriteLine(Global.playerglobals[2].CharacterMaxSpecial[i]);
+                            }
+                            for (int i = 0; i < 50; i++)
+                            {
+                                for (int j = 0; j < 12; j++)
+                                {
+                                    writer.WriteLine(Global.playerglobals[2].CharacterAttributes[i, j]);
+                                }
+                            }
+                            for (int i = 0; i < 200; i++)
+                            {
+                                writer.WriteLine(Global.playerglobals[2].Items[i]);
+                            }
+                            for (int i = 0; i < 50; i++)
+                            {
+                                writer.WriteLine(Global.playerglobals[2].CharacterKills[i]);
+                            }
+                            for (int i = 0; i < 300; i++)
+                            {
+                                writer.WriteLine(Global.playerglobals[2].EnemyTypeKilled[i]);
+                            }
+                            for (int i = 0; i < 200; i++)
+                            {
+                                writer.WriteLine(Global.playerglobals[2].EnemyKillMethod[i]);
+                            }
+                            for (int i = 0; i < 50; i++)
+                            {
+                                writer.WriteLine(Global.playerglobals[2].PerkPoints[i]);
+                            }
+                            for (int i = 0; i < 50; i++)
+                            {
+                                for (int j = 0; j < 60; j++)
+                                {
+                                    writer.WriteLine(Global.playerglobals[2].PerksUnlocked[i, j]);
+                                }
+                            }
+                            for (int i = 0; i < 50; i++)
+                            {
+                                for (int j = 0; j < 60; j++)
+                                {
+                                    writer.WriteLine(Global.playerglobals[2].PerksHidden[i, j]);
+                                }
+                            }
+                            for (int i = 0; i < 200; i++)
+                            {
+                                writer.WriteLine(Global.playerglobals[2].MissFistPunchersFreed[i]);
+                            }
+                            writer.WriteLine(Global.playerglobals[2].GunsConfiscated);
+                            writer.WriteLine(Global.playerglobals[2].EnemiesConverted);
+                            for (int i = 0; i < 20; i++)
+                            {
+                                writer.WriteLine(Global.playerglobals[2].PlayerDeathsByCharacter[i]);
+                            }
+                            writer.WriteLine(Global.playerglobals[2].PlayerContinues);
+                            writer.WriteLine(Global.playerglobals[2].TotalSecondsPlayed);
+                            for (int i = 0; i < 20; i++)
+                            {
+                                writer.WriteLine(Global.playerglobals[2].BestComboByCharacter[i]);
+                            }
+                            for (int i = 0; i < 20; i++)
+                            {
+                                writer.WriteLine(Global.playerglobals[2].ExtraCardCounters[i]);
+                            }
+                            for (int i = 0; i < 100; i++)
+                            {
+                                writer.WriteLine(Global.playerglobals[2].StuffWeForgot[i]);
+                            }
+                            for (int i = 0; i < 200; i++)
+                            {
+                                writer.WriteLine(Global.playerglobals[2].LevelBestTimesSP[i]);
+                            }
+                            for (int i = 0; i < 200; i++)
+                            {
+                                writer.WriteLine(Global.playerglobals[2].LevelBestTimesMP[i]);
+                            }
+                        }
+                    }
+                );
+            }
+            // Player 4 is saved the same way as player 1, with the same line layout.
+            if (((ISaveDevice)SaveDevice).IsReady)
+            {
+                SaveDevice.SaveAsync(
+                    containerName,
+                    fileName_player4save,
+                    delegate(System.IO.Stream stream)
+                    {
+                        using (StreamWriter writer = new StreamWriter(stream))
+                        {
+                            //CampaignMode took the place of the old logractive since we no longer use arcade mode, 
+                            //and this is a more general retroactive purpose for this player's game (which may change in the future)
+                            writer.WriteLine((int)Global.playerglobals[3].CampaignMode);
+                            //GameCondition flags
+                            for (int i = 0; i < 200; i++)
+                            {
+                                writer.WriteLine(Global.playerglobals[3].GameConditions[i]);
+                            }
+                            for (int i = 0; i < 200; i++)
+                            {
+                                writer.WriteLine(Global.playerglobals[3].LevelsUnlocked[i]);
+                            }
+                            for (int i = 0; i < 200; i++)
+                            {
+                                writer.WriteLine(Global.playerglobals[3].LevelsBeaten[i]);
+                            }
+                            for (int i = 0; i < 198; i++)
+                            {
+                                writer.WriteLine(Global.playerglobals[3].CardsUnlocked[i]);
+                            }
+                            for (int i = 0; i < 198; i++)
+                            {
+                                writer.WriteLine(Global.playerglobals[3].CardsHidden[i]);
+                            }
+                            for (int i = 0; i < 50; i++)
+                            {
+                                writer.WriteLine(Global.playerglobals[3].CharactersUnlocked[i]);
+                            }
+                            for (int i = 0; i < 50; i++)
+                            {
+                                writer.WriteLine(Global.playerglobals[3].CharacterMaxHealth[i]);
+                            }
+                            for (int i = 0; i < 50; i++)
+                            {
+                                writer.WriteLine(Global.playerglobals[3].CharacterMaxSpecial[i]);
+                            }
+                            for (int i = 0; i < 50; i++)
+                            {
+                                for (int j = 0; j < 12; j++)
+                                {
+                                    writer.WriteLine(Global.playerglobals[3].CharacterAttributes[i, j]);
+                                }
+                            }
+                            for (int i = 0; i < 200; i++)
+                            {
+                                writer.WriteLine(Global.playerglobals[3].Items[i]);
+                            }
+                            for (int i = 0; i < 50; i++)
+                            {
+                                writer.WriteLine(Global.playerglobals[3].CharacterKills[i]);
+                            }
+                            for (int i = 0; i < 300; i++)
+                            {
+                                writer.WriteLine(Global.playerglobals[3].EnemyTypeKilled[i]);
+                            }
+                            for (int i = 0; i < 200; i++)
+                            {
+                                writer.WriteLine(Global.playerglobals[3].EnemyKillMethod[i]);
+                            }
+                            for (int i = 0; i < 50; i++)
+                            {
+                                writer.WriteLine(Global.playerglobals[3].PerkPoints[i]);
+                            }
+                            for (int i = 0; i < 50; i++)
+                            {
+                                for (int j = 0; j < 60; j++)
+                                {
+                                    writer.WriteLine(Global.playerglobals[3].PerksUnlocked[i, j]);
+                                }
+                            }
+                            for (int i = 0; i < 50; i++)
+                            {
+                                for (int j = 0; j < 60; j++)
+                                {
+                                    writer.WriteLine(Global.playerglobals[3].PerksHidden[i, j]);
+                                }
+                            }
+                            for (int i = 0; i < 200; i++)
+                            {
+                                writer.WriteLine(Global.playerglobals[3].MissFistPunchersFreed[i]);
+                            }
+                            writer.WriteLine(Global.playerglobals[3].GunsConfiscated);
+                            writer.WriteLine(Global.playerglobals[3].EnemiesConverted);
+                            for (int i = 0; i < 20; i++)
+                            {
+                                writer.WriteLine(Global.playerglobals[3].PlayerDeathsByCharacter[i]);
+                            }
+                            writer.WriteLine(Global.playerglobals[3].PlayerContinues);
+                            writer.WriteLine(Global.playerglobals[3].TotalSecondsPlayed);
+                            for (int i = 0; i < 20; i++)
+                            {
+                                writer.WriteLine(Global.playerglobals[3].BestComboByCharacter[i]);
+                            }
+                            for (int i = 0; i < 20; i++)
+                            {
+                                writer.WriteLine(Global.playerglobals[3].ExtraCardCounters[i]);
+                            }
+                            for (int i = 0; i < 100; i++)
+                            {
+                                writer.WriteLine(Global.playerglobals[3].StuffWeForgot[i]);
+                            }
+                            for (int i = 0; i < 200; i++)
+                            {
+                                writer.WriteLine(Global.playerglobals[3].LevelBestTimesSP[i]);
+                            }
+                            for (int i = 0; i < 200; i++)
+                            {
+                                writer.WriteLine(Global.playerglobals[3].LevelBestTimesMP[i]);
+                            }
+                        }
+                    }
+                );
+            }
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,138 @@
+using Android.Views;
+
+namespace TaskForce 
+{
+/// <summary>
+/// The values are implicit and start at 0. Inserting an item renumbers every item after it, so new
+/// items belong at the end.
+/// </summary>
+public enum LootNames 
+    {
+    Cherry = 0,
+    Banana,
+    Honeoye_Strawberry,
+    Plantain,
+    Sports_Drink,
+    Red_Apple,
+    Green_Apple,
+    Pear,
+    Orange,
+    Earliglow_Strawberry,
+    Hamburger,
+    Lemon,
+    Lime,
+    Peach,
+    Grapes,
+    Plum,
+    Pineapple,
+    Watermelon,
+    Hotdog,
+    Carrot,
+    Blue_Soda,
+    Credit_Card,
+    Cross,
+    Pocket_Knife,
+    Screwdriver,
+    Red_Soda,
+    Yellow_Soda,
+
+    /// <summary>
+    /// The rage letters are not contiguous: RageE sits much further down the list.
+    /// </summary>
+    RageG,
+    Duct_Tape,
+    Cassette,
+    RageR,
+    RageA,
+    
+    Syringe,
+    Prescription,
+    Blue_Prescription,
+    Key, 
+    RedRoof_Key,
+    Green_Leaker_Key,
+    
+    Cupcake,
+    Chocolate_Cupcake,
+    Pliers,
+    Garlic,
+    Pepper,
+    Corn,
+    Salt,
+    Coffee,
+    Red_Chili_Pepper,
+    Green_Chili_Pepper,
+    Habanero_Pepper,
+    Chipolte_Pepper,
+    Mushroom,
+    Brown_Mushroom,
+    Cheddar_Cheese,
+    Colby_Cheese,
+    Mozzarella_Cheese,
+    Cheesecake,
+    Icecream_Sandwich,
+    Tomato,
+    Eggplant,
+    Aloe,
+    Flowers,
+
+    Red_Book,
+    Green_Book,
+    Blue_Book,
+    Lime_Book,
+    
+    Sunglasses,
+    Lighter,
+    Flask,
+    Electric_Toothbrush,
+    Perfume,
+    Detonator,
+    Walkie_Talkie,
+    Nine_Volt_Battery,
+    D_Battery,
+    Flashlight,
+    
+    Cell_Phone,
+    Reading_Glasses,
+    Magnifying_Glass,
+    Blue_Ring,
+    Red_Ring,
+    Notepad,
+    Wine,
+    Calculator,
+    Oil,
+    Lollipop,
+    Scissors,
+    Hair_Brush,
+    First_Aid_Kit,
+    RageE,
+    American_Flag,
+    Smart_Phone,
+    Light_Bulb,
+    Caulk,
+    Olives,
+    Brass_Knuckles,
+    Pizza,
+    Watch,
+    Baseball_Card,
+    Night_Vision_Goggles,
+
+    Alien_Book,
+
+    Black_Crypt_Key,
+    Purple_Crypt_Key,
+    Blue_Crypt_Key,
+    Orange_Crypt_Key,
+    
+    SkyBlue_Hospital_Key,
+    White_Hospital_Key,
+    
+    Green_Dogshow_Ticket,
+    Yellow_Arcade_Ticket,
+    Blue_Ostrich_Ticket,
+    Pink_BoyBand_Ticket,
+    
+    Chemical_Computer,
+    Chemical_Mask,
+    }
+}
