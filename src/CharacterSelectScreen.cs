@@ -9,7 +9,6 @@ namespace TaskForce
     using Microsoft.Xna.Framework.Input;
     using Microsoft.Xna.Framework.Media;
 
-    using TaskForceContent;
 
     /// <summary>
     /// The select character screen implements the top layer of the options game menu

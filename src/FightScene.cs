@@ -8,13 +8,6 @@ using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
-using Android.Content;
-using Android.Util;
-using Android.Media;
-using Android.App;
-using Android.Provider;
-using Android.Graphics;
-using Android.OS;
 using TaskForce;
 using EasyStorage;
 

@@ -8,14 +8,8 @@ using Microsoft.Xna.Framework.Media;
 
 namespace TaskForce
 {
-    class Level_Populate
+    partial class Level_Populate
     {
-        /// <summary>
-        /// Placement below reads Boundaries[0].y, so the top floor edge must stay the first
-        /// boundary added to this scene.
-        /// </summary>
-        private FightScene fightscene;
-        private Level level;
 
         /// <summary>
         /// Builds the cemetery stage. Static scenery and bounds come first, then enemies, the boss

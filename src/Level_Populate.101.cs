@@ -7,7 +7,6 @@ using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using System.IO.IsolatedStorage;
 using System.Xml.Serialization;
-using Microsoft.Xna.Framework.Net;
 
 #endregion
 namespace TaskForce

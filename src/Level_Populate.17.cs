@@ -8,11 +8,8 @@ using Microsoft.Xna.Framework.Input;
 
 namespace TaskForce
 {
-    class Level_Populate
+    partial class Level_Populate
     {
-        ContentManager content;
-        FightScene fightscene;
-        Level level;
 
         public void Orchard()
         {

@@ -4,10 +4,8 @@ namespace TaskForce
     using Microsoft.Xna.Framework.Graphics;
     using System.Runtime.CompilerServices;
 
-    internal class Level_Populate
+    internal partial class Level_Populate
     {
-        private FightScene fightscene;
-        private Level level;
 
         public void DryViaduct()
         {

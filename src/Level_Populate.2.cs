@@ -9,9 +9,6 @@ namespace TaskForce
 {
     partial class Level_Populate
     {
-        ContentManager content;
-        FightScene fightscene;
-        Level level;
 
         #region Missions
         //---------------------------------------------------------------------------

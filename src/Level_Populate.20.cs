@@ -5,10 +5,8 @@ using Microsoft.Xna.Framework.Input.Touch;
 
 namespace TaskForce
 	{
-    class Level_Populate
+    partial class Level_Populate
     {
-        FightScene fightscene;
-        Level level;
 
         public void CultTunnel()
         {

@@ -7,10 +7,8 @@ using Microsoft.Xna.Framework.Input;
 
 namespace TaskForce
 {
-    class Level_Populate
+    partial class Level_Populate
     {
-        FightScene fightscene;
-        Level level;
 
         public void KingStreet()
         {

@@ -16,10 +16,8 @@ namespace TaskForce
     /// enemies, cutscene events and player starts. Boundaries and Persons are only appended to, so
     /// the order of the adds below is part of the stage's rules.
     /// </summary>
-    class Level_Populate
+    partial class Level_Populate
     {
-        private FightScene fightscene;
-        private Level level;
 
         /// <summary>
         /// Everything after the scenery depends on EntryPoint. Zero runs the full stage from the

@@ -1,12 +1,4 @@
 using System;
-using Android.OS;
-using Android.App;
-using Android.Content;
-using Android.Util;
-using Android.Views;
-using Android.Widget;
-using Android.Graphics;
-using Android.Views.InputMethods;
 
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Content;

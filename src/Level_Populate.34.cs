@@ -7,11 +7,8 @@ using Microsoft.Xna.Framework.Content;
 
 namespace TaskForce
 {
-    class Level_Populate
+    partial class Level_Populate
     {
-        private ContentManager content;
-        private FightScene fightscene;
-        private Level level;
 
         public void HizbolliaDesertOld()
         {

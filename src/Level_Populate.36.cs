@@ -8,16 +8,11 @@ using Microsoft.Xna.Framework.Input.Touch;
 using Microsoft.Xna.Framework.Media;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Graphics;
-using GameStateManagement;
 
 namespace TaskForce
 {
-    class Level_Populate
+    partial class Level_Populate
     {
-
-        ContentManager content;
-        FightScene fightscene;
-        Level level;
 
         public void HizbolliaGraveyard() // level 1/1
         {

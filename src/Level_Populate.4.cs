@@ -4,10 +4,8 @@ using Microsoft.Xna.Framework;
 
 namespace TaskForce
 {
-    class Level_Populate
+    partial class Level_Populate
     {
-        private FightScene fightscene;
-        private Level level;
 
         public void OldWharf()
         {

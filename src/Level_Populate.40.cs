@@ -5,8 +5,6 @@ namespace TaskForce
 {
     partial class Level_Populate
     {
-        FightScene fightscene;
-        Level level;
 
         public void Helicopters()
         {

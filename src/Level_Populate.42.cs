@@ -5,12 +5,8 @@ using Microsoft.Xna.Framework.Audio;
 namespace TaskForce
 {
     // In charge of populating a Level.  Layers.  Objects.  Persons.
-    class Level_Populate
+    partial class Level_Populate
     {
-        
-        ContentManager content;
-        FightScene fightscene;
-        Level level; 
 
         public void EyewearDistrict()
         {

@@ -3,10 +3,8 @@ using Microsoft.Xna.Framework.Graphics;
 
 namespace TaskForce
 {
-    class Level_Populate
+    partial class Level_Populate
     {
-        FightScene fightscene;
-        Level level;
 
         public void HitlersBirthday()
         {

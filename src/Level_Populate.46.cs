@@ -3,10 +3,8 @@ namespace TaskForce
     using Microsoft.Xna.Framework;
     using Microsoft.Xna.Framework.Graphics;
 
-    internal class Level_Populate
+    internal partial class Level_Populate
     {
-        private FightScene fightscene;     
-        private Level level;                                                                                      
 
         /// <summary>
         /// Builds the whole stage into fightscene and level. The first boundary added below serves

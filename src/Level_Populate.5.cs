@@ -6,10 +6,8 @@ using Microsoft.Xna.Framework.Audio;
 
 namespace TaskForce
 {
-    class Level_Populate
+    partial class Level_Populate
     {
-        FightScene fightscene;
-        Level level;
 
         public void PleasurePoint()
         {

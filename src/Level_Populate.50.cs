@@ -3,10 +3,8 @@ using Microsoft.Xna.Framework.Graphics;
 
 namespace TaskForce
 {
-    class Level_Populate
+    partial class Level_Populate
     {
-        FightScene  fightscene;
-        Level       level;
         /// <summary>
         /// Fills fightscene with the whole level: scenery, props, the door, walls, and then the
         /// enemies, cutscene and starts for the current EntryPoint. The method assumes fightscene

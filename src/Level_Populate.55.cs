@@ -6,10 +6,7 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Input;
 
 namespace TaskForce {
-	class Level_Populate {
-		ContentManager content;
-		FightScene fightscene;
-		Level level;
+	partial class Level_Populate {
 		public void BlueLineSubway() {
 			// Both backgroundsoundindex1 and Background_Name are set before the layers are built.
 			// Background_Name is assigned "none" twice in this method.

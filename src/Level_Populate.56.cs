@@ -7,7 +7,6 @@ using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
-using Microsoft.Xna.Framework.Net;
 using Microsoft.Xna.Framework.Storage;
 
 
@@ -15,9 +14,6 @@ namespace TaskForce
 {
     partial class Level_Populate
     {
-        ContentManager content;
-        FightScene fightscene;
-        Level level;
 
 		//Blue Line bombs, subway car explodes.
 		public void BlueLineSubwayBombs()

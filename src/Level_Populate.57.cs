@@ -6,7 +6,6 @@ using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
-using Microsoft.Xna.Framework.Net;
 using Microsoft.Xna.Framework.Storage;
 using Microsoft.Xna.Framework.Input.Touch;
 
@@ -16,11 +15,8 @@ namespace TaskForce
     /// Populates the fight scene for the subway train level; the fields must be set before
     /// BlueLineSubwayCountdown runs, since every step reads them.
     /// </summary>
-    class Level_Populate
+    partial class Level_Populate
     {
-        private ContentManager content;
-        private FightScene fightscene;
-        private Level level;
 
         /// <summary>
         /// Builds the scrolling train interior, ad signs, seats, boundaries and enemies. EntryPoint

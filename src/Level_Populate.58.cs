@@ -4,11 +4,8 @@ using Microsoft.Xna.Framework.Graphics;
 
 namespace TaskForce
 {
-    class Level_Populate
+    partial class Level_Populate
     {
-        ContentManager content;
-        FightScene fightscene;
-        Level level;
 
         //helicopter interior
         public void HelicopterInterior()

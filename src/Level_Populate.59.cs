@@ -11,11 +11,8 @@ using Microsoft.Xna.Framework.Media;
 
 namespace TaskForce
 {
-    class Level_Populate
+    partial class Level_Populate
     {
-        ContentManager content;
-        FightScene fightscene;
-        Level level;
 
 
         public void RedLineSubway()

@@ -12,9 +12,6 @@ namespace TaskForce
 {
     partial class Level_Populate
     {
-        ContentManager content;
-        FightScene fightscene;
-        Level level;
 
         public void SubwayGasAttack()
         {

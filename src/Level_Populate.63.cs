@@ -12,9 +12,8 @@ namespace TaskForce
     /// walls, enemies, cutscene steps and player starts; it must run before the scene is played,
     /// since nothing here is added later.
     /// </summary>
-    class Level_Populate
+    partial class Level_Populate
     {
-        ContentManager content; FightScene fightscene; Level level;
 
         /// <summary>
         /// Everything is appended to the FightScene lists, so calling this twice on the same scene

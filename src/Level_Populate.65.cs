@@ -12,12 +12,8 @@ namespace TaskForce
     /// props, boundaries, persons, loot, triggers and cutscene events. Everything is appended to
     /// existing collections, so it expects an empty scene and should run once per load.
     /// </summary>
-    class Level_Populate
+    partial class Level_Populate
     {
-
-        private ContentManager content;
-        FightScene fightscene;
-        Level level;
 
         /// <summary>
         /// Two entry points share this method. EntryPoint 0 runs the full stage from the left edge.

@@ -1,11 +1,3 @@
-using Android.App;
-using Android.Content;
-using Android.Net;
-using Android.Runtime;
-using Android.Views;
-using Android.Media;
-using Android.Widget;
-using Android.OS;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Media;
 

@@ -10,11 +10,8 @@ namespace TaskForce
     /// method reads Boundaries[0].y to place people and start spots, so in each room the first
     /// boundary added must be the top walkable edge.
     /// </summary>
-    class Level_Populate
+    partial class Level_Populate
     {
-        ContentManager content;
-        FightScene fightscene;
-        Level level;
 
 
         /// <summary>

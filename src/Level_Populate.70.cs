@@ -10,16 +10,6 @@ namespace TaskForce
 	using System;
 	using System.IO.IsolatedStorage;
 	using System.Runtime.CompilerServices;
-	using TaskForce.Cutscene;
-	using TaskForce.Dialogue;
-	using TaskForce.World;
-	using TaskForce.Lighting;
-	using TaskForce.PolyLighting;
-	using TaskForce.Mission1;
-	using TaskForce.Mission2;
-	using TaskForce.Mission3;
-	using TaskForce.HQ;
-	using TaskForce.BonusScene;
 
 	partial class Level_Populate
 	{

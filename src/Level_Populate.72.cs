@@ -9,10 +9,8 @@ namespace TaskForce
     /// assigns and appends, so it expects fresh lists; index lookups below depend on the order of
     /// the appends.
     /// </summary>
-    class Level_Populate
+    partial class Level_Populate
     {
-        FightScene fightscene;
-        Level level;
         /// <summary>
         /// Long corridor stage: background strips, two exit doors, floor and ramp boundaries, rows
         /// of spike traps, and two groups of enemies at each end.

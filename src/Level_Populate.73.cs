@@ -1,8 +1,5 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
-using TaskForce.Collision_Checks;
-using TaskForce.Input_Libraries;
-using TaskForce.Background_Effects;
 
 
 
@@ -12,10 +9,8 @@ namespace TaskForce
     /// Populates the level objects in FightScene.cs based
     /// on level ID.
     /// </summary>
-    class Level_Populate
+    partial class Level_Populate
     {
-        FightScene fightscene;
-        Level level;
 
         /// <summary>
         /// Sets up a sealed room holding a single captured tania at x 170. Life does not carry over

@@ -7,9 +7,6 @@ namespace TaskForce
 {
     partial class Level_Populate
     {
-        ContentManager content;
-        FightScene fightscene;
-        Level level;
                       
 
         public void BikeChase1()

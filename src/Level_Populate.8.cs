@@ -4,10 +4,8 @@ using System;
 
 namespace TaskForce
 {
-    class Level_Populate
+    partial class Level_Populate
     {
-        FightScene fightscene;
-        Level level;
 
         public void Laundromat()
         {

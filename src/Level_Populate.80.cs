@@ -10,10 +10,8 @@ using Microsoft.Xna.Framework.Media;
 
 namespace TaskForce
 {
-    class Level_Populate
+    partial class Level_Populate
     {
-        FightScene fightscene;
-        Level level;
 
         /// <summary>
         /// Configures the corridor stage. The boundaries must be added before the player starts and

@@ -6,8 +6,6 @@ namespace TaskForce
 {
     partial class Level_Populate
     {
-        FightScene fightscene;
-        Level level;
 
         public void CryptCorridorLevel()
         {

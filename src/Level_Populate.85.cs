@@ -9,7 +9,6 @@ using Microsoft.Xna.Framework.Media;
 
 #if __IOS__
 #else
-using FormsGame.Droid;
 #endif
 
 namespace TaskForce

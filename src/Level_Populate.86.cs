@@ -9,8 +9,6 @@ namespace TaskForce
 {
     partial class Level_Populate
     {
-        private FightScene fightscene;
-        private Level level;
 
         /// <summary>
         /// Builds a sealed hostage room. The room, player starts and enemy spots all hang off

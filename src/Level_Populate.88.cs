@@ -10,11 +10,8 @@ namespace TaskForce
     /// Fills the current FightScene and Level with one stage's scenery, walls, enemies, cutscenes
     /// and player start spots. Each public method sets up one stage.
     /// </summary>
-    class Level_Populate
+    partial class Level_Populate
     {
-        ContentManager content;
-        FightScene fightscene;
-        Level level;
 
         // "Golf Course"
         public void GolfCourse()

@@ -13,11 +13,8 @@ namespace TaskForce
     /// Fills the fight scene for the cliffs stage. The content, fightscene and level fields must be
     /// set before Cliffs is called, because every step below reads or adds to them.
     /// </summary>
-    class Level_Populate
+    partial class Level_Populate
     {
-        ContentManager content;
-        FightScene fightscene;
-        Level level;
         public void Cliffs()
         {
             level.FreeZoom = 4.0f;

@@ -4,11 +4,8 @@ using Microsoft.Xna.Framework.Graphics;
 
 namespace TaskForce
 {
-	internal class Level_Populate
+	internal partial class Level_Populate
 	{
-		private FightScene fightscene;
-
-		private Level level;
 
 		public void ArcadeGraveyard()
 		{

@@ -9,11 +9,8 @@ namespace TaskForce
     /// Builds one level's content by filling the lists and fields of the shared FightScene; each
     /// public method here sets up one stage.
     /// </summary>
-    class Level_Populate
+    partial class Level_Populate
     {
-        ContentManager content;
-        FightScene fightscene;
-        Level level;
 
         //---------------------------------------------------------------
         public void ArcadeNudeBeach()

@@ -6,10 +6,8 @@ namespace TaskForce
 	/// <summary>
 	/// TaskForceLevel_Populate is created or constructed when your in game so that you can program in the levels
 	/// </summary>
-	class Level_Populate
+	partial class Level_Populate
 	{
-		FightScene fightscene;
-		Level level;
 
 		public void ArcadeHitlersBirthday()
 		{

@@ -1,4 +1,3 @@
-using Final_Approach.V2;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 

@@ -4,11 +4,8 @@ using Microsoft.Xna.Framework.Graphics;
 using System.IO.IsolatedStorage;
 namespace TaskForce
 {
-    class Level_Populate
+    partial class Level_Populate
     {
-        private ContentManager content;
-        private FightScene fightscene;
-        private Level level;
 
         /// <summary>
         /// Builds the construction-site arcade stage by filling the shared fightscene with layers,

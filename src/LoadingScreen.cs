@@ -3,7 +3,6 @@ using System.Threading;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
-using TaskForce.SharedLibraries;
 using System.Diagnostics;
 
 

@@ -1,6 +1,6 @@
 namespace TaskForce
 {
-    internal class PerksScreen : MenuScreen
+    internal partial class PerksScreen : MenuScreen
     {
         /// <summary>
         /// Draws the perk screen in one pass: header tabs, grid backdrop, control hints, fighter

@@ -1,4 +1,3 @@
-using Java.Interop;
 
 // ASH
 namespace TaskForce 

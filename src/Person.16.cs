@@ -3,16 +3,10 @@ using System.Linq;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Input.Touch;
 using Microsoft.Xna.Framework.Graphics;
-using Microsoft.Devices.Sensors;
 using Microsoft.Xna.Framework.Media;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Audio;
-using TaskForce.Animations;
-using TaskForce.Attacks;
-using TaskForce.Attributes;
 using Microsoft.Xna.Framework.GamerServices;
-using TaskForce.Triggers;
-using TaskForce.Specialattacks;
 
 namespace TaskForce
 {

@@ -5,7 +5,7 @@ using Microsoft.Xna.Framework.Graphics;
 
 namespace TaskForce
 {
-	internal class Person
+	internal partial class Person
 	{
 		private const float MaxPowerUpTime = 6f;
 

@@ -5,11 +5,6 @@ using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
-using TaskForce.BossPopCutScene;
-using TaskForce.FightAnimation.BaseLevel;
-using TaskForce.Kongregate;
-using TaskForce.Platform;
-using TaskForce.Platform.Action;
 
 namespace TaskForce;
 

@@ -1,7 +1,6 @@
 using System;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Input;
-using Android.Content;
 using Microsoft.Xna.Framework.Graphics;
 
 namespace TaskForce

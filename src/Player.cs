@@ -4,7 +4,6 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
-using GameStateManagement;
 
 namespace TaskForce
 {
@@ -40,8 +39,6 @@ namespace TaskForce
         private bool isEnemy = false;
         public bool MakeHiyaSound = false;
         public bool IsAICharacter = false;
-
-        readonly Color[] PlayerIconColors;
         bool showplayericon = false;
         float showplayericontimer = 0;
         Color uniformcolor = Color.White;
@@ -79,19 +76,7 @@ namespace TaskForce
 
         // Revive stuff
         bool Revivable = false;
-        // Downed player needs to be 'revived' before moving again
-        int RevivePushesNeeded;
         int ReviveButtonProgess;
-        /// <summary>
-        /// The buttons a revive sequence can ask for. CurrentReviveButton holds the one expected
-        /// next.
-        /// </summary>
-        enum revivebuttons
-        {
-            A, B, X, Y, Left, Right
-        }
-        revivebuttons CurrentReviveButton;
-        float ReviveButtonTimer;
 
         // Setting up the revive button timer sequence
         bool holdbrevive = false;
@@ -99,9 +84,6 @@ namespace TaskForce
         bool holdyrevive = false;
 
         public bool CanBeRevived = false;
-
-        float DefuseButtonTimer;
-        float DefuseButtonTimerMax;
         bool DefuseThisBomb;
         bool DownDefusing;
 
@@ -122,22 +104,8 @@ namespace TaskForce
 
         bool firststartoflevel;
 
-        /// <summary>
-        /// One row per flash colour set, three entries each. The last entry in every row is
-        /// Transparent.
-        /// </summary>
-        public readonly Color[,] flashColors = new Color[3, 3]
-        {
-            { new Color(255, 164, 0), Color.White, Color.Transparent },
-            { Color.White, new Color(165, 55, 106), Color.Transparent },
-            { Color.White, new Color(30, 76, 186), Color.Transparent }
-        };
-
         // (Re-,de-)leveling vars
         int experience_nextlevel = 0;
-
-        float skillrecoveryrate = 1;
-        float healthrecoveryrate = 0;
 
         int kodamage = 0;
         public int KODamage { get { return kodamage; } set { kodamage = value; } }
@@ -146,15 +114,11 @@ namespace TaskForce
         public int KODamageLimit { get { return kodamagelimit; } set { kodamagelimit = value; } }
 
         float helicopterxoffset = 0;
-        int helicopterdepthoffset = -20;
-        float helicopteryoffset = 0;
-        int catchhelicopterAnimation = 8;
         public float StartReplaceLegTimer = 0.17f;
         bool resetReplaceLegs = false;
 
         //sprites and stuff
         public Color PlayerTint = Color.White;
-        public Color BlurTint = Color.Transparent;
         FightAnimation fightAnimation = null;
         public FightAnimation ThisFightAnimation
         {
@@ -172,10 +136,7 @@ namespace TaskForce
             get { return sprite; }
             set { sprite = value; }
         }
-        int hitanimationnumber = 0;
         bool replacelegs = false;
-        int leglevel = 0;
-        int holdingobjectanimation;
         int idleanimation;
         public int IdleAnimation
         {
@@ -183,35 +144,8 @@ namespace TaskForce
             set { idleanimation = value; }
         }
         public int defaultidleanimation;
-        int kickanimation;
-        int backstrikeanimation;
-        int stompdownanimation;
-        int stompupanimation;
         public int storedidleanimation;
-        public int walkanimation;
-        public int runanimation;
-        public int jumpanimation;
-        public int ridinganimation;
-        public int ridingjumpanimation;
-        public int ridingstoppedanimation;
-        int liftbluntanimation;
-        int setdownbluntanimation;
-        int swingbluntanimation;
-        int swingandthrowbluntanimation;
-        int liftknifeanimation;
-        int setdownknifeanimation;
-        int holdknifeanimation;
-        int throwknifeanimation;
-        int throwfromoverheadanimation;
-        int hurtknifeanimation;
-        public int talkanimation;
-        int talkknifeanimation;
-        int skillflashcolors;
         int runningkickloopcounter = 0;
-        int flashkickcolor = 0;
-        int flashpunchcolor = 0;
-        int dashspinoutline = 0;
-        int dashsweepoutline = 0;
 
         //heart and ko special stuff
         bool heartreleaseallowed = false;
@@ -249,13 +183,11 @@ namespace TaskForce
             get { return maxskill; }
             set { maxskill = value; }
         }
-        int strength = 0;
         public int Strength
         {
             get { return strength; }
             set { strength = value; }
         }
-        int aiStrength = 0;
         public int AIStrength
         {
             get { return aiStrength; }
@@ -326,14 +258,10 @@ namespace TaskForce
             set { phoenixnumused = value; }
         }
 
-        bool isActive;
-
         public bool IsActive
         {
             get { return isActive; }
         }
-
-        bool drawHud;
 
         public bool DrawHud
         {
@@ -363,15 +291,11 @@ namespace TaskForce
             set { reachedcutsceneposition = value; }
         }
 
-        bool issolidtoplayer;
-
         public bool IsSolidToPlayer
         {
             get { return issolidtoplayer; }
             set { issolidtoplayer = value; }
         }
-
-        bool issolidtoobject;
 
         public bool IsSolidToObject
         {
@@ -428,9 +352,6 @@ namespace TaskForce
         int heldoffsetx = 0;
         int heldoffsety = 0;
 
-        //Variables for special moves
-        int freezeframe = 0;
-
         bool SpinningKickInitiatedFromCombo;
 
         int hitchain = 0;
@@ -439,7 +360,6 @@ namespace TaskForce
             get { return hitchain; }
             set { hitchain = value; }
         }
-        float maxchaintimer = 0;
         float chaintimer = 0;
         /// <summary>
         /// The chain counts as active only while chaintimer is above zero. A zero or negative value
@@ -450,7 +370,6 @@ namespace TaskForce
             get { return chaintimer > 0; }
         }
         int grabchain = 0;
-        float maxgrabchaintimer = 0;
         float grabchaintimer = 0;
 
         float hurtTime = 0;
@@ -491,9 +410,6 @@ namespace TaskForce
             get { return isDashing; }
             set { isDashing = value; }
         }
-        int dashDirection;
-        float dashspeed;
-        float dashdownspeed;
         bool isDashingDown = false;
 
         float knockdownTime = 0;
@@ -529,7 +445,6 @@ namespace TaskForce
         bool isRolling = false;
 
         int timesknockeddown = 0;
-        int maxknockdowns = 3;
 
         float downTime = 0;
         bool isDown = false;
@@ -537,7 +452,6 @@ namespace TaskForce
         {
             get { return isDown; }
         }
-        float waittocontinueTime = 0;
         public float WaitToContinueTime
         {
             get { return waittocontinueTime; }
@@ -638,10 +552,6 @@ namespace TaskForce
 
         float powerUpJumpPower = 1.0f;
         float powerUpRunPower = 1.0f;
-
-        float ragehitmultiplier = 1.0f;
-        float ragespeedmultiplier = 1.0f;
-        float ragekodamagelimitmultipier = 1.0f;
         bool ragemodeon = false;
 
         public bool RageModeOn
@@ -649,10 +559,6 @@ namespace TaskForce
             get { return ragemodeon; }
             set { ragemodeon = value; }
         }
-
-        float MaxMoveSpeed = 1750f;
-
-        bool isOnGround;
         public bool IsOnGround
         {
             get { return isOnGround; }
@@ -668,40 +574,26 @@ namespace TaskForce
             set { isRunning = value; }
         }
 
-        float MaxRunSpeed = 2750f;
-
         public float RunSpeed = 0.0f;
-        public float PlayerSpeed = 0.0f;
 
         float flashTime = 0;
         public bool IsFlashing
         {
             get { return flashTime > 0; }
         }
-        int flashType;
         float blockTime = 0;
         public bool JustBlocked
         {
             get { return blockTime > 0; }
         }
-
-        float RageIconFlashTimer;
         public int RageIconFlash = 0;
 
         int LastBulletFired = 0;
         float lastbulletfiredtimer = 0;
-
-        TimeSpan TimeAiming;
-        TimeSpan TimeBetweenBullets;
         bool isShooting;
         bool isAiming = false;
         float aimingtimer;
-        bool canShoot = true;
-
-        bool autoFire = false;
         int ShotInBurst = 0;
-        int MaxShotInBurst = 3;
-        readonly int[,] shootoffset;
 
         float defendTime;
         public bool CanDefend
@@ -771,25 +663,6 @@ namespace TaskForce
         int hudselectdelaytimer = 0;
 
         /// <summary>
-        /// Single-player keyboard bindings, one key per action.
-        /// </summary>
-        Keys P1Right;
-        Keys P1Left;
-        Keys P1Up;
-        Keys P1Down;
-        Keys P1Jump;
-        Keys P1Punch;
-        Keys P1Kick;
-        Keys P1Special;
-        Keys P1SpecialAttack1;
-        Keys P1SpecialAttack2;
-        Keys P1SpecialAttack3;
-        Keys P1Roll;
-        Keys P1Defend;
-        Keys P1Grab;
-        Keys TogglePlayerIconKey;
-
-        /// <summary>
         /// Full keyboard bindings for up to four players, one set per player with the same actions
         /// in each.
         /// </summary>
@@ -857,8 +730,6 @@ namespace TaskForce
         Keys P4RollLFULL;
         Keys P4StickButtonFULL;
 
-        Keys Heal;
-
         /// <summary>
         /// Start is the value held before any other button or direction has been recorded.
         /// </summary>
@@ -866,10 +737,6 @@ namespace TaskForce
         Buttons lastdirection = Buttons.Start;
         float lastbuttontimer = 0;
         float lastdirectiontimer = 0;
-        float lastbuttonBuffer;
-        float lastdirectionBuffer;
-        public bool releaselastbutton;
-        bool releaselastdirection;
 
         public float movement = 0;
         public float movementy = 0;
@@ -883,14 +750,7 @@ namespace TaskForce
 
         bool holdingUp;
 
-        private float jumppitchbend;
-
         public int currentthrowangle = 5;
-        /// <summary>
-        /// Eleven entries indexed by currentthrowangle, which starts at 5, the sixth entry.
-        /// </summary>
-        float[] throwangles = new float[11] { -80f, -70f, -60f, -50f, -40f, -30f, -20f, -10f, 0f, 10f, 20f };
-        public float[] throwangles2 = new float[10] { 4.712389f, 4.974188f, 5.235988f, 5.497787f, 5.759586f, 0.0f, 0.5235988f, 0.7853982f, 1.047198f, 1.308997f };
 
         Object vehicle;
         public Object Vehicle
@@ -923,27 +783,12 @@ namespace TaskForce
 
         public bool isInvincible;
 
-        #region Pooling Variables
-        // used for pooling
-        List<Object> dashtrailobjects;
-        List<Object> dashtrailflipobjects;
-        List<Object> bombobjects;
-        List<Object> stompobjects;
-
-        List<Projectile> projectiles;
-        List<Projectile> grenadeprojectiles;
-
         int currentdashtrailinpool = 0;
         int currentdashtrailflipinpool = 0;
         int currentbombinpool = 0;
         int currentstompinpool = 0;
         int currentprojectileinpool = 0;
         int currentgrenadeinpool = 0;
-        #endregion
-
-        List<Projectile> controlledprojectiles;
-
-        List<Person> controlledpeople;
 
         Object liftedobject = null;
         Person holdingthisperson = null;

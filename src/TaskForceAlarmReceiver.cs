@@ -1,7 +1,5 @@
 using Android.App;
 using Android.Content;
-using Com.Android.Vending.Expansion.Zipfile;
-using Java.Util.Zip;
 using Android.Content.PM;
 using ExpansionDownloader.Service;
 

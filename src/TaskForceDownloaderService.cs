@@ -1,9 +1,6 @@
 using Android.App;
 using Android.Content;
-using Com.Android.Vending.Expansion.Zipfile;
-using Java.Util.Zip;
 using ExpansionDownloader.Service;
-using ExpansionDownloader.Client;
 
 namespace TaskForce
 {

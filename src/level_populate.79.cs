@@ -12,10 +12,8 @@ using Microsoft.Xna.Framework.Media;
 
 namespace TaskForce
 {
-    class Level_Populate
+    partial class Level_Populate
     {
-        private FightScene fightscene;
-        private Level level;
 
         /// <summary>
         /// Builds the arcade room: a sealed room with two doors, three rows of waiting enemies and

@@ -1,7 +1,7 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 
-namespace ValtaRa
+namespace TaskForce
 {
     /// <summary>
     /// This help screen lists the current binding for each move. The bindings are read from

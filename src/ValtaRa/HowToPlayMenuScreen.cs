@@ -3,8 +3,7 @@ using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
 
-using Microsoft.Devices.Sensors;
-namespace ValtaRa
+namespace TaskForce
 {
     /// <summary>
     /// Top-level help menu. Each entry pushes its own help screen on top, so backing out of a topic

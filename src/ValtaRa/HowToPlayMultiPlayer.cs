@@ -3,8 +3,7 @@ using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
 
-using Microsoft.Devices.Sensors;
-namespace ValtaRa
+namespace TaskForce
 {
     /// <summary>
     /// Static text page about multiplayer. It has no selectable content, and its single entry has

@@ -3,8 +3,7 @@ using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
 
-using Microsoft.Devices.Sensors;
-namespace ValtaRa
+namespace TaskForce
 {
     /// <summary>
     /// Static text page about level times and total score. It shares the layout and exit handling

@@ -2,13 +2,10 @@ using System;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
-
-using ValtaRa.Managers;
-using ValtaRa.Utils;
 using System.IO;
 using EasyStorage;
 
-namespace ValtaRa
+namespace TaskForce
 {
     class KeyboardBindingsScreen : MenuScreen
     {

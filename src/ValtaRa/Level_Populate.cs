@@ -8,7 +8,7 @@ using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Input.Touch;
 using Microsoft.Xna.Framework.Content;
 
-namespace ValtaRa
+namespace TaskForce
 {
     partial class Level_Populate
     {

@@ -5,7 +5,7 @@ using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Content;
 
 
-namespace ValtaRa
+namespace TaskForce
 {
     /// <summary>
     /// Shows the loot a player has collected.

@@ -8,7 +8,7 @@ using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
 
-namespace ValtaRa
+namespace TaskForce
 {
     /// <summary>
     /// This is a mutable struct, so every Draw call changes its timer and frame fields. A copy,
