@@ -135,7 +135,7 @@ namespace TaskForce
         {
 
             if (content == null)
-                content = new ZipContentManager(ScreenManager.ContentManager);
+                content = new ZipContentManager((ZipContentManager)ScreenManager.ContentManager);
 
             backgroundTexture = content.Load<Texture2D>("Graphics/Cutscenes/AnimationScreens/hospital1");
             backgroundTexture2 = content.Load<Texture2D>("Graphics/Backgrounds/Dojo/dojo4");

@@ -14,6 +14,7 @@ namespace TaskForce {
     slaughterhouse,
     subway,
     bikeroar,
-    wind
+    wind,
+    Jap
   }
 }

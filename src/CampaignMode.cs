@@ -5,6 +5,7 @@ namespace TaskForce {
   public enum CampaignMode {
     CASUAL = 0x0,
     NORMAL = 0x1,
-    HARD = 0x2
+    HARD = 0x2,
+    ARCADE = 0x3
   }
 }

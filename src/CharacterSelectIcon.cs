@@ -706,7 +706,6 @@ namespace TaskForce
                 animation.Draw(gameTime, spriteBatch, spot);
 
                 string line;
-                string line2;
 
                 // characternames holds two lines per fighter, at index type*2 and type*2+1.
                 line = Global.characternames[(int)type * 2].ToUpper();

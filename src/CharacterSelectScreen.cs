@@ -383,7 +383,7 @@ namespace TaskForce
             {
                 // Only story mode sets StartFightScene. While it is set and the view is sliding
                 // out, OnCancel ignores cancels, so a committed story fight cannot be rolled back.
-                if (Global.CurrentGameMode == GameMode.STORY)
+                if (Global.CurrentGameMode == GameMode.CAMPAIGN)
                     Global.StartFightScene = true;
 
                 // Starting the slide out here is what makes UpdateSlide load the stage once the

@@ -39,6 +39,7 @@ namespace TaskForce
         FightScene fight;
 
         ContentManager content;
+        SpriteFont Font { get { return ScreenManager.Font; } }
 
         int ydrawoffsetforPC = 0;
 
@@ -182,7 +183,7 @@ namespace TaskForce
         public override void LoadContent()
         {
             if (content == null)
-                content = new ZipContentManager(ScreenManager.ContentManager);
+                content = new ZipContentManager((ZipContentManager)ScreenManager.ContentManager);
         }
 
         #endregion

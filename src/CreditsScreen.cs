@@ -97,7 +97,7 @@ namespace TaskForce
 			// existing manager.
 			if (content == null)
 			{
-				content = new ZipContentManager(ScreenManager.ContentManager);
+				content = new ZipContentManager((ZipContentManager)ScreenManager.ContentManager);
 			}
 		}
 
@@ -669,7 +669,7 @@ namespace TaskForce
                 // Logo image from the credits sheet, centred by an origin at half its 300 px
                 // width. The extra 100 px added after it reserves the image's vertical space so
                 // the next line does not overlap it.
-                spriteBatch.Draw(Global.ScreenManager.ObjectSheet[(int)ScreenManager.ObjectSheetEntries.CreditsSheet], new Vector2(spriteBatch.GraphicsDevice.Viewport.Width * 0.5f, textY), new Rectangle(513,178, 300, 78), Color.White * easetranswithtexttime * extratrans, 0f, new Vector2(150, 0), 1f, SpriteEffects.None, 99999);
+                spriteBatch.Draw(Global.ScreenManager.ObjectSheet[2], new Vector2(spriteBatch.GraphicsDevice.Viewport.Width * 0.5f, textY), new Rectangle(513,178, 300, 78), Color.White * easetranswithtexttime * extratrans, 0f, new Vector2(150, 0), 1f, SpriteEffects.None, 99999);
                 textY += 100f;
                 text = "Victor Hale appears courtesy of wyrmforge.example";
                 textY += 40;
@@ -677,7 +677,7 @@ namespace TaskForce
                 spriteBatch.DrawString(this.ScreenManager.SmallFont, text, new Vector2(textX - (this.ScreenManager.SmallFont.MeasureString(text).X / 2), textY + this.ScreenManager.SmallFont.MeasureString(text).Y), Color.White * easetranswithtexttime * extratrans);
                 textY += 40;
                 extratrans = ComputeExtraTrans(textY, ymin, ymax);
-                spriteBatch.Draw(Global.ScreenManager.ObjectSheet[(int)ScreenManager.ObjectSheetEntries.CreditsSheet], new Vector2(spriteBatch.GraphicsDevice.Viewport.Width * 0.5f, textY), new Rectangle(513, 0, 305, 100), Color.White * easetranswithtexttime * extratrans, 0f, new Vector2(150, 0), 1f, SpriteEffects.None, 99999);
+                spriteBatch.Draw(Global.ScreenManager.ObjectSheet[2], new Vector2(spriteBatch.GraphicsDevice.Viewport.Width * 0.5f, textY), new Rectangle(513, 0, 305, 100), Color.White * easetranswithtexttime * extratrans, 0f, new Vector2(150, 0), 1f, SpriteEffects.None, 99999);
                 textY += 100f;
                 text = "Rowan Tate appears courtesy of gloomstrip.example";
                 // Only 20 px before this caption, since the 100 px added after the image already
@@ -689,7 +689,7 @@ namespace TaskForce
                 extratrans = ComputeExtraTrans(textY, ymin, ymax);
                 // This image is 307 px wide, so its origin is 153 px to centre it. It advances 75
                 // px to match the image height instead of 100.
-                spriteBatch.Draw(Global.ScreenManager.ObjectSheet[(int)ScreenManager.ObjectSheetEntries.CreditsSheet], new Vector2(spriteBatch.GraphicsDevice.Viewport.Width * 0.5f, textY), new Rectangle(513, 102, 307, 75), Color.White * easetranswithtexttime * extratrans, 0f, new Vector2(153, 0), 1f, SpriteEffects.None, 99999);
+                spriteBatch.Draw(Global.ScreenManager.ObjectSheet[2], new Vector2(spriteBatch.GraphicsDevice.Viewport.Width * 0.5f, textY), new Rectangle(513, 102, 307, 75), Color.White * easetranswithtexttime * extratrans, 0f, new Vector2(153, 0), 1f, SpriteEffects.None, 99999);
                 textY += 75f;
 
                 text = "Chairman Kodoshin appears courtesy of Martin Kovacs";

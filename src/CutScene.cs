@@ -70,7 +70,7 @@ namespace TaskForce
             // ZipContentManager.
             if (content == null)
             {
-                content = new ZipContentManager(ScreenManager.ContentManager);
+                content = new ZipContentManager((ZipContentManager)ScreenManager.ContentManager);
             }
         }
 

@@ -104,7 +104,7 @@ namespace TaskForce
             // The master volume starts at zero so the audio fade-in in Update rises from silence.
             Global.ScreenManager.SetMasterSoundVolume(0);
         }
-        private void OnSkip(Object sender, PlayerIndexEventArgs e)
+        private void OnSkip(object sender, PlayerIndexEventArgs e)
         {
             AdvanceStory();
         }

@@ -86,7 +86,7 @@ namespace TaskForce
                 content = new ZipContentManager((ZipContentManager)this.ScreenManager.ContentManager);
 
             animationCHOPCHOP = new CharacterAnimation(content, 6.0f, 14, true, 17);
-            chopchop = new CutSceneAnimation(0, 2);
+            chopchop = new CutSceneAnimation(0, 2, 1f);
             chopchopPosition = new Vector2(450, 280);
 
             this.chopchop.PlayAnimation(6);

@@ -62,7 +62,7 @@ namespace TaskForce
             : base("")
         {
             // Always flags player one, whatever player index is passed in.
-            Global.playerglobals[(int)PlayerIndex.One].GameConditions[(int)GameConditions.DialogButNomovementAllowed] = 1;
+            Global.playerglobals[(int)PlayerIndex.One].GameConditions[(int)GameCondition.DialogButNomovementAllowed] = 1;
 
             playerIndex = playerindex;
             DelayTime = delaytime;
@@ -215,7 +215,7 @@ namespace TaskForce
             center = new Vector2(NewsPaper.Width / 2, NewsPaper.Height / 2);
 
             spriteBatch.Draw(
-                 Global.ScreenManager.ObjectSheet[(int)Sheets.WorldItemSheet1],
+                 Global.ScreenManager.ObjectSheet[2],
                  pos,
                  NewsPaper,
                  Color.White * TransitionAlpha,

@@ -104,7 +104,7 @@ namespace TaskForce
         public override void LoadContent()
         {
             if (content == null)
-                content = new ZipContentManager(ScreenManager.ContentManager);
+                content = new ZipContentManager((ZipContentManager)ScreenManager.ContentManager);
         }
 
         public override void Update(GameTime gameTime, bool otherScreenHasFocus, bool coveredByOtherScreen)

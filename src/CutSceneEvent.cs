@@ -97,7 +97,7 @@ namespace TaskForce
         /// player 1 by the scene's offsets. For example, a target of (100, 200) with a
         /// Player2MoveToOffset of (-30, 10) sends player 2 to (70, 210).
         /// </summary>
-        public CutSceneEvent(FightScene fightscene, CutSceneEventType type, Vector2 playermoveto, bool running)
+        public CutSceneEvent(FightScene fightscene, CutSceneEventType type, Vector2 playermoveto, bool running = false)
         {
             this.fightscene = fightscene;
             this.type = type;

@@ -101,7 +101,7 @@ namespace TaskForce
         public override void LoadContent()
         {
             if (content == null)
-                content = new ZipContentManager(ScreenManager.ContentManager);
+                content = new ZipContentManager((ZipContentManager)ScreenManager.ContentManager);
         }
 
         /// <summary>

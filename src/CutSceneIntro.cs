@@ -81,9 +81,9 @@ namespace TaskForce
             this.skippable = skippable;
             this.PlayMusic = playmusic;
 
-            // The intro is recorded as skipped as soon as the screen is built, whether or not the
-            // player actually skips it.
-            Global.playerglobals[0].GameConditions[(int)gameCondition.IntroSkipped] = 1;
+            // The intro is recorded as seen (listed in the diary) as soon as the screen is built,
+            // whether or not the player skips it.
+            Global.playerglobals[0].GameConditions[(int)GameCondition.CutSceneDojoIntroUnlocked] = 1;
 
             string entrytext = "SKIP";
             if (KeyBoardOnly)
@@ -129,7 +129,7 @@ namespace TaskForce
 		{	
 
 			if (content == null)
-				content = new ZipContentManager(ScreenManager.ContentManager);
+				content = new ZipContentManager((ZipContentManager)ScreenManager.ContentManager);
 
 			// Music is stopped before the video loads so the two do not play over each other.
 			Global.ScreenManager.StopMediaPlayerMusic();

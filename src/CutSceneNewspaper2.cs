@@ -44,7 +44,7 @@ namespace TaskForce
         {
             // Marks the cut-scene as seen when the screen is built, so the flag is set even if the
             // player leaves at once.
-            Global.playerglobals[0].GameConditions[(int)GC.Newspaper2] = 1;
+            Global.playerglobals[0].GameConditions[(int)GameCondition.CutSceneNewsPaperUnlocked] = 1;
             playerIndex = playerindex;
             string text = "EXIT";
             if (KeyBoardOnly)

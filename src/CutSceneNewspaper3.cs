@@ -88,7 +88,7 @@ namespace TaskForce
 
             // The content manager is created once and reused if LoadContent runs again.
             if (content == null)
-                content = new ZipContentManager(ScreenManager.ContentManager);
+                content = new ZipContentManager((ZipContentManager)ScreenManager.ContentManager);
 			
 			titleFont = content.Load<SpriteFont>(@"Fonts/MoireBold");
 			newspaperheadlineFont = content.Load<SpriteFont>(@"Fonts/MoireExtraBold");

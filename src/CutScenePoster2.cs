@@ -21,9 +21,9 @@ namespace TaskForce
         int subtitlenumber = 0;
 
         public CutScenePoster2(PlayerIndex playerindex) : base("") {
-            // Saving is blocked through player slot 0's game conditions, whichever player opened
+            // Marks the poster as seen in player slot 0's game conditions, whichever player opened
             // the screen.
-            Global.playerglobals[0].GameConditions[(int)PlayerGlobal.GameCondition.PreventGameSave] = 1;
+            Global.playerglobals[0].GameConditions[(int)GameCondition.CutSceneWantedPosterUnlocked] = 1;
 
             playerIndex = playerindex;
 
@@ -83,7 +83,7 @@ namespace TaskForce
         public override void LoadContent()
         {
             if (content == null)
-                this.content = new ZipContentManager(ScreenManager.ContentManager);
+                this.content = new ZipContentManager((ZipContentManager)ScreenManager.ContentManager);
         }
 
         /// <summary>

@@ -56,7 +56,7 @@ namespace TaskForce
         {
             // Marks the cutscene as played for the first player as soon as it is constructed, so
             // the flag is set even if the player exits straight away.
-            Global.playerglobals[0].GameConditions[(int)GameCondition.VILLAGE_CUTSCENE_PLAYED] = 1;
+            Global.playerglobals[0].GameConditions[(int)GameCondition.CutSceneWantedPosterUnlocked] = 1;
 
             playerIndex = playerindex;
 

@@ -68,7 +68,7 @@ namespace TaskForce
             subtitles = new List<string>();
 
             //start going to the city
-            Global.playerglobals[0].GameConditions[(int)GameCondition.GoingToTheCity] = 1;
+            Global.playerglobals[0].GameConditions[(int)GameCondition.CutSceneDojoGoToCityUnlocked] = 1;
             Global.playerglobals[0].GameConditions[(int)GameCondition.GoingToTheCityNoSwitch] = 1;
 
             string skipmessage = "SKIP";

@@ -61,7 +61,7 @@ namespace TaskForce
 			KeyBoardOnly = false;
 
 
-			Global.playerglobals[0].GameConditions[(int)gameCondition.MayorMuseumDisplay] = 1;
+			Global.playerglobals[0].GameConditions[(int)GameCondition.CutSceneTVScrollUnlocked] = 1;
 
 			playerIndex = playerindex;
 			DelayTime = delaytime;
@@ -109,7 +109,7 @@ namespace TaskForce
 		public override void LoadContent()
 		{
 			if (content == null)
-				content = new ZipContentManager(ScreenManager.ContentManager);
+				content = new ZipContentManager((ZipContentManager)ScreenManager.ContentManager);
 		}
 
 		#endregion

@@ -51,7 +51,7 @@ namespace TaskForce
         {
             // Setting this condition is a side effect of building the screen, so it happens even
             // if the scene is never shown.
-            Global.playerglobals[0].GameConditions[(int)Conditions.CROWD_SCENE] = 1;
+            Global.playerglobals[0].GameConditions[(int)GameCondition.CutSceneTVScrollUnlocked] = 1;
 
 
             playerIndex = playerindex;

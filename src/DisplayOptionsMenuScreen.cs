@@ -156,7 +156,7 @@ namespace TaskForce
             }
             else
             {
-                MessageBoxScreen messageox = new MessageBoxScreen("A display resolution of at least 1280x720\n\nis required to enter fullscreen mode", MessageBoxType.MSG_OK);
+                MessageBoxScreen messageox = new MessageBoxScreen("A display resolution of at least 1280x720\n\nis required to enter fullscreen mode", 1);
                 ScreenManager.AddScreen(messageox, ControllingPlayer);
             }
         }

@@ -1033,10 +1033,8 @@ namespace TaskForce
             collisionsize = 2;
             ProjectileKnockBack = 25;
             KnockBackOpponent = 101; //big guys wont gettup immedietly...
-            // He uses named taunt clips from PersonAnimations instead of the numbered 86 that the
-            // other giants use.
-            tauntanimation1 = (int)PersonAnimations.bicep_curls;
-            tauntanimation2 = (int)PersonAnimations.arms_crossed;
+            tauntanimation1 = 86;
+            tauntanimation2 = 86;
             ChargeRange = 8;
             PreferredAttackRange = 75;
             maxsenseTime = 0.8f;

@@ -19,6 +19,7 @@ namespace TaskForce
         {
             // start the background loopingsoundcue
             Global.ScreenManager.StartBackgroundSounds(this.backgroundsoundindex1, this.backgroundsoundindex2);
+            AddTutorialOverlayObjects();
             // ring the wrestling bell if it is the wrestling scene
             if (type == 37)
             {
@@ -65,7 +66,7 @@ namespace TaskForce
             players[2].StopVibration();
             players[3].StopVibration();
 
-            if (Global.CurrentGameMode == GameMode.Campaign)
+            if (Global.CurrentGameMode == GameMode.CAMPAIGN)
                 Global.SaveProgress();
         }
         
@@ -176,7 +177,7 @@ namespace TaskForce
                 {
                     if (p.Type == 23)
                     {
-                        ((SickWorkerBossPerson)p).SickWorkerSwitchSides();
+                        p.SickWorkerSwitchSides();
                     }
                 }
                 // Resets the condition that CountPlayerBlow sets to 1 on this stage.
@@ -274,15 +275,15 @@ namespace TaskForce
                         // Nine explosions go on a three-by-three grid: the left edge, the middle
                         // and the right edge, each at three heights 100 apart. The midpoint uses
                         // (X + (X+Width))/2 style sums, so it stays tied to visiblescreen.
-                        AddObject(new Vector2((visiblescreen.X + visiblescreen.Width) / 2, (visiblescreen.Y + visiblescreen.Height) / 2+100), ObjectType.explosion);
-                        AddObject(new Vector2((visiblescreen.X + visiblescreen.Width) / 2, (visiblescreen.Y + visiblescreen.Height) / 2), ObjectType.explosion);
-                        AddObject(new Vector2((visiblescreen.X + visiblescreen.Width) / 2, (visiblescreen.Y + visiblescreen.Height) / 2 + 200), ObjectType.explosion);
-                        AddObject(new Vector2(visiblescreen.X, (visiblescreen.Y + visiblescreen.Height) / 2 + 100), ObjectType.explosion);
-                        AddObject(new Vector2(visiblescreen.X, (visiblescreen.Y + visiblescreen.Height) / 2), ObjectType.explosion);
-                        AddObject(new Vector2(visiblescreen.X, (visiblescreen.Y + visiblescreen.Height) / 2 + 200), ObjectType.explosion);
-                        AddObject(new Vector2(visiblescreen.X + visiblescreen.Width, (visiblescreen.Y + visiblescreen.Height) / 2 + 100), ObjectType.explosion);
-                        AddObject(new Vector2(visiblescreen.X + visiblescreen.Width, (visiblescreen.Y + visiblescreen.Height) / 2), ObjectType.explosion);
-                        AddObject(new Vector2(visiblescreen.X + visiblescreen.Width, (visiblescreen.Y + visiblescreen.Height) / 2 + 200), ObjectType.explosion);                        
+                        AddObject(new Vector2((visiblescreen.X + visiblescreen.Width) / 2, (visiblescreen.Y + visiblescreen.Height) / 2+100), (int)ObjectType.explosion);
+                        AddObject(new Vector2((visiblescreen.X + visiblescreen.Width) / 2, (visiblescreen.Y + visiblescreen.Height) / 2), (int)ObjectType.explosion);
+                        AddObject(new Vector2((visiblescreen.X + visiblescreen.Width) / 2, (visiblescreen.Y + visiblescreen.Height) / 2 + 200), (int)ObjectType.explosion);
+                        AddObject(new Vector2(visiblescreen.X, (visiblescreen.Y + visiblescreen.Height) / 2 + 100), (int)ObjectType.explosion);
+                        AddObject(new Vector2(visiblescreen.X, (visiblescreen.Y + visiblescreen.Height) / 2), (int)ObjectType.explosion);
+                        AddObject(new Vector2(visiblescreen.X, (visiblescreen.Y + visiblescreen.Height) / 2 + 200), (int)ObjectType.explosion);
+                        AddObject(new Vector2(visiblescreen.X + visiblescreen.Width, (visiblescreen.Y + visiblescreen.Height) / 2 + 100), (int)ObjectType.explosion);
+                        AddObject(new Vector2(visiblescreen.X + visiblescreen.Width, (visiblescreen.Y + visiblescreen.Height) / 2), (int)ObjectType.explosion);
+                        AddObject(new Vector2(visiblescreen.X + visiblescreen.Width, (visiblescreen.Y + visiblescreen.Height) / 2 + 200), (int)ObjectType.explosion);                        
                         // Fails after only 1 instead of the standard failed time.
                         LevelFailed(true, 1);
                         break;
@@ -468,9 +469,7 @@ namespace TaskForce
                     }
                     foreach (Person p in persons)
                     {
-                        // This assumes every person on stage 138 is a ChemicalWorksBossPerson. Any
-                        // other person type would throw here.
-                        if (!((ChemicalWorksBossPerson)p).ChemicalBossDroppedMask)
+                        if (!p.ChemicalBossDroppedMask)
                         {
                             p.Heal(1);
                         }
@@ -557,6 +556,7 @@ namespace TaskForce
 
             // Reduce shake timer
             shaketimer = MathHelper.Max((float)shaketimer - gameTime.ElapsedGameTime.Milliseconds, 0f);
+            UpdateSwing(gameTime);
 
             // Reset shake timer
             if (shaketimer <= 0)
@@ -1011,7 +1011,7 @@ namespace TaskForce
                         StartFightSceneFadeOut(FadeOutCases.NextArcadeLevel);
                     }
                     // It is campaign mode, complete the level
-                    else if (Global.CurrentGameMode == GameMode.Campaign)
+                    else if (Global.CurrentGameMode == GameMode.CAMPAIGN)
                     {
                         StartFightSceneFadeOut(FadeOutCases.LevelComplete);
                     }
@@ -1037,12 +1037,12 @@ namespace TaskForce
                         StartFightSceneFadeOut(FadeOutCases.LevelFail);
                     }
                     // If it's  campaign mode, then give the normal continue screen
-                    else if (Global.CurrentGameMode == GameMode.Campaign && Global.playerglobals[0].CampaignMode == CampaignMode.ARCADE)
+                    else if (Global.CurrentGameMode == GameMode.CAMPAIGN && Global.playerglobals[0].CampaignMode == CampaignMode.ARCADE)
                     {
                         StartFightSceneFadeOut(FadeOutCases.LevelFail);
                     }
                     // If it's normal mode, the give the special normal mode style continue screen where you might get sent to a different fightscene though.
-                    else if (Global.CurrentGameMode == GameMode.Campaign && Global.playerglobals[0].CampaignMode == CampaignMode.NORMAL)
+                    else if (Global.CurrentGameMode == GameMode.CAMPAIGN && Global.playerglobals[0].CampaignMode == CampaignMode.NORMAL)
                     {
                         Global.ContinueScreenFinished = false;
                         StartFightSceneFadeOut(FadeOutCases.LevelFailInNormalMode);

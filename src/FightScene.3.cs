@@ -833,17 +833,16 @@ namespace TaskForce
         }
 
         /// <summary>
-        /// On the punch-out stage, striking first sets a game condition that persists through
+        /// On the playground stage, striking first sets a game condition that persists through
         /// Global.GameConditions.
         /// </summary>
         public void PlayerThrewFirstBlow()
         {
             playerthrewfirstpunch = true;
 
-            // punch out cloud master hates getting hit
-            if (type == (int)LevelType.punchoutmob)
+            if (type == (int)FightSceneType.Playground)
             {
-                Global.GameConditions[(int)GameConditionType.cloudmasterdefender] = 1;
+                Global.GameConditions[(int)GameCondition.ThrewFirstBlowOnPlayGround] = 1;
             }
         }
 

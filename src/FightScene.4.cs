@@ -235,10 +235,10 @@ namespace TaskForce
 
             bool saveresult = true;
 
-            // Runs in debug mode or on the Cadet or Veteran difficulty never record a best time.
+            // Runs in debug mode or on the BABY or DEBUG_EASY difficulty never record a best time.
             if (Global.DebugMode 
-                || Global.Difficulty == (int)DifficultyType.Cadet
-                || Global.Difficulty == (int)DifficultyType.Veteran)
+                || Global.Difficulty == (int)Difficulty.BABY
+                || Global.Difficulty == (int)Difficulty.DEBUG_EASY)
             {
                 saveresult = false;
             }
@@ -380,7 +380,7 @@ namespace TaskForce
                 p.StartCutscene();
                 // Only a movement event makes players walk to their cutscene positions. Other
                 // event types keep whatever position flag they already had.
-                if (cutsceneevents[activecutsceneevent].Type == CutSceneEventType.movement)
+                if (cutsceneevents[activecutsceneevent].Type == CutSceneEventType.movetoposition)
                 {
                     p.ReachedCutScenePosition = false;
                 }
@@ -390,7 +390,7 @@ namespace TaskForce
             {
                 if (p.IsActive && p.IsAlive && p.Type == TaskForceMember.ogrady)
                 {
-                    Global.GameConditions[(int)GameConditionType.OgradyOut] = 1;
+                    Global.GameConditions[(int)GameCondition.OgradyPresent] = 1;
                 }
             }
 

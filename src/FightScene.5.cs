@@ -153,37 +153,37 @@ namespace TaskForce
                     NextCutSceneEvent();
                     break;
                 case CutSceneEventType.crypthostage3free:
-                    // Each live player gets +2 Batting for the character they are playing, capped
+                    // Each live player gets +2 speed for the character they are playing, capped
                     // at 20. The same compound assignment writes the sum before the cap, and the
                     // capped value is then written back. Example: 19 + 2 = 21, which is stored as
                     // 20.
                     if (players[0].IsAlive)
                     {
-                        int temp = Global.playerglobals[0].CharacterAttributes[(int)(players[0].Type), (int)CharAttributes.Batting] += 2;
+                        int temp = Global.playerglobals[0].CharacterAttributes[(int)(players[0].Type), (int)CharAttribs.ATTRIB_SPEED] += 2;
                         playerHealth = temp;
                         if (playerHealth > 20) playerHealth = 20;
-                        Global.playerglobals[0].CharacterAttributes[(int)(players[0].Type), (int)CharAttributes.Batting] = playerHealth;
+                        Global.playerglobals[0].CharacterAttributes[(int)(players[0].Type), (int)CharAttribs.ATTRIB_SPEED] = playerHealth;
                     }
                     if (players[1].IsAlive)
                     {
-                        int temp = Global.playerglobals[1].CharacterAttributes[(int)(players[1].Type), (int)CharAttributes.Batting] += 2;
+                        int temp = Global.playerglobals[1].CharacterAttributes[(int)(players[1].Type), (int)CharAttribs.ATTRIB_SPEED] += 2;
                         playerHealth = temp;
                         if (playerHealth > 20) playerHealth = 20;
-                        Global.playerglobals[1].CharacterAttributes[(int)(players[1].Type), (int)CharAttributes.Batting] = playerHealth;
+                        Global.playerglobals[1].CharacterAttributes[(int)(players[1].Type), (int)CharAttribs.ATTRIB_SPEED] = playerHealth;
                     }
                     if (players[2].IsAlive)
                     {
-                        int temp = Global.playerglobals[2].CharacterAttributes[(int)(players[2].Type), (int)CharAttributes.Batting] += 2;
+                        int temp = Global.playerglobals[2].CharacterAttributes[(int)(players[2].Type), (int)CharAttribs.ATTRIB_SPEED] += 2;
                         playerHealth = temp;
                         if (playerHealth > 20) playerHealth = 20;
-                        Global.playerglobals[2].CharacterAttributes[(int)(players[2].Type), (int)CharAttributes.Batting] = playerHealth;
+                        Global.playerglobals[2].CharacterAttributes[(int)(players[2].Type), (int)CharAttribs.ATTRIB_SPEED] = playerHealth;
                     }
                     if (players[3].IsAlive)
                     {
-                        int temp = Global.playerglobals[3].CharacterAttributes[(int)(players[3].Type), (int)CharAttributes.Batting] += 2;
+                        int temp = Global.playerglobals[3].CharacterAttributes[(int)(players[3].Type), (int)CharAttribs.ATTRIB_SPEED] += 2;
                         playerHealth = temp;
                         if (playerHealth > 20) playerHealth = 20;
-                        Global.playerglobals[3].CharacterAttributes[(int)(players[3].Type), (int)CharAttributes.Batting] = playerHealth;
+                        Global.playerglobals[3].CharacterAttributes[(int)(players[3].Type), (int)CharAttribs.ATTRIB_SPEED] = playerHealth;
                     }
 
                     // Player 0 is always recorded as having beaten the level and as alive, even if
@@ -211,35 +211,35 @@ namespace TaskForce
                     NextCutSceneEvent();
                     break;
                 case CutSceneEventType.crypthostage1free:
-                    // Same reward pattern as the Batting case, but with +3 IQ, capped at 20.
+                    // Same reward pattern as the speed case, but with +3 defense, capped at 20.
                     // Example: 18 + 3 = 21, which is stored as 20.
                     if (players[0].IsAlive)
                     {
-                        int temp = Global.playerglobals[0].CharacterAttributes[(int)(players[0].Type), (int)CharAttributes.IQ] += 3;
+                        int temp = Global.playerglobals[0].CharacterAttributes[(int)(players[0].Type), (int)CharAttribs.ATTRIB_DEFENSE] += 3;
                         playerHealth = temp;
                         if (playerHealth > 20) playerHealth = 20;
-                        Global.playerglobals[0].CharacterAttributes[(int)(players[0].Type), (int)CharAttributes.IQ] = playerHealth;
+                        Global.playerglobals[0].CharacterAttributes[(int)(players[0].Type), (int)CharAttribs.ATTRIB_DEFENSE] = playerHealth;
                     }
                     if (players[1].IsAlive)
                     {
-                        int temp = Global.playerglobals[1].CharacterAttributes[(int)(players[1].Type), (int)CharAttributes.IQ] += 3;
+                        int temp = Global.playerglobals[1].CharacterAttributes[(int)(players[1].Type), (int)CharAttribs.ATTRIB_DEFENSE] += 3;
                         playerHealth = temp;
                         if (playerHealth > 20) playerHealth = 20;
-                        Global.playerglobals[1].CharacterAttributes[(int)(players[1].Type), (int)CharAttributes.IQ] = playerHealth;
+                        Global.playerglobals[1].CharacterAttributes[(int)(players[1].Type), (int)CharAttribs.ATTRIB_DEFENSE] = playerHealth;
                     }
                     if (players[2].IsAlive)
                     {
-                        int temp = Global.playerglobals[2].CharacterAttributes[(int)(players[2].Type), (int)CharAttributes.IQ] += 3;
+                        int temp = Global.playerglobals[2].CharacterAttributes[(int)(players[2].Type), (int)CharAttribs.ATTRIB_DEFENSE] += 3;
                         playerHealth = temp;
                         if (playerHealth > 20) playerHealth = 20;
-                        Global.playerglobals[2].CharacterAttributes[(int)(players[2].Type), (int)CharAttributes.IQ] = playerHealth;
+                        Global.playerglobals[2].CharacterAttributes[(int)(players[2].Type), (int)CharAttribs.ATTRIB_DEFENSE] = playerHealth;
                     }
                     if (players[3].IsAlive)
                     {
-                        int temp = Global.playerglobals[3].CharacterAttributes[(int)(players[3].Type), (int)CharAttributes.IQ] += 3;
+                        int temp = Global.playerglobals[3].CharacterAttributes[(int)(players[3].Type), (int)CharAttribs.ATTRIB_DEFENSE] += 3;
                         playerHealth = temp;
                         if (playerHealth > 20) playerHealth = 20;
-                        Global.playerglobals[3].CharacterAttributes[(int)(players[3].Type), (int)CharAttributes.IQ] = playerHealth;
+                        Global.playerglobals[3].CharacterAttributes[(int)(players[3].Type), (int)CharAttribs.ATTRIB_DEFENSE] = playerHealth;
                     }
 
                     Global.playerglobals[0].LevelBeaten(type, players[0].Type, otherCharacters[1],
@@ -260,34 +260,34 @@ namespace TaskForce
                     NextCutSceneEvent();
                     break;
                 case CutSceneEventType.crypthostage2free:
-                    // +3 Super for each live player, capped at 20.
+                    // +3 special for each live player, capped at 20.
                     if (players[0].IsAlive)
                     {
-                        int temp = Global.playerglobals[0].CharacterAttributes[(int)(players[0].Type), (int)CharAttributes.Super] += 3;
+                        int temp = Global.playerglobals[0].CharacterAttributes[(int)(players[0].Type), (int)CharAttribs.ATTRIB_SPECIAL] += 3;
                         playerHealth = temp;
                         if (playerHealth > 20) playerHealth = 20;
-                        Global.playerglobals[0].CharacterAttributes[(int)(players[0].Type), (int)CharAttributes.Super] = playerHealth;
+                        Global.playerglobals[0].CharacterAttributes[(int)(players[0].Type), (int)CharAttribs.ATTRIB_SPECIAL] = playerHealth;
                     }
                     if (players[1].IsAlive)
                     {
-                        int temp = Global.playerglobals[1].CharacterAttributes[(int)(players[1].Type), (int)CharAttributes.Super] += 3;
+                        int temp = Global.playerglobals[1].CharacterAttributes[(int)(players[1].Type), (int)CharAttribs.ATTRIB_SPECIAL] += 3;
                         playerHealth = temp;
                         if (playerHealth > 20) playerHealth = 20;
-                        Global.playerglobals[1].CharacterAttributes[(int)(players[1].Type), (int)CharAttributes.Super] = playerHealth;
+                        Global.playerglobals[1].CharacterAttributes[(int)(players[1].Type), (int)CharAttribs.ATTRIB_SPECIAL] = playerHealth;
                     }
                     if (players[2].IsAlive)
                     {
-                        int temp = Global.playerglobals[2].CharacterAttributes[(int)(players[2].Type), (int)CharAttributes.Super] += 3;
+                        int temp = Global.playerglobals[2].CharacterAttributes[(int)(players[2].Type), (int)CharAttribs.ATTRIB_SPECIAL] += 3;
                         playerHealth = temp;
                         if (playerHealth > 20) playerHealth = 20;
-                        Global.playerglobals[2].CharacterAttributes[(int)(players[2].Type), (int)CharAttributes.Super] = playerHealth;
+                        Global.playerglobals[2].CharacterAttributes[(int)(players[2].Type), (int)CharAttribs.ATTRIB_SPECIAL] = playerHealth;
                     }
                     if (players[3].IsAlive)
                     {
-                        int temp = Global.playerglobals[3].CharacterAttributes[(int)(players[3].Type), (int)CharAttributes.Super] += 3;
+                        int temp = Global.playerglobals[3].CharacterAttributes[(int)(players[3].Type), (int)CharAttribs.ATTRIB_SPECIAL] += 3;
                         playerHealth = temp;
                         if (playerHealth > 20) playerHealth = 20;
-                        Global.playerglobals[3].CharacterAttributes[(int)(players[3].Type), (int)CharAttributes.Super] = playerHealth;
+                        Global.playerglobals[3].CharacterAttributes[(int)(players[3].Type), (int)CharAttribs.ATTRIB_SPECIAL] = playerHealth;
                     }
                     Global.playerglobals[0].LevelBeaten(type, players[0].Type, otherCharacters[1],
                         otherCharacters[2], otherCharacters[3], true);
@@ -307,34 +307,34 @@ namespace TaskForce
                     NextCutSceneEvent();
                     break;
                 case CutSceneEventType.crypthostage4free:
-                    // +3 Health for each live player, capped at 20.
+                    // +3 strength for each live player, capped at 20.
                     if (players[0].IsAlive)
                     {
-                        int temp = Global.playerglobals[0].CharacterAttributes[(int)(players[0].Type), (int)CharAttributes.Health] += 3;
+                        int temp = Global.playerglobals[0].CharacterAttributes[(int)(players[0].Type), (int)CharAttribs.ATTRIB_STRENGTH] += 3;
                         playerHealth = temp;
                         if (playerHealth > 20) playerHealth = 20;
-                        Global.playerglobals[0].CharacterAttributes[(int)(players[0].Type), (int)CharAttributes.Health] = playerHealth;
+                        Global.playerglobals[0].CharacterAttributes[(int)(players[0].Type), (int)CharAttribs.ATTRIB_STRENGTH] = playerHealth;
                     }
                     if (players[1].IsAlive)
                     {
-                        int temp = Global.playerglobals[1].CharacterAttributes[(int)(players[1].Type), (int)CharAttributes.Health] += 3;
+                        int temp = Global.playerglobals[1].CharacterAttributes[(int)(players[1].Type), (int)CharAttribs.ATTRIB_STRENGTH] += 3;
                         playerHealth = temp;
                         if (playerHealth > 20) playerHealth = 20;
-                        Global.playerglobals[1].CharacterAttributes[(int)(players[1].Type), (int)CharAttributes.Health] = playerHealth;
+                        Global.playerglobals[1].CharacterAttributes[(int)(players[1].Type), (int)CharAttribs.ATTRIB_STRENGTH] = playerHealth;
                     }
                     if (players[2].IsAlive)
                     {
-                        int temp = Global.playerglobals[2].CharacterAttributes[(int)(players[2].Type), (int)CharAttributes.Health] += 3;
+                        int temp = Global.playerglobals[2].CharacterAttributes[(int)(players[2].Type), (int)CharAttribs.ATTRIB_STRENGTH] += 3;
                         playerHealth = temp;
                         if (playerHealth > 20) playerHealth = 20;
-                        Global.playerglobals[2].CharacterAttributes[(int)(players[2].Type), (int)CharAttributes.Health] = playerHealth;
+                        Global.playerglobals[2].CharacterAttributes[(int)(players[2].Type), (int)CharAttribs.ATTRIB_STRENGTH] = playerHealth;
                     }
                     if (players[3].IsAlive)
                     {
-                        int temp = Global.playerglobals[3].CharacterAttributes[(int)(players[3].Type), (int)CharAttributes.Health] += 3;
+                        int temp = Global.playerglobals[3].CharacterAttributes[(int)(players[3].Type), (int)CharAttribs.ATTRIB_STRENGTH] += 3;
                         playerHealth = temp;
                         if (playerHealth > 20) playerHealth = 20;
-                        Global.playerglobals[3].CharacterAttributes[(int)(players[3].Type), (int)CharAttributes.Health] = playerHealth;
+                        Global.playerglobals[3].CharacterAttributes[(int)(players[3].Type), (int)CharAttribs.ATTRIB_STRENGTH] = playerHealth;
                     }
 
                     Global.playerglobals[0].LevelBeaten(type, players[0].Type, otherCharacters[1],
@@ -360,91 +360,91 @@ namespace TaskForce
                     // then overwrites it.
                     if (players[0].IsAlive)
                     {
-                        int temp = ++Global.playerglobals[0].CharacterAttributes[(int)(players[0].Type), (int)CharAttributes.Super];
+                        int temp = ++Global.playerglobals[0].CharacterAttributes[(int)(players[0].Type), (int)CharAttribs.ATTRIB_SPECIAL];
                         playerHealth = temp;
                         if (playerHealth > 20) playerHealth = 20;
-                        Global.playerglobals[0].CharacterAttributes[(int)(players[0].Type), (int)CharAttributes.Super] = playerHealth;
+                        Global.playerglobals[0].CharacterAttributes[(int)(players[0].Type), (int)CharAttribs.ATTRIB_SPECIAL] = playerHealth;
 
-                        temp = ++Global.playerglobals[0].CharacterAttributes[(int)(players[0].Type), (int)CharAttributes.Health];
+                        temp = ++Global.playerglobals[0].CharacterAttributes[(int)(players[0].Type), (int)CharAttribs.ATTRIB_STRENGTH];
                         playerHealth = temp;
                         if (playerHealth > 20) playerHealth = 20;
-                        Global.playerglobals[0].CharacterAttributes[(int)(players[0].Type), (int)CharAttributes.Health] = playerHealth;
+                        Global.playerglobals[0].CharacterAttributes[(int)(players[0].Type), (int)CharAttribs.ATTRIB_STRENGTH] = playerHealth;
 
-                        temp = ++Global.playerglobals[0].CharacterAttributes[(int)(players[0].Type), (int)CharAttributes.Batting];
+                        temp = ++Global.playerglobals[0].CharacterAttributes[(int)(players[0].Type), (int)CharAttribs.ATTRIB_SPEED];
                         playerHealth = temp;
                         if (playerHealth > 20) playerHealth = 20;
-                        Global.playerglobals[0].CharacterAttributes[(int)(players[0].Type), (int)CharAttributes.Batting] = playerHealth;
+                        Global.playerglobals[0].CharacterAttributes[(int)(players[0].Type), (int)CharAttribs.ATTRIB_SPEED] = playerHealth;
 
-                        temp = ++Global.playerglobals[0].CharacterAttributes[(int)(players[0].Type), (int)CharAttributes.IQ];
+                        temp = ++Global.playerglobals[0].CharacterAttributes[(int)(players[0].Type), (int)CharAttribs.ATTRIB_DEFENSE];
                         playerHealth = temp;
                         if (playerHealth > 20) playerHealth = 20;
-                        Global.playerglobals[0].CharacterAttributes[(int)(players[0].Type), (int)CharAttributes.IQ] = playerHealth;
+                        Global.playerglobals[0].CharacterAttributes[(int)(players[0].Type), (int)CharAttribs.ATTRIB_DEFENSE] = playerHealth;
                     }
                     if (players[1].IsAlive)
                     {
-                        int temp = ++Global.playerglobals[1].CharacterAttributes[(int)(players[1].Type), (int)CharAttributes.Super];
+                        int temp = ++Global.playerglobals[1].CharacterAttributes[(int)(players[1].Type), (int)CharAttribs.ATTRIB_SPECIAL];
                         playerHealth = temp;
                         if (playerHealth > 20) playerHealth = 20;
-                        Global.playerglobals[1].CharacterAttributes[(int)(players[1].Type), (int)CharAttributes.Super] = playerHealth;
+                        Global.playerglobals[1].CharacterAttributes[(int)(players[1].Type), (int)CharAttribs.ATTRIB_SPECIAL] = playerHealth;
 
-                        temp = ++Global.playerglobals[1].CharacterAttributes[(int)(players[1].Type), (int)CharAttributes.Health];
+                        temp = ++Global.playerglobals[1].CharacterAttributes[(int)(players[1].Type), (int)CharAttribs.ATTRIB_STRENGTH];
                         playerHealth = temp;
                         if (playerHealth > 20) playerHealth = 20;
-                        Global.playerglobals[1].CharacterAttributes[(int)(players[1].Type), (int)CharAttributes.Health] = playerHealth;
+                        Global.playerglobals[1].CharacterAttributes[(int)(players[1].Type), (int)CharAttribs.ATTRIB_STRENGTH] = playerHealth;
 
-                        temp = ++Global.playerglobals[1].CharacterAttributes[(int)(players[1].Type), (int)CharAttributes.Batting];
+                        temp = ++Global.playerglobals[1].CharacterAttributes[(int)(players[1].Type), (int)CharAttribs.ATTRIB_SPEED];
                         playerHealth = temp;
                         if (playerHealth > 20) playerHealth = 20;
-                        Global.playerglobals[1].CharacterAttributes[(int)(players[1].Type), (int)CharAttributes.Batting] = playerHealth;
+                        Global.playerglobals[1].CharacterAttributes[(int)(players[1].Type), (int)CharAttribs.ATTRIB_SPEED] = playerHealth;
 
-                        temp = ++Global.playerglobals[1].CharacterAttributes[(int)(players[1].Type), (int)CharAttributes.IQ];
+                        temp = ++Global.playerglobals[1].CharacterAttributes[(int)(players[1].Type), (int)CharAttribs.ATTRIB_DEFENSE];
                         playerHealth = temp;
                         if (playerHealth > 20) playerHealth = 20;
-                        Global.playerglobals[1].CharacterAttributes[(int)(players[1].Type), (int)CharAttributes.IQ] = playerHealth;
+                        Global.playerglobals[1].CharacterAttributes[(int)(players[1].Type), (int)CharAttribs.ATTRIB_DEFENSE] = playerHealth;
                     }
                     if (players[2].IsAlive)
                     {
-                        int temp = ++Global.playerglobals[2].CharacterAttributes[(int)(players[2].Type), (int)CharAttributes.Super];
+                        int temp = ++Global.playerglobals[2].CharacterAttributes[(int)(players[2].Type), (int)CharAttribs.ATTRIB_SPECIAL];
                         playerHealth = temp;
                         if (playerHealth > 20) playerHealth = 20;
-                        Global.playerglobals[2].CharacterAttributes[(int)(players[2].Type), (int)CharAttributes.Super] = playerHealth;
+                        Global.playerglobals[2].CharacterAttributes[(int)(players[2].Type), (int)CharAttribs.ATTRIB_SPECIAL] = playerHealth;
 
-                        temp = ++Global.playerglobals[2].CharacterAttributes[(int)(players[2].Type), (int)CharAttributes.Health];
+                        temp = ++Global.playerglobals[2].CharacterAttributes[(int)(players[2].Type), (int)CharAttribs.ATTRIB_STRENGTH];
                         playerHealth = temp;
                         if (playerHealth > 20) playerHealth = 20;
-                        Global.playerglobals[2].CharacterAttributes[(int)(players[2].Type), (int)CharAttributes.Health] = playerHealth;
+                        Global.playerglobals[2].CharacterAttributes[(int)(players[2].Type), (int)CharAttribs.ATTRIB_STRENGTH] = playerHealth;
 
-                        temp = ++Global.playerglobals[2].CharacterAttributes[(int)(players[2].Type), (int)CharAttributes.Batting];
+                        temp = ++Global.playerglobals[2].CharacterAttributes[(int)(players[2].Type), (int)CharAttribs.ATTRIB_SPEED];
                         playerHealth = temp;
                         if (playerHealth > 20) playerHealth = 20;
-                        Global.playerglobals[2].CharacterAttributes[(int)(players[2].Type), (int)CharAttributes.Batting] = playerHealth;
+                        Global.playerglobals[2].CharacterAttributes[(int)(players[2].Type), (int)CharAttribs.ATTRIB_SPEED] = playerHealth;
 
-                        temp = ++Global.playerglobals[2].CharacterAttributes[(int)(players[2].Type), (int)CharAttributes.IQ];
+                        temp = ++Global.playerglobals[2].CharacterAttributes[(int)(players[2].Type), (int)CharAttribs.ATTRIB_DEFENSE];
                         playerHealth = temp;
                         if (playerHealth > 20) playerHealth = 20;
-                        Global.playerglobals[2].CharacterAttributes[(int)(players[2].Type), (int)CharAttributes.IQ] = playerHealth;
+                        Global.playerglobals[2].CharacterAttributes[(int)(players[2].Type), (int)CharAttribs.ATTRIB_DEFENSE] = playerHealth;
                     }
                     if (players[3].IsAlive)
                     {
-                        int temp = ++Global.playerglobals[3].CharacterAttributes[(int)(players[3].Type), (int)CharAttributes.Super];
+                        int temp = ++Global.playerglobals[3].CharacterAttributes[(int)(players[3].Type), (int)CharAttribs.ATTRIB_SPECIAL];
                         playerHealth = temp;
                         if (playerHealth > 20) playerHealth = 20;
-                        Global.playerglobals[3].CharacterAttributes[(int)(players[3].Type), (int)CharAttributes.Super] = playerHealth;
+                        Global.playerglobals[3].CharacterAttributes[(int)(players[3].Type), (int)CharAttribs.ATTRIB_SPECIAL] = playerHealth;
 
-                        temp = ++Global.playerglobals[3].CharacterAttributes[(int)(players[3].Type), (int)CharAttributes.Health];
+                        temp = ++Global.playerglobals[3].CharacterAttributes[(int)(players[3].Type), (int)CharAttribs.ATTRIB_STRENGTH];
                         playerHealth = temp;
                         if (playerHealth > 20) playerHealth = 20;
-                        Global.playerglobals[3].CharacterAttributes[(int)(players[3].Type), (int)CharAttributes.Health] = playerHealth;
+                        Global.playerglobals[3].CharacterAttributes[(int)(players[3].Type), (int)CharAttribs.ATTRIB_STRENGTH] = playerHealth;
 
-                        temp = ++Global.playerglobals[3].CharacterAttributes[(int)(players[3].Type), (int)CharAttributes.Batting];
+                        temp = ++Global.playerglobals[3].CharacterAttributes[(int)(players[3].Type), (int)CharAttribs.ATTRIB_SPEED];
                         playerHealth = temp;
                         if (playerHealth > 20) playerHealth = 20;
-                        Global.playerglobals[3].CharacterAttributes[(int)(players[3].Type), (int)CharAttributes.Batting] = playerHealth;
+                        Global.playerglobals[3].CharacterAttributes[(int)(players[3].Type), (int)CharAttribs.ATTRIB_SPEED] = playerHealth;
 
-                        temp = ++Global.playerglobals[3].CharacterAttributes[(int)(players[3].Type), (int)CharAttributes.IQ];
+                        temp = ++Global.playerglobals[3].CharacterAttributes[(int)(players[3].Type), (int)CharAttribs.ATTRIB_DEFENSE];
                         playerHealth = temp;
                         if (playerHealth > 20) playerHealth = 20;
-                        Global.playerglobals[3].CharacterAttributes[(int)(players[3].Type), (int)CharAttributes.IQ] = playerHealth;
+                        Global.playerglobals[3].CharacterAttributes[(int)(players[3].Type), (int)CharAttribs.ATTRIB_DEFENSE] = playerHealth;
                     }
 
                     Global.playerglobals[0].LevelBeaten(type, players[0].Type, otherCharacters[1],

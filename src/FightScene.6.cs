@@ -124,7 +124,7 @@ namespace TaskForce
             AddObject(position, type, null, null);
         }
 
-		public void AddDoorToNewLevel(Vector2 position, int type, int newlevelnumber, int pointstolevelentrypoint, bool startsLocked)
+		public void AddDoorToNewLevel(Vector2 position, int type, int newlevelnumber, int pointstolevelentrypoint = 0, bool startsLocked = false)
 		{
 			Object add = new Object(this.level, this, position, type, null, null, newlevelnumber, pointstolevelentrypoint, startsLocked);
 			this.objects.Add(add);
@@ -132,7 +132,7 @@ namespace TaskForce
 
 		public void AddOutline(Vector2 position, int type, int newlevelnumber)
 		{
-			Object add = new Object(this.level, this, position, type, null, null, newlevelnumber);
+			Object add = new Object(this.level, this, position, type, null, null, newlevelnumber, 0, false);
 			this.objects.Add(add);
 		}
 
@@ -659,7 +659,7 @@ namespace TaskForce
 		/// explosion, blood splatter, laser trail and smoke trail use flip, and they reset it on
 		/// every use, so a reused object keeps no old facing. Other types ignore flip.
 		/// </summary>
-		public void reuseObjectFromPool(ObjectType otype, Vector2 position, bool flip, Person optionalperson = null)
+		public void reuseObjectFromPool(ObjectType otype, Vector2 position, bool flip = false, Person optionalperson = null)
 		{
 			switch (otype)
 			{

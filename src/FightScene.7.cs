@@ -525,9 +525,10 @@ namespace TaskForce
         /// Hands out the first dead item in the pool for ptype. If every item is alive, or the pool
         /// is empty, the call returns without firing anything and reports nothing back.
         /// adjustedspeed, controllingperson, optionalyground and optionalweight are only applied
-        /// for the kinds whose case reads them; every other kind ignores them.
+        /// for the kinds whose case reads them; every other kind ignores them. A call without
+        /// adjustedspeed keeps 1, the speed the cocktail pool is built with.
         /// </summary>
-        public void reuseProjectileFromPool(ProjectileType ptype, Vector2 position, Vector2 direction, bool flip, Person controllingperson, float adjustedspeed, float optionalyground = 0, int optionalweight = 0)
+        public void reuseProjectileFromPool(ProjectileType ptype, Vector2 position, Vector2 direction, bool flip, Person controllingperson, float adjustedspeed = 1, float optionalyground = 0, int optionalweight = 0)
         {
             int j;
             switch (ptype)

@@ -177,7 +177,7 @@ namespace TaskForce
             DrawRenderedBackground(gameTime, spriteBatch);
 
             //SCOREBOARD
-            if (type == (int)SceneType.Battle)
+            if (type == (int)FightSceneType.BattingCage)
             {
                 DrawScoreboard(spriteBatch);
             }
@@ -205,7 +205,7 @@ namespace TaskForce
                 // every other person uses the alternate drawing.
                 foreach (Person person in persons)
                 {
-                    if ((person.Type == (int)AIType.Bomb) || (person.Type == (int)AIType.Mine) || (person.Type == (int)AIType.BossTurrete))
+                    if ((person.Type == (int)PersonType.SuicideBomber) || (person.Type == (int)PersonType.Mine) || (person.Type == (int)PersonType.BossTurret))
                     {
                         person.Draw(gameTime, spriteBatch);
                     }
@@ -430,8 +430,8 @@ namespace TaskForce
             cameraPosition = MathHelper.Clamp(cameraPosition + scrollpositionx * level.FreeZoom, cameraleftboundary, customlevelstagewidth);
 
             // Vertical position is never tracked from players; it is the fixed offset plus the
-            // current shake.
-            cameraPositionY = CameraOffsetY + shake;
+            // current shake and swing.
+            cameraPositionY = CameraOffsetY + shake + swing;
 
             visiblescreen = new Rectangle((int)(cameraPosition / level.FreeZoom), (int)(cameraPositionY / level.FreeZoom), (int)(viewport.Width / level.FreeZoom), (int)(viewport.Height / level.FreeZoom));
 

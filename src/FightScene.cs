@@ -24,7 +24,7 @@ using System.Xml.Serialization;
         /// <summary>
         /// Created with the scene, so it is never null while the scene exists.
         /// </summary>
-        public PersonManager personManager = new PersonManager();
+        public PersonManager personManager;
 
         /// <summary>
         /// Draw layer used for entities, as opposed to background and foreground layers.
@@ -545,6 +545,7 @@ public int TutorialTriggerNumber
 
         public string Background_Name
         {
+            get { return background_name; }
             set { background_name = value; }
         }
 

@@ -177,6 +177,17 @@ public enum FightSceneType
     HizbolliaCity,
     CryptNPC1Room,
     CryptNPC2Room,
-    KodoshinHouse
+    KodoshinHouse,
+    AlsetteBank,
+    AlsetteOffice,
+    Clown3,
+    CrimePhilhelmSquare,
+    InPlane,
+    Phantom,
+    Royce,
+    Warrior,
+    bikebridge,
+    ridebikeDLC2,
+    boardroom5
     }
 }

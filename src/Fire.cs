@@ -123,10 +123,10 @@ namespace TaskForce
             // Two faint layers, one mirrored, blend into a flicker; origin (8, 20) anchors the
             // flame at its bottom centre and depth Y + 99999 sorts it over everything by screen
             // height.
-            spriteBatch.Draw(Global.ScreenManager.ObjectSheet[(int)Sheet.Object3], position, new Rectangle(2 + 16 * animationframe, 99, 16, 20),
+            spriteBatch.Draw(Global.ScreenManager.ObjectSheet[Global.SpriteSheetTilesSingleLayer], position, new Rectangle(2 + 16 * animationframe, 99, 16, 20),
                 color2 * 0.25f, 0f, new Vector2(8, 20), scale, SpriteEffects.None, position.Y + 99999);
 
-            spriteBatch.Draw(Global.ScreenManager.ObjectSheet[(int)Sheet.Object3], position, new Rectangle(2 + 16 * animationframe, 99, 16, 20),
+            spriteBatch.Draw(Global.ScreenManager.ObjectSheet[Global.SpriteSheetTilesSingleLayer], position, new Rectangle(2 + 16 * animationframe, 99, 16, 20),
                 color1 * 0.15f, 0f, new Vector2(8, 20), scale, SpriteEffects.FlipHorizontally, position.Y + 99999);
         }
 

@@ -47,6 +47,8 @@ public enum GameCondition
     KodoshinState,
     OgradyPresent,
     LastUsedCharacter,
-    CutSceneMilkmanDies
+    CutSceneMilkmanDies,
+    DialogButNomovementAllowed,
+    GoingToTheCityNoSwitch
     }
 }

@@ -35,6 +35,7 @@ namespace TaskForce
             Guide.SimulateTrialMode = false;
             IsMouseVisible = false;
 
+            Global.CreateAnimationManager();
             screenManager = new ScreenManager(this);
             Components.Add(screenManager);
 

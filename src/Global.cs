@@ -58,7 +58,7 @@ namespace TaskForce
         public static bool DISPLAY_ENEMYHEALTH = false;
         public static bool DISPLAY_ADDSPECIAL = false;
 
-        public static GameMode CurrentGameMode = GameMode.SinglePlayer;
+        public static GameMode CurrentGameMode = GameMode.CAMPAIGN;
 
         /// <summary>
         /// This keeps track of whether or not we're starting a completely new game, or just loading. Useful for precaching stuff.
@@ -126,7 +126,7 @@ namespace TaskForce
         public static bool CloseCharacterSelect = false;
         public static bool PauseLevelFade = false;
 
-        public static KeyboardBindings KeyBindings;
+        public static KeyboardBindings KeyBindings = new KeyboardBindings();
 
         public static bool DebugMode = false;
         public static bool DemoMode = false;
@@ -188,8 +188,8 @@ namespace TaskForce
         public static int[] playercharacter = new int[Enum.GetNames(typeof(EnumPlayerIndex)).Length];
 
         /// <summary>
-        /// The entries start out null. Each slot must be filled with a PlayerGlobals before
-        /// SaveProgress runs, or its delegate throws.
+        /// The static constructor fills every slot with a fresh PlayerGlobals at start;
+        /// LoadProgress then reads the saved files over them.
         /// </summary>
         public static PlayerGlobals[] playerglobals = new PlayerGlobals[Enum.GetNames(typeof(EnumPlayerIndex)).Length];
 
@@ -201,8 +201,8 @@ namespace TaskForce
         public static int numberofmovesinmovelist = 21;
 
         /// <summary>
-        /// This is left null here and must be created before use. Its dimensions are set by whoever
-        /// creates it.
+        /// One row per character and move; columns 0 to 6 hold the move's text lines. Created
+        /// empty by the static constructor.
         /// </summary>
         public static string[,,] movelist;
 
@@ -214,12 +214,12 @@ namespace TaskForce
         public static string[] LootNameDescriptionsAsStrings = new string[200];
 
         /// <summary>
-        /// There is one row per EnumPerks name, with a fixed 9 columns per perk. PerkOrder,
-        /// PerkNames and PerkDescriptions share the same shape and are indexed together.
+        /// One row per character (50, as in the save files) and one column per EnumPerks name.
+        /// PerkOrder, PerkNames and PerkDescriptions share the same shape and are indexed together.
         /// </summary>
-        public static int[,] PerkOrder = new int[Enum.GetNames(typeof(EnumPerks)).Length, 9];
-        public static string[,] PerkNames = new string[Enum.GetNames(typeof(EnumPerks)).Length, 9];
-        public static string[,] PerkDescriptions = new string[Enum.GetNames(typeof(EnumPerks)).Length, 9];
+        public static int[,] PerkOrder = new int[50, Enum.GetNames(typeof(EnumPerks)).Length];
+        public static string[,] PerkNames = new string[50, Enum.GetNames(typeof(EnumPerks)).Length];
+        public static string[,] PerkDescriptions = new string[50, Enum.GetNames(typeof(EnumPerks)).Length];
 
         /// <summary>
         /// This is sized by the EnumGameConditions names. It is separate from the 200 per-player
@@ -234,8 +234,49 @@ namespace TaskForce
         /// </summary>
         public static string[] hinttext = new string[99];
 
+        /// <summary>
+        /// ObjectSheet index of the sheet holding the trap and fire tiles.
+        /// </summary>
+        public static int SpriteSheetTilesSingleLayer = 2;
+
+        /// <summary>
+        /// Player movement tuning read by Player.Update. MaxFallSpeed is the double-tap window in
+        /// milliseconds; PositionZRatio the height below which a second jump press becomes a jump
+        /// kick; VelocityThreshold the speed under which a player counts as standing still.
+        /// </summary>
+        public static float HelicopterToPlayerRatio = 0f;
+        public static float PositionZRatio = -27f;
+        public static float MaxFallSpeed = 200f;
+        public static float VelocityThreshold = 0.02f;
+        public static float RunningGroundSpeed = 0.1f;
+        public static float RunningGroundDashSpeed = 0.3f;
+        public static float SpeedAttributeValue = 0f;
+        /// <summary>
+        /// Frames the shoot button is held before a gun reaches full charge.
+        /// </summary>
+        public static float MaxGunCharge = 60f;
+
         public Global()
         {
+        }
+
+        static Global()
+        {
+            for (int i = 0; i < playerglobals.Length; i++)
+            {
+                playerglobals[i] = new PlayerGlobals(i);
+            }
+            movelist = new string[characternames.Length, numberofmovesinmovelist, 7];
+            for (int i = 0; i < characternames.Length; i++)
+            {
+                for (int j = 0; j < numberofmovesinmovelist; j++)
+                {
+                    for (int k = 0; k < 7; k++)
+                    {
+                        movelist[i, j, k] = "";
+                    }
+                }
+            }
         }
 
         /// <summary>

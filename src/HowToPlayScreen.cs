@@ -40,7 +40,7 @@ namespace TaskForce
             // The content manager is created only once, so calling LoadContent again reuses the
             // same loader.
             if (content == null)
-                content = new ZipContentManager(ScreenManager.ContentManager);
+                content = new ZipContentManager((ZipContentManager)ScreenManager.ContentManager);
 
             titlesafearea = ScreenManager.GraphicsDevice.Viewport.TitleSafeArea;
             viewport = ScreenManager.GraphicsDevice.Viewport.Bounds;

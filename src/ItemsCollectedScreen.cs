@@ -158,7 +158,7 @@ namespace TaskForce
 
 						// These four types are left out of the count. Draw skips them too, so the
 						// count matches the rows that can be scrolled.
-						if (typenum != (int)Global.LootList.PLCarbine && typenum != (int)Global.LootList.PLIce && typenum != (int)Global.LootList.PLTomahawk && typenum != (int)Global.LootList.PLM4)
+						if (typenum != (int)LootNames.RageG && typenum != (int)LootNames.RageR && typenum != (int)LootNames.RageA && typenum != (int)LootNames.RageE)
 						{
 							totalItems++;
 						}
@@ -175,7 +175,7 @@ namespace TaskForce
 			// Reuses the manager if LoadContent runs again, so a second one is not created.
 			if (content == null)
 			{
-				content = new ZipContentManager(ScreenManager.ContentManager);
+				content = new ZipContentManager((ZipContentManager)ScreenManager.ContentManager);
 			}
 		}
 
@@ -546,7 +546,7 @@ namespace TaskForce
 			spriteBatch.DrawString(ScreenManager.SmallFont, gSstring, new Vector2((float)x + (35), (float)y + (23)), Color.White * fadescreen);
 
 			bool perkpoints = Global.playerglobals[(int)logicalGamerIndex].PerkPoints[(int)currentLead] > 0;
-			bool levelup = Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[(int)currentLead,(int)AttributeTypes.Level] > 0;
+			bool levelup = Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[(int)currentLead,(int)CharAttribs.EXPERIENCE_POINTS_TO_ASSIGN] > 0;
 
 			if (levelup)
 			{
@@ -682,7 +682,7 @@ namespace TaskForce
 			{
 				y = starty + (int)(spriteBatch.GraphicsDevice.Viewport.Height * 0.1) + 60 + 4 + (20);
 				y = y + (5 * 65) + 15;
-				spriteBatch.Draw(Global.ScreenManager.ObjectSheet[(int)Global.TypeSheet.PlayerHUD], new Rectangle(x + w / 2, y, 26, 14), new Rectangle(416, (int)Global.HUD.Arrow, 13, 7), Color.Lime * TransitionAlpha);
+				spriteBatch.Draw(Global.ScreenManager.ObjectSheet[2], new Rectangle(x + w / 2, y, 26, 14), new Rectangle(416, 896, 13, 7), Color.Lime * TransitionAlpha);
 			}
 
 			// Draw the items slots
@@ -707,7 +707,7 @@ namespace TaskForce
 					thetype = j + i * 10;
 					// Same filter as the constructor, so row positions line up with totalItems and
 					// the scroll indices.
-					if (Global.playerglobals[(int)logicalGamerIndex].Items[j + i * 10] > 0 && thetype != (int)Global.LootList.PLCarbine && thetype != (int)Global.LootList.PLIce && thetype != (int)Global.LootList.PLTomahawk && thetype != (int)Global.LootList.PLM4)
+					if (Global.playerglobals[(int)logicalGamerIndex].Items[j + i * 10] > 0 && thetype != (int)LootNames.RageG && thetype != (int)LootNames.RageR && thetype != (int)LootNames.RageA && thetype != (int)LootNames.RageE)
 					{
 						if (itemslotnum >= 0)
 						{

@@ -191,7 +191,7 @@ namespace TaskForce
         {
             if (content == null) 
             {
-                content = new ZipContentManager (ScreenManager.ContentManager);
+                content = new ZipContentManager ((ZipContentManager)ScreenManager.ContentManager);
             }
         }
 

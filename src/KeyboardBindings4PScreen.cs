@@ -84,7 +84,7 @@ namespace TaskForce
             // The null check keeps a second LoadContent call from replacing the existing content
             // manager.
             if (content == null)
-                content = new ZipContentManager(ScreenManager.ContentManager);
+                content = new ZipContentManager((ZipContentManager)ScreenManager.ContentManager);
         }
 
         public override void Update(GameTime gameTime, bool otherScreenHasFocus, bool coveredByOtherScreen)

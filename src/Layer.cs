@@ -79,9 +79,21 @@ namespace TaskForce
 
         /// <summary>
         /// Defaults to no auto-scroll and a single frame, so the texture is used whole.
+        /// static_x_speed is the auto-scroll rate; horizontal_wrap false keeps the layer from
+        /// wrapping; glow_amount above 0 draws a faint copy glow_offset pixels up and left.
         /// </summary>
-        public Layer(ContentManager content, string basePath, float scrollRate, float depth, Color color, int drawx, int drawy, bool isSky)
-            : this(content, basePath, scrollRate, depth, color, drawx, drawy, isSky, 0f, 1, 1f) { }
+        public Layer(ContentManager content, string basePath, float scrollRate, float depth, Color color, int drawx = 0, int drawy = 0, bool isSky = false,
+            bool horizontal_wrap = true, float static_x_speed = 0f, int glow_offset = 0, float glow_amount = 0f)
+            : this(content, basePath, scrollRate, depth, color, drawx, drawy, isSky, static_x_speed, 1, 1f)
+        {
+            horizontalwrap = horizontal_wrap;
+            glowoffset = glow_offset;
+            glowamount = glow_amount;
+        }
+
+        bool horizontalwrap = true;
+        int glowoffset = 0;
+        float glowamount = 0f;
 
         public Layer(ContentManager content, string basePath, float scrollRate, float depth, Color color, int drawx, int drawy, bool isSky, float autoscrollrate)
             : this(content, basePath, scrollRate, depth, color, drawx, drawy, isSky, autoscrollrate, 1, 1f) { }
@@ -129,7 +141,7 @@ namespace TaskForce
 
             // backgroundzoom is only set in Draw, so before the first Draw it is 0 and the wrap
             // test compares against 0.
-            if (drawx < 0 - Texture.Width * backgroundzoom)
+            if (horizontalwrap && drawx < 0 - Texture.Width * backgroundzoom)
                 drawx = drawx + Texture.Width * backgroundzoom*2;
 
             // Slowdown lowers the speed linearly but never below 40, so a slowed layer keeps
@@ -225,6 +237,8 @@ namespace TaskForce
                 Vector2 origin = new Vector2(0, 0);
                 position = new Vector2(cameraPositionx /level.FreeZoom + drawx, drawy);
                 spriteBatch.Draw(Texture, position, source, this.color, 0f, origin, backgroundzoom, SpriteEffects.None, depth);
+                if (glowamount > 0)
+                    spriteBatch.Draw(Texture, position - new Vector2(glowoffset, glowoffset), source, this.color * glowamount, 0f, origin, backgroundzoom, SpriteEffects.None, depth);
 
                 // While auto-scrolling, a 500-pixel strip from the texture's left edge is drawn
                 // right after the visible part to cover the gap left by scrolling.

@@ -199,7 +199,7 @@ namespace TaskForce
             // active, whichever way the stage was entered.
             fightscene.AddDoorToNewLevel(new Vector2(113, 71.25f), 105, 12, 2, false);
 
-            fightscene.AddObject(new Vector2(113, 23.75f + lowerbounds), (int)GameObjectType.DisabledDoor);
+            fightscene.AddObject(new Vector2(113, 23.75f + lowerbounds), (int)ObjectType.mainlobbysign);
 
             // After the first segment, position is 165. This loop fills x = 165, 330, 495 and 660
             // with corridor1.
@@ -217,7 +217,7 @@ namespace TaskForce
             }
 
             #region connection2
-            fightscene.AddObject(new Vector2(196.5f, 40 + lowerbounds), (int)GameObjectType.DisabledDoor2);
+            fightscene.AddObject(new Vector2(196.5f, 40 + lowerbounds), (int)ObjectType.hospitalsign1);
             #endregion
             // These doors sit at 825 + 113.75, then 165 further, then 165 further again, which
             // matches the corridor spacing. Their target levels 150, 151 and 152 pair with the
@@ -228,11 +228,11 @@ namespace TaskForce
 
             fightscene.AddDoorToNewLevel(new Vector2(1268.75f, 71.25f), 105, 152, 1, active);
 
-            // The Door1, Door2 and Door3 objects must share the x positions of the door triggers
-            // above, or the drawn doors and the exits will not line up.
-            fightscene.AddObject(new Vector2(938.75f, 23f + lowerbounds), (int)GameObjectType.Door1);
-            fightscene.AddObject(new Vector2(1103.75f, 23f + lowerbounds), (int)GameObjectType.Door2);
-            fightscene.AddObject(new Vector2(1268.75f, 23f + lowerbounds), (int)GameObjectType.Door3);
+            // The three east wing signs must share the x positions of the door triggers
+            // above, or the signs and the exits will not line up.
+            fightscene.AddObject(new Vector2(938.75f, 23f + lowerbounds), (int)ObjectType.hospitalewsign1);
+            fightscene.AddObject(new Vector2(1103.75f, 23f + lowerbounds), (int)ObjectType.hospitalewsign2);
+            fightscene.AddObject(new Vector2(1268.75f, 23f + lowerbounds), (int)ObjectType.hospitalewsign3);
 
             // Top walk line at 95 and bottom at 195, which gives a band 100 units deep. The side
             // walls start higher, at 40, and are 265 tall.
@@ -345,20 +345,20 @@ namespace TaskForce
             else
             {
                 Person person = new Person(level, fightscene, new Vector2(300, fightscene.Boundaries[0].y + 55), (int)PersonType.Suit, 359, false);
-                Person person2 = new Person(level, fightscene, new Vector2(350, fightscene.Boundaries[0].y + 10), (int)PersonType.SuitA, 359, false);
+                Person person2 = new Person(level, fightscene, new Vector2(350, fightscene.Boundaries[0].y + 10), (int)PersonType.Suit, 359, false);
                 Person person3 = new Person(level, fightscene, new Vector2(350, fightscene.Boundaries[0].y + 45), (int)PersonType.Suit, 359, false);
                 fightscene.Persons.Add(person);
                 fightscene.Persons.Add(person2);
                 fightscene.Persons.Add(person3);
 
-                person = new Person(level, fightscene, new Vector2(630, fightscene.Boundaries[0].y + 55), (int)PersonType.SuitA, 649, false, PersonState.waitforrange);
+                person = new Person(level, fightscene, new Vector2(630, fightscene.Boundaries[0].y + 55), (int)PersonType.Suit, 649, false, PersonState.waitforrange);
                 person2 = new Person(level, fightscene, new Vector2(630, fightscene.Boundaries[0].y + 10), (int)PersonType.sliced, 649, false, PersonState.waitforrange);
                 person3 = new Person(level, fightscene, new Vector2(630, fightscene.Boundaries[0].y + 45), (int)PersonType.sliced, 649, false, PersonState.waitforrange);
                 fightscene.Persons.Add(person);
                 fightscene.Persons.Add(person2);
                 fightscene.Persons.Add(person3);
 
-                person = new Person(level, fightscene, new Vector2(700, fightscene.Boundaries[0].y + 55), (int)PersonType.SuitA, 649, false, PersonState.waitforrange);
+                person = new Person(level, fightscene, new Vector2(700, fightscene.Boundaries[0].y + 55), (int)PersonType.Suit, 649, false, PersonState.waitforrange);
                 person2 = new Person(level, fightscene, new Vector2(750, fightscene.Boundaries[0].y + 30), (int)PersonType.sliced, 649, false, PersonState.waitforrange);
                 person3 = new Person(level, fightscene, new Vector2(750, fightscene.Boundaries[0].y + 45), (int)PersonType.sliced, 649, false, PersonState.waitforrange);
                 fightscene.Persons.Add(person);

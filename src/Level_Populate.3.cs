@@ -384,7 +384,7 @@ namespace TaskForce
 
                 fightscene.CutSceneEvents.Add(cutevent);
 
-                cutevent = new CutSceneEvent(fightscene, CutSceneEventType.conversation, (int)Conversations.wharf_gett_getup, person9);
+                cutevent = new CutSceneEvent(fightscene, CutSceneEventType.conversation, 22, person9);
 
                 fightscene.CutSceneEvents.Add(cutevent);
 
@@ -418,8 +418,6 @@ namespace TaskForce
 
                 fightscene.CutSceneEvents.Add(cutevent);
 
-                // Conversation lines 525 and 526 are passed as raw numbers rather than
-                // Conversations values.
                 cutevent = new CutSceneEvent(fightscene, CutSceneEventType.bow, 525, aicharacter);
 
                 fightscene.CutSceneEvents.Add(cutevent);
@@ -455,7 +453,7 @@ namespace TaskForce
 
                 fightscene.CutSceneEvents.Add(cutevent);
 
-                cutevent = new CutSceneEvent(fightscene, CutSceneEventType.conversation, (int)Conversations.wharf_finish_how, person13);
+                cutevent = new CutSceneEvent(fightscene, CutSceneEventType.conversation, 21, person13);
 
                 fightscene.CutSceneEvents.Add(cutevent);
 
@@ -521,7 +519,7 @@ namespace TaskForce
 
                 // hack - just for the 1st itime load
 
-                if (Global.playerglobals[0].LevelsBeaten[(int)Levels.wharf] == 0)
+                if (Global.playerglobals[0].LevelsBeaten[(int)FightSceneType.Wharf] == 0)
 
                 {
 
@@ -530,7 +528,7 @@ namespace TaskForce
                     // The five tutorial arrays are read in parallel and must all keep the same
                     // length. The third entry is a placeholder: its trigger at 9999 sits past the
                     // right edge of the stage.
-                    fightscene.TutorialTriggerList = new int[3] { (int)Tutorials.newhealthorconfusedTut, (int)Tutorials.attackTut, 0 };
+                    fightscene.TutorialTriggerList = new int[3] { 0, 1, 0 };
 
                     fightscene.TutorialIsLocked = new bool[3] { true, true, true };
 
@@ -621,7 +619,7 @@ namespace TaskForce
 
                 fightscene.CutSceneEvents.Add(cutevent);
 
-                cutevent = new CutSceneEvent(fightscene, CutSceneEventType.conversation, (int)Conversations.wharf_finish_how, person13);
+                cutevent = new CutSceneEvent(fightscene, CutSceneEventType.conversation, 21, person13);
 
                 fightscene.CutSceneEvents.Add(cutevent);
 

@@ -85,23 +85,23 @@ namespace TaskForce
                 }
 
             // sparks at station
-            fightscene.AddObject(new Vector2(435, 155), Enums.ObjectName.sparks1);
-            fightscene.AddObject(new Vector2(420, 132), Enums.ObjectName.sparks2);
+            fightscene.AddObject(new Vector2(435, 155), (int)ObjectType.sparks1);
+            fightscene.AddObject(new Vector2(420, 132), (int)ObjectType.sparks2);
 
             // lights
-            fightscene.AddObject(new Vector2(150, 170), Enums.ObjectName.light);
-            fightscene.AddObject(new Vector2(290, 170), Enums.ObjectName.red_light);
+            fightscene.AddObject(new Vector2(150, 170), (int)ObjectType.light);
+            fightscene.AddObject(new Vector2(290, 170), (int)ObjectType.redlight);
 
             // street light
-            fightscene.AddObject(new Vector2(623, 135), Enums.ObjectName.street_light);
+            fightscene.AddObject(new Vector2(623, 135), (int)ObjectType.streetlight);
             // Truck / Billboards
-            fightscene.AddObject(new Vector2(660, 135), Enums.ObjectName.sparks1);
-            fightscene.AddObject(new Vector2(694, 135), Enums.ObjectName.sparks2);
-            fightscene.AddObject(new Vector2(881, 135), Enums.ObjectName.light);
-            fightscene.AddObject(new Vector2(823, 135), Enums.ObjectName.red_light);
-            fightscene.AddObject(new Vector2(669, 097), Enums.ObjectName.billboard_dont);
-            fightscene.AddObject(new Vector2(719, 103), Enums.ObjectName.colt);
-            fightscene.AddObject(new Vector2(819, 143), Enums.ObjectName.sparks1);
+            fightscene.AddObject(new Vector2(660, 135), (int)ObjectType.sparks1);
+            fightscene.AddObject(new Vector2(694, 135), (int)ObjectType.sparks2);
+            fightscene.AddObject(new Vector2(881, 135), (int)ObjectType.light);
+            fightscene.AddObject(new Vector2(823, 135), (int)ObjectType.redlight);
+            fightscene.AddObject(new Vector2(669, 097), (int)ObjectType.billboarddont);
+            fightscene.AddObject(new Vector2(719, 103), (int)ObjectType.colt);
+            fightscene.AddObject(new Vector2(819, 143), (int)ObjectType.sparks1);
 
             // boundaries
             Boundary skyb = new Boundary(0, (int)(155 * fightscene.Backgroundzoom), (int)(1850 * fightscene.Backgroundzoom), 1);
@@ -133,15 +133,15 @@ namespace TaskForce
                 // First Area Enemies
                 Person enemy = new Person(level, fightscene,
                                              new Vector2(200, fightscene.Boundaries[0].y + 25),
-                                             Enums.Enemies.Bandit_Big,
+                                             (int)PersonType.BanditBig,
                                              399, false);
                 Person enemya = new Person(level, fightscene,
                                              new Vector2(220, fightscene.Boundaries[0].y + 30),
-                                             Enums.Enemies.Bandit_Big,
+                                             (int)PersonType.BanditBig,
                                              399, false);
                 Person enemyb = new Person(level, fightscene,
                                              new Vector2(230, fightscene.Boundaries[0].y + 45),
-                                             Enums.Enemies.Bandit_Big,
+                                             (int)PersonType.BanditBig,
                                              399, false);
                 fightscene.Persons.Add(enemy);
                 fightscene.Persons.Add(enemya);
@@ -150,15 +150,15 @@ namespace TaskForce
                 // Second Area Enemies
                 enemy = new Person(level, fightscene,
                                              new Vector2(610, fightscene.Boundaries[0].y + 25),
-                                             Enums.Enemies.Bandit_Normal,
+                                             (int)PersonType.BanditNormal,
                                              749, false, PersonState.waitforrange);
                 enemya = new Person(level, fightscene,
                                              new Vector2(690, fightscene.Boundaries[0].y + 30),
-                                             Enums.Enemies.Bandit_Normal,
+                                             (int)PersonType.BanditNormal,
                                              749, false, PersonState.waitforrange);
                 enemyb = new Person(level, fightscene,
                                              new Vector2(650, fightscene.Boundaries[0].y + 45),
-                                             Enums.Enemies.Bandit_Normal,
+                                             (int)PersonType.BanditNormal,
                                              749, false, PersonState.waitforrange);
                 fightscene.Persons.Add(enemy);
                 fightscene.Persons.Add(enemya);
@@ -166,15 +166,15 @@ namespace TaskForce
 
                 enemy = new Person(level, fightscene,
                                              new Vector2(500, fightscene.Boundaries[0].y + 25),
-                                             Enums.Enemies.Bandit_Big,
+                                             (int)PersonType.BanditBig,
                                              749, false);
                 enemya = new Person(level, fightscene,
                                              new Vector2(550, fightscene.Boundaries[0].y + 30),
-                                             Enums.Enemies.Bandit_Big,
+                                             (int)PersonType.BanditBig,
                                              749, false);
                 enemyb = new Person(level, fightscene,
                                              new Vector2(525, fightscene.Boundaries[0].y + 45),
-                                             Enums.Enemies.Bandit_Big,
+                                             (int)PersonType.BanditBig,
                                              749, false);
                 fightscene.Persons.Add(enemy);
                 fightscene.Persons.Add(enemya);
@@ -182,15 +182,15 @@ namespace TaskForce
 
                 enemy = new Person(level, fightscene,
                                              new Vector2(650, fightscene.Boundaries[0].y + 25),
-                                             Enums.Enemies.Bandit_Big,
+                                             (int)PersonType.BanditBig,
                                              749, false, PersonState.waitforrange);
                 enemya = new Person(level, fightscene,
                                              new Vector2(670, fightscene.Boundaries[0].y + 30),
-                                             Enums.Enemies.Bandit_Normal,
+                                             (int)PersonType.BanditNormal,
                                              749, false, PersonState.waitforrange);
                 enemyb = new Person(level, fightscene,
                                              new Vector2(720, fightscene.Boundaries[0].y + 45),
-                                             Enums.Enemies.Bandit_Big,
+                                             (int)PersonType.BanditBig,
                                              749, false, PersonState.waitforrange);
                 fightscene.Persons.Add(enemy);
                 fightscene.Persons.Add(enemya);
@@ -198,15 +198,15 @@ namespace TaskForce
 
                 enemy = new Person(level, fightscene,
                                              new Vector2(700, fightscene.Boundaries[0].y + 25),
-                                             Enums.Enemies.Bandit_Big,
+                                             (int)PersonType.BanditBig,
                                              749, false);
                 enemya = new Person(level, fightscene,
                                              new Vector2(710, fightscene.Boundaries[0].y + 30),
-                                             Enums.Enemies.Bandit_Normal,
+                                             (int)PersonType.BanditNormal,
                                              749, false);
                 enemyb = new Person(level, fightscene,
                                              new Vector2(725, fightscene.Boundaries[0].y + 45),
-                                             Enums.Enemies.Bandit_Big,
+                                             (int)PersonType.BanditBig,
                                              749, false);
                 fightscene.Persons.Add(enemy);
                 fightscene.Persons.Add(enemya);
@@ -214,15 +214,15 @@ namespace TaskForce
 
                 enemy = new Person(level, fightscene,
                                              new Vector2(810, fightscene.Boundaries[0].y + 25),
-                                             Enums.Enemies.Bandit_Big,
+                                             (int)PersonType.BanditBig,
                                              1049, false);
                 enemya = new Person(level, fightscene,
                                              new Vector2(890, fightscene.Boundaries[0].y + 30),
-                                             Enums.Enemies.Bandit_Normal,
+                                             (int)PersonType.BanditNormal,
                                              1049, false);
                 enemyb = new Person(level, fightscene,
                                              new Vector2(850, fightscene.Boundaries[0].y + 45),
-                                             Enums.Enemies.Bandit_Big,
+                                             (int)PersonType.BanditBig,
                                              1049, false);
                 fightscene.Persons.Add(enemy);
                 fightscene.Persons.Add(enemya);
@@ -230,15 +230,15 @@ namespace TaskForce
 
                 enemy = new Person(level, fightscene,
                                              new Vector2(910, fightscene.Boundaries[0].y + 25),
-                                             Enums.Enemies.Bandit_Normal,
+                                             (int)PersonType.BanditNormal,
                                              1049, false);
                 enemya = new Person(level, fightscene,
                                              new Vector2(990, fightscene.Boundaries[0].y + 30),
-                                             Enums.Enemies.Bandit_Big,
+                                             (int)PersonType.BanditBig,
                                              1049, false);
                 enemyb = new Person(level, fightscene,
                                              new Vector2(950, fightscene.Boundaries[0].y + 45),
-                                             Enums.Enemies.Bandit_Normal,
+                                             (int)PersonType.BanditNormal,
                                              1049, false);
                 fightscene.Persons.Add(enemy);
                 fightscene.Persons.Add(enemya);
@@ -248,15 +248,15 @@ namespace TaskForce
                 // 103).
                 enemy = new Person(level, fightscene,
                                              new Vector2(900, fightscene.Boundaries[0].y + 25),
-                                             Enums.Enemies.Colt,
+                                             (int)PersonType.Colt,
                                              1049, false, PersonState.waitforrange);
                 enemya = new Person(level, fightscene,
                                              new Vector2(950, fightscene.Boundaries[0].y + 30),
-                                             Enums.Enemies.Bandit_Normal,
+                                             (int)PersonType.BanditNormal,
                                              1049, false, PersonState.waitforrange);
                 enemyb = new Person(level, fightscene,
                                              new Vector2(925, fightscene.Boundaries[0].y + 45),
-                                             Enums.Enemies.Colt,
+                                             (int)PersonType.Colt,
                                              1049, false, PersonState.waitforrange);
                 fightscene.Persons.Add(enemy);
                 fightscene.Persons.Add(enemya);
@@ -267,15 +267,15 @@ namespace TaskForce
                 // cutscene events below act on.
                 enemy = new Person(level, fightscene,
                                              new Vector2(1280, fightscene.Boundaries[0].y + 15),
-                                             Enums.Enemies.Bandit_Leader,
+                                             (int)PersonType.BanditLeader,
                                              1349, false, PersonState.waitforrange);
                 enemya = new Person(level, fightscene,
                                              new Vector2(1310, fightscene.Boundaries[0].y + 30),
-                                             Enums.Enemies.Bandit_Leader,
+                                             (int)PersonType.BanditLeader,
                                              1349, false, PersonState.waitforrange);
                 enemyb = new Person(level, fightscene,
                                              new Vector2(1280, fightscene.Boundaries[0].y + 45),
-                                             Enums.Enemies.Bandit_Leader,
+                                             (int)PersonType.BanditLeader,
                                              1349, false, PersonState.waitforrange);
                 fightscene.Persons.Add(enemy);
                 fightscene.Persons.Add(enemya);
@@ -285,7 +285,7 @@ namespace TaskForce
                 // BossName is taken from this object.
                 Person boss = new Person(level, fightscene,
                                              new Vector2(1250, fightscene.Boundaries[0].y + 30),
-                                             Enums.Enemies.Beth,
+                                             (int)PersonType.Beth,
                                              1349, true);
                 fightscene.Persons.Add(boss);
 
@@ -340,15 +340,15 @@ namespace TaskForce
                 // make the boss
                 Person enemyc = new Person(level, fightscene,
                                          new Vector2(1280, fightscene.Boundaries[0].y + 15),
-                                         Enums.Enemies.Bandit_Leader,
+                                         (int)PersonType.BanditLeader,
                                          1349, false, PersonState.waitforrange);
                 Person enemyd = new Person(level, fightscene,
                                              new Vector2(1310, fightscene.Boundaries[0].y + 30),
-                                             Enums.Enemies.Bandit_Leader,
+                                             (int)PersonType.BanditLeader,
                                              1349, false, PersonState.waitforrange);
                 Person enemye = new Person(level, fightscene,
                                              new Vector2(1280, fightscene.Boundaries[0].y + 45),
-                                             Enums.Enemies.Bandit_Leader,
+                                             (int)PersonType.BanditLeader,
                                              1349, false, PersonState.waitforrange);
                 fightscene.Persons.Add(enemyc);
                 fightscene.Persons.Add(enemyd);
@@ -356,7 +356,7 @@ namespace TaskForce
 
                 Person enemyb = new Person(level, fightscene,
                                              new Vector2(1250, fightscene.Boundaries[0].y + 30),
-                                             Enums.Enemies.Beth,
+                                             (int)PersonType.Beth,
                                              1349, true);
                 fightscene.Persons.Add(enemyb);
 

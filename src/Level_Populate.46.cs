@@ -60,9 +60,9 @@ namespace TaskForce
             }
 
             // The object and the door share the point (1310, 76). The door leads to
-            // LevelName.HitlerBirthdayUSA.
+            // FightSceneType.HitlersBirthday.
             this.fightscene.AddObject(new Vector2(1310f, 76f), 106);
-            this.fightscene.AddDoorToNewLevel(new Vector2(1310f, 76f), 105, LevelName.HitlerBirthdayUSA, 0, true);
+            this.fightscene.AddDoorToNewLevel(new Vector2(1310f, 76f), 105, (int)FightSceneType.HitlersBirthday, 0, true);
 
 
             this.fightscene.AddObject(new Vector2(733f, 120f), 286);

@@ -84,25 +84,25 @@ namespace TaskForce
             // The beam sits at x = 500 + 970 = 1470. The offset is added to both the beam and the
             // door below, so changing it moves both together.
             meditationpos = new Vector2(meditationoffset + 970, 114.34f);
-            fightscene.AddObject(meditationpos, (int)ObjectDescription.meditationbeam);
+            fightscene.AddObject(meditationpos, (int)ObjectType.meditationbeam);
 
             //start meditation exercise
-            fightscene.AddDoorToNewLevel(new Vector2(meditationoffset + 970, 114.35f), (int)ObjectDescription.meditationentrancebeam, 4);
+            fightscene.AddDoorToNewLevel(new Vector2(meditationoffset + 970, 114.35f), (int)ObjectType.meditationentrancebeam, 4);
 
             //objects
-            fightscene.AddObject(new Vector2(100, 200), (int)ObjectDescription.weightoso);
-            fightscene.AddObject(new Vector2(640, 200), (int)ObjectDescription.weightoso);
-            fightscene.AddObject(new Vector2(1200, 200), (int)ObjectDescription.weightoso);
+            fightscene.AddObject(new Vector2(100, 200), (int)ObjectType.weightoso);
+            fightscene.AddObject(new Vector2(640, 200), (int)ObjectType.weightoso);
+            fightscene.AddObject(new Vector2(1200, 200), (int)ObjectType.weightoso);
 
-            fightscene.AddObject(new Vector2(1250, -100), (int)ObjectDescription.dumbell);
-            fightscene.AddObject(new Vector2(1000, -100), (int)ObjectDescription.dumbell);
+            fightscene.AddObject(new Vector2(1250, -100), (int)ObjectType.weights);
+            fightscene.AddObject(new Vector2(1000, -100), (int)ObjectType.weights);
 
             //visual objects
             for (float n = 0; n < 2000; n += 83)
             {
                 // The loop places shinai at n = 0, 83, 166 ... 1992. That is 25 of them, all at y
                 // = floory + 25 = 57.
-                fightscene.AddObject(new Vector2(n, floory + 25), (int)ObjectDescription.shinai);
+                fightscene.AddObject(new Vector2(n, floory + 25), (int)ObjectType.shinai);
             }
 
             #region Add boundaries
@@ -132,80 +132,80 @@ namespace TaskForce
 			Person enemy;
             // These Baku are all placed at negative x, left of the wall at x 0, and spread out to
             // -5870. They start in the kidnapping state.
-            enemy = new Person(level, fightscene, new Vector2(-2100, floory + 10), (int)EnemyName.Baku, 599, false, PersonState.kidnapping);
+            enemy = new Person(level, fightscene, new Vector2(-2100, floory + 10), (int)PersonType.Baku, 599, false, PersonState.kidnapping);
             fightscene.Persons.Add(enemy);
 
-            enemy = new Person(level, fightscene, new Vector2(-1760, floory + 10), (int)EnemyName.Baku, 599, false, PersonState.kidnapping);
+            enemy = new Person(level, fightscene, new Vector2(-1760, floory + 10), (int)PersonType.Baku, 599, false, PersonState.kidnapping);
             fightscene.Persons.Add(enemy);
 
-            enemy = new Person(level, fightscene, new Vector2(-2650, floory + 5), (int)EnemyName.Baku, 599, false, PersonState.kidnapping);
+            enemy = new Person(level, fightscene, new Vector2(-2650, floory + 5), (int)PersonType.Baku, 599, false, PersonState.kidnapping);
             fightscene.Persons.Add(enemy);
 
-            enemy = new Person(level, fightscene, new Vector2(-2620, floory + 10), (int)EnemyName.Baku, 599, false, PersonState.kidnapping);
+            enemy = new Person(level, fightscene, new Vector2(-2620, floory + 10), (int)PersonType.Baku, 599, false, PersonState.kidnapping);
             fightscene.Persons.Add(enemy);
 
-            enemy = new Person(level, fightscene, new Vector2(-960, floory + 10), (int)EnemyName.Baku, 599, false, PersonState.kidnapping);
+            enemy = new Person(level, fightscene, new Vector2(-960, floory + 10), (int)PersonType.Baku, 599, false, PersonState.kidnapping);
             fightscene.Persons.Add(enemy);
 
-            enemy = new Person(level, fightscene, new Vector2(-3850, floory + 5), (int)EnemyName.Baku, 599, false, PersonState.kidnapping);
+            enemy = new Person(level, fightscene, new Vector2(-3850, floory + 5), (int)PersonType.Baku, 599, false, PersonState.kidnapping);
             fightscene.Persons.Add(enemy);
 
-            enemy = new Person(level, fightscene, new Vector2(-3870, floory + 10), (int)EnemyName.Baku, 599, false, PersonState.kidnapping);
+            enemy = new Person(level, fightscene, new Vector2(-3870, floory + 10), (int)PersonType.Baku, 599, false, PersonState.kidnapping);
             fightscene.Persons.Add(enemy);
 
-            enemy = new Person(level, fightscene, new Vector2(-4960, floory + 10), (int)EnemyName.Baku, 599, false, PersonState.kidnapping);
+            enemy = new Person(level, fightscene, new Vector2(-4960, floory + 10), (int)PersonType.Baku, 599, false, PersonState.kidnapping);
             fightscene.Persons.Add(enemy);
 
-            enemy = new Person(level, fightscene, new Vector2(-5850, floory + 5), (int)EnemyName.Baku, 599, false, PersonState.kidnapping);
+            enemy = new Person(level, fightscene, new Vector2(-5850, floory + 5), (int)PersonType.Baku, 599, false, PersonState.kidnapping);
             fightscene.Persons.Add(enemy);
 
-            enemy = new Person(level, fightscene, new Vector2(-5870, floory + 10), (int)EnemyName.Baku, 599, false, PersonState.kidnapping);
+            enemy = new Person(level, fightscene, new Vector2(-5870, floory + 10), (int)PersonType.Baku, 599, false, PersonState.kidnapping);
             fightscene.Persons.Add(enemy);
             #endregion
 
             #region Allies who can talk to you
             // The fourth Person argument differs by group: 599, 899, 1099 or 1199. Persons in the
             // same group share it.
-            enemy = new Person(level, fightscene, new Vector2(570, 125), (int)EnemyName.Toushin, 599, false, PersonState.waitforrange);
+            enemy = new Person(level, fightscene, new Vector2(570, 125), (int)PersonType.Toushin, 599, false, PersonState.waitforrange);
             fightscene.Persons.Add(enemy);
 
-            enemy = new Person(level, fightscene, new Vector2(560, 145), (int)EnemyName.Toushin, 599, false, PersonState.waitforrange);
+            enemy = new Person(level, fightscene, new Vector2(560, 145), (int)PersonType.Toushin, 599, false, PersonState.waitforrange);
             fightscene.Persons.Add(enemy);
 
-            enemy = new Person(level, fightscene, new Vector2(1030, 125), (int)EnemyName.Toushin, 1099, false, PersonState.waitforrange);
+            enemy = new Person(level, fightscene, new Vector2(1030, 125), (int)PersonType.Toushin, 1099, false, PersonState.waitforrange);
             fightscene.Persons.Add(enemy);
 
-            enemy = new Person(level, fightscene, new Vector2(1040, 145), (int)EnemyName.Toushin, 1099, false, PersonState.waitforrange);
+            enemy = new Person(level, fightscene, new Vector2(1040, 145), (int)PersonType.Toushin, 1099, false, PersonState.waitforrange);
             fightscene.Persons.Add(enemy);
 
             // Only the uniform person gets a custom range (50). The others in waitforrange keep
             // their default. This reference is kept because the conversation and wakeup events
             // below point at it.
-            Person uniform = new Person(level, fightscene, new Vector2(800, 125), (int)EnemyName.Uniform, 899, false, PersonState.waitforrange);
+            Person uniform = new Person(level, fightscene, new Vector2(800, 125), (int)PersonType.Uniform, 899, false, PersonState.waitforrange);
             fightscene.Persons.Add(uniform);
             uniform.WaitForWhatRange = 50;
 
             // baku1, baku2, toushin1 and toushin2 are kept as variables because the wakeup events
             // below refer to them by reference.
-            Person baku1 = new Person(level, fightscene, new Vector2(840, 115), (int)EnemyName.Baku, 899, false, PersonState.waitforrange);
+            Person baku1 = new Person(level, fightscene, new Vector2(840, 115), (int)PersonType.Baku, 899, false, PersonState.waitforrange);
             fightscene.Persons.Add(baku1);
 
-            Person baku2 = new Person(level, fightscene, new Vector2(850, 135), (int)EnemyName.Baku, 899, false, PersonState.waitforrange);
+            Person baku2 = new Person(level, fightscene, new Vector2(850, 135), (int)PersonType.Baku, 899, false, PersonState.waitforrange);
             fightscene.Persons.Add(baku2);
 
-            Person toushin1 = new Person(level, fightscene, new Vector2(880, 125), (int)EnemyName.Toushin, 899, false, PersonState.waitforrange);
+            Person toushin1 = new Person(level, fightscene, new Vector2(880, 125), (int)PersonType.Toushin, 899, false, PersonState.waitforrange);
             fightscene.Persons.Add(toushin1);
 
-            Person toushin2 = new Person(level, fightscene, new Vector2(880, 135), (int)EnemyName.Toushin, 899, false, PersonState.waitforrange);
+            Person toushin2 = new Person(level, fightscene, new Vector2(880, 135), (int)PersonType.Toushin, 899, false, PersonState.waitforrange);
             fightscene.Persons.Add(toushin2);
 
-            enemy = new Person(level, fightscene, new Vector2(820, 130), (int)EnemyName.Toushin, 899, false, PersonState.waitforrange);
+            enemy = new Person(level, fightscene, new Vector2(820, 130), (int)PersonType.Toushin, 899, false, PersonState.waitforrange);
             fightscene.Persons.Add(enemy);
 
-            enemy = new Person(level, fightscene, new Vector2(1350, 140), (int)EnemyName.Tou, 1199, false, PersonState.waitforrange);
+            enemy = new Person(level, fightscene, new Vector2(1350, 140), (int)PersonType.Tou, 1199, false, PersonState.waitforrange);
             fightscene.Persons.Add(enemy);
 
-            enemy = new Person(level, fightscene, new Vector2(1320, 140), (int)EnemyName.Toushin, 1199, false, PersonState.waitforrange);
+            enemy = new Person(level, fightscene, new Vector2(1320, 140), (int)PersonType.Toushin, 1199, false, PersonState.waitforrange);
             fightscene.Persons.Add(enemy);
             #endregion
 
@@ -214,13 +214,13 @@ namespace TaskForce
             // Reordering the calls changes which item lands where.
             int x = 1140;
             int y = 120;
-            fightscene.AddLoot(new Vector2(x, y), (int)LootName.Ryo, 0, 1, 9999);
+            fightscene.AddLoot(new Vector2(x, y), (int)LootNames.Ryo, 0, 1, 9999);
             x += 10; y += 5;
-            fightscene.AddLoot(new Vector2(x, y), (int)LootName.RitualGong, 0, 1, 9999);
+            fightscene.AddLoot(new Vector2(x, y), (int)LootNames.Ritual_Gong, 0, 1, 9999);
             x += 10; y += 5;
-            fightscene.AddLoot(new Vector2(x, y), (int)LootName.Isho, 0, 1, 9999);
+            fightscene.AddLoot(new Vector2(x, y), (int)LootNames.Isho, 0, 1, 9999);
             x += 10; y += 5;
-            fightscene.AddLoot(new Vector2(x, y), (int)LootName.Katana, 0, 1, 9999);
+            fightscene.AddLoot(new Vector2(x, y), (int)LootNames.Katana, 0, 1, 9999);
             #endregion
 
             // The values must stay in ascending order for ProgressList to read as a sequence of x
@@ -346,26 +346,26 @@ namespace TaskForce
             float meditationoffset = 500;
             Vector2 meditationpos;
             meditationpos = new Vector2(meditationoffset + 970, 114.34f);
-            fightscene.AddObject(meditationpos, (int)ObjectDescription.meditationbeam);
+            fightscene.AddObject(meditationpos, (int)ObjectType.meditationbeam);
 
 
             //exit meditation
-            fightscene.AddDoorToNewLevel(new Vector2(meditationoffset + 970, 114.35f), (int)ObjectDescription.meditationentrancebeam, -1);
+            fightscene.AddDoorToNewLevel(new Vector2(meditationoffset + 970, 114.35f), (int)ObjectType.meditationentrancebeam, -1);
 
 
             #region obstacles
 
 
             // This stage has the same three weights as MeditationIntro but no dumbbells.
-            fightscene.AddObject(new Vector2(100, 200), (int)ObjectDescription.weightoso);
-            fightscene.AddObject(new Vector2(640, 200), (int)ObjectDescription.weightoso);
-            fightscene.AddObject(new Vector2(1200, 200), (int)ObjectDescription.weightoso);
+            fightscene.AddObject(new Vector2(100, 200), (int)ObjectType.weightoso);
+            fightscene.AddObject(new Vector2(640, 200), (int)ObjectType.weightoso);
+            fightscene.AddObject(new Vector2(1200, 200), (int)ObjectType.weightoso);
 
             #endregion
             //visual objects
             for (float n = 0; n < 2000; n += 83)
             {
-                fightscene.AddObject(new Vector2(n, floory + 25), (int)ObjectDescription.shinai);
+                fightscene.AddObject(new Vector2(n, floory + 25), (int)ObjectType.shinai);
             }
 
             #region Add boundaries
@@ -387,7 +387,7 @@ namespace TaskForce
             #region enemies who can talk to you
             // The school person stands 15 below the top floor line, so this must come after the
             // boundaries are added. Boundaries[0] has to exist and be that line.
-            Person enemy = new Person(level, fightscene, new Vector2(500, fightscene.Boundaries[0].y + 15), (int)EnemyName.People_School_F1, 399, false, PersonState.waitforrange);
+            Person enemy = new Person(level, fightscene, new Vector2(500, fightscene.Boundaries[0].y + 15), (int)PersonType.TeenGirl, 399, false, PersonState.waitforrange);
             fightscene.Persons.Add(enemy);
             // A range of 50 is set here, the same as the uniform person in MeditationIntro.
             enemy.WaitForWhatRange = 50;
@@ -420,7 +420,7 @@ namespace TaskForce
             int y = 130;
             // The shard is placed at x 50, left of all four start points (190 to 280), so the
             // player has to walk back to reach it.
-            fightscene.AddLoot(new Vector2(x, y), (int)LootName.IllusionBeamShard, 0, 1, 999);
+            fightscene.AddLoot(new Vector2(x, y), (int)LootNames.Illusion_Beam_Shard, 0, 1, 999);
 
             // The start points and move offsets are the same values as in MeditationIntro.
             fightscene.Player1Start = new Vector2(250, 130);

@@ -117,10 +117,10 @@ namespace TaskForce
                  new Vector2(0, 0), 1f, SpriteEffects.None, 19999.3f);
             fightscene.BackgroundImages.Add(bgimg);
 
-            // These two objects are added by raw id rather than through FightObjectEnum.
+            // These two objects are added by raw id rather than through ObjectType.
             fightscene.AddObject(new Vector2(200, 100), 13);
             fightscene.AddObject(new Vector2(1092, 102), 14);
-            fightscene.AddObject(new Vector2(1022, 111), (int)FightObjectEnum.Terdbie);
+            fightscene.AddObject(new Vector2(1022, 111), (int)ObjectType.terdbie);
 
         bgimg = new BackgroundImage(fightscene, "Graphics/Backgrounds/Pleasure Point/green towel",
                  new Vector2(420, 90), new Rectangle(0, 0, 0, 0),
@@ -150,18 +150,18 @@ namespace TaskForce
                  new Vector2(0, 0), 1f, SpriteEffects.None, 19999.3f);
             fightscene.BackgroundImages.Add(bgimg);
 
-            fightscene.AddObject(new Vector2(113, 110), (int)FightObjectEnum.WhiteBaseBallBat);
-            fightscene.AddObject(new Vector2(144, 110), (int)FightObjectEnum.GreenStick);
-            fightscene.AddObject(new Vector2(256, 110), (int)FightObjectEnum.GreenBottle);
-            fightscene.AddObject(new Vector2(289, 112), (int)FightObjectEnum.LongStick2);
-            fightscene.AddObject(new Vector2(321, 115), (int)FightObjectEnum.BrownBall);
+            fightscene.AddObject(new Vector2(113, 110), (int)ObjectType.bat);
+            fightscene.AddObject(new Vector2(144, 110), (int)ObjectType.greenstick);
+            fightscene.AddObject(new Vector2(256, 110), (int)ObjectType.greenbottle);
+            fightscene.AddObject(new Vector2(289, 112), (int)ObjectType.longstick2);
+            fightscene.AddObject(new Vector2(321, 115), (int)ObjectType.brownball);
 
-            fightscene.AddObject(new Vector2(623, 110), (int)FightObjectEnum.GreenBottle);
-            fightscene.AddObject(new Vector2(660, 110), (int)FightObjectEnum.GreenStick);
-            fightscene.AddObject(new Vector2(694, 112), (int)FightObjectEnum.BrownBall);
+            fightscene.AddObject(new Vector2(623, 110), (int)ObjectType.greenbottle);
+            fightscene.AddObject(new Vector2(660, 110), (int)ObjectType.greenstick);
+            fightscene.AddObject(new Vector2(694, 112), (int)ObjectType.brownball);
 
-            fightscene.AddObject(new Vector2(921, 115), (int)FightObjectEnum.WhiteBaseBallBat);
-            fightscene.AddObject(new Vector2(883, 110), (int)FightObjectEnum.LongStick2);
+            fightscene.AddObject(new Vector2(921, 115), (int)ObjectType.bat);
+            fightscene.AddObject(new Vector2(883, 110), (int)ObjectType.longstick2);
 
             #endregion
             #region Boundaries
@@ -233,7 +233,7 @@ namespace TaskForce
 
             // The boss shares 1449 with the last group, and BossName is read from the constructed
             // Person, so it follows the character type rather than a hard-coded string.
-            Person boss1 = new Person(level, fightscene, new Vector2(1400, fightscene.Boundaries[0].y + 25), (int)CharacterTypeEnum.AMPHIBILLY, 1449, true);
+            Person boss1 = new Person(level, fightscene, new Vector2(1400, fightscene.Boundaries[0].y + 25), (int)PersonType.Amphibilly, 1449, true);
             fightscene.Persons.Add(boss1);
             fightscene.BossName = boss1.Name;
 

@@ -367,31 +367,31 @@ namespace TaskForce
                     // to Persons.
                     punk1 = new Person(this.level, fightscene,
                         new Vector2(200f, fightscene.Boundaries[0].y + 15),
-                        (int)Characters.DEPUTY_COMMANDER, 399f, false, PersonState.waitforrange);
+                        (int)PersonType.DEPUTY_COMMANDER, 399f, false, PersonState.waitforrange);
                     punk1.NeverShowLifeBar = false;
                     punk2 = new Person(this.level, fightscene,
                         new Vector2(210f,
                         fightscene.Boundaries[0].y + 25),
-                        (int)Characters.PUNK_PUMPKINHEAD, 399f, false, PersonState.waitforrange);
+                        (int)PersonType.PUNK_PUMPKINHEAD, 399f, false, PersonState.waitforrange);
                     punk3 = new Person(this.level, fightscene,
                         new Vector2(170f,
                         fightscene.Boundaries[0].y + 35),
-                        (int)Characters.PUNK_CLUBBER_LEE, 399f, false,
+                        (int)PersonType.PUNK_CLUBBER_LEE, 399f, false,
                         PersonState.waitforrange);
                     punk4 = new Person(this.level, fightscene,
                         new Vector2(200f,
                         fightscene.Boundaries[0].y + 45),
-                        (int)Characters.PUNK_X, 399f, false,
+                        (int)PersonType.PUNK_X, 399f, false,
                         PersonState.waitforrange);
                     punk5 = new Person(this.level, fightscene,
                         new Vector2(220f,
                         fightscene.Boundaries[0].y + 55),
-                        (int)Characters.PUNK_DREAD, 399f, false,
+                        (int)PersonType.PUNK_DREAD, 399f, false,
                         PersonState.waitforrange);
                     punk6 = new Person(this.level, fightscene,
                         new Vector2(230f,
                         fightscene.Boundaries[0].y + 35),
-                        (int)Characters.PUNK_ABBY, 399f, false,
+                        (int)PersonType.PUNK_ABBY, 399f, false,
                         PersonState.waitforrange);
                     punk1.WaitForWhatRange = 20;
                     punk2.WaitForWhatRange = 20;
@@ -443,51 +443,51 @@ namespace TaskForce
                         normalenemy, 399f, false,
                         PersonState.waitforrange);
                     player1Enemy = new Person(this.level, fightscene, new Vector2(570f, fightscene.Boundaries[0].y + 45),
-                        (int)Characters.STREET_THUG, 699f, false,
+                        (int)PersonType.Thug, 699f, false,
                         PersonState.waitforrange);
                     player2Enemy = new Person(this.level, fightscene,
                         new Vector2(580f, fightscene.Boundaries[0].y + 10),
-                        (int)Characters.STREET_THUG, 649f, false,
+                        (int)PersonType.Thug, 649f, false,
                         PersonState.waitforrange);
                     player3Enemy = new Person(this.level, fightscene,
                         new Vector2(585f,
                         fightscene.Boundaries[0].y + 45),
-                        (int)Characters.STREET_THUG, 699f, false);
+                        (int)PersonType.Thug, 699f, false);
                     fightscene.Persons.Add(player1Enemy);
                     fightscene.Persons.Add(player2Enemy);
                     fightscene.Persons.Add(player3Enemy);
                     player1Enemy = new Person(this.level, fightscene,
                         new Vector2(670f, fightscene.Boundaries[0].y + 45),
-                        (int)Characters.STREET_THUG, 699f, false,
+                        (int)PersonType.Thug, 699f, false,
                         PersonState.waitforrange);
                     player2Enemy = new Person(this.level, fightscene,
                         new Vector2(680f, fightscene.Boundaries[0].y + 10),
-                        (int)Characters.STREET_THUG, 649f, false,
+                        (int)PersonType.Thug, 649f, false,
                         PersonState.waitforrange);
                     player3Enemy = new Person(this.level, fightscene,
                         new Vector2(625f, fightscene.Boundaries[0].y + 45),
-                        (int)Characters.STREET_THUG, 699f, false);
+                        (int)PersonType.Thug, 699f, false);
                     fightscene.Persons.Add(player1Enemy);
                     fightscene.Persons.Add(player2Enemy);
                     fightscene.Persons.Add(player3Enemy);
                     player1Enemy = new Person(this.level, fightscene, new Vector2(900f, fightscene.Boundaries[0].y + 25),
-                        (int)Characters.STREET_THUG, 999f, false);
+                        (int)PersonType.Thug, 999f, false);
                     player2Enemy = new Person(this.level, fightscene, new Vector2(950f, fightscene.Boundaries[0].y + 30),
-                        (int)Characters.STREET_THUG, 999f, false);
+                        (int)PersonType.Thug, 999f, false);
                     player3Enemy = new Person(this.level, fightscene, new Vector2(985f, fightscene.Boundaries[0].y + 45),
-                        (int)Characters.STREET_THUG, 999f, false,
+                        (int)PersonType.Thug, 999f, false,
                         PersonState.waitforrange);
                     fightscene.Persons.Add(player1Enemy);
                     fightscene.Persons.Add(player2Enemy);
                     fightscene.Persons.Add(player3Enemy);
                     player1Enemy = new Person(this.level, fightscene, new Vector2(1350f, fightscene.Boundaries[0].y + 25),
-                        (int)Characters.STREET_THUG, 1199f, false,
+                        (int)PersonType.Thug, 1199f, false,
                         PersonState.waitforrange);
                     player2Enemy = new Person(this.level, fightscene, new Vector2(1345f, fightscene.Boundaries[0].y + 35),
-                        (int)Characters.STREET_THUG, 1199f, false,
+                        (int)PersonType.Thug, 1199f, false,
                         PersonState.waitforrange);
                     player3Enemy = new Person(this.level, fightscene, new Vector2(1355f, fightscene.Boundaries[0].y + 45),
-                        (int)Characters.STREET_THUG, 1199f, false,
+                        (int)PersonType.Thug, 1199f, false,
                         PersonState.waitforrange);
                     fightscene.Persons.Add(player1Enemy);
                     fightscene.Persons.Add(player2Enemy);
@@ -496,7 +496,7 @@ namespace TaskForce
                     // scene can label the fight.
                     Person boss = new Person(this.level, fightscene,
                         new Vector2(1295f, 115f),
-                        (int)Characters.TINHEAD, 1200f, true);
+                        (int)PersonType.TINHEAD, 1200f, true);
                     fightscene.Persons.Add(boss);
                     fightscene.Persons.Add(boss);
                     fightscene.BossName = boss.Name;
@@ -636,38 +636,38 @@ namespace TaskForce
                 case 1:
                     // Entry 1: plain thugs only, with no gang and no opening talk. They are laid
                     // out along the street for players who walk left from the right.
-                    player1Enemy = new Person(this.level, fightscene, new Vector2(400f, fightscene.Boundaries[0].y + 25), (int)Characters.STREET_THUG, 399f, false, PersonState.waitforrange);
-                    player2Enemy = new Person(this.level, fightscene, new Vector2(450f, fightscene.Boundaries[0].y + 30), (int)Characters.STREET_THUG, 399f, false, PersonState.waitforrange);
-                    player3Enemy = new Person(this.level, fightscene, new Vector2(350f, fightscene.Boundaries[0].y + 55), (int)Characters.STREET_THUG, 399f, false, PersonState.waitforrange);
+                    player1Enemy = new Person(this.level, fightscene, new Vector2(400f, fightscene.Boundaries[0].y + 25), (int)PersonType.Thug, 399f, false, PersonState.waitforrange);
+                    player2Enemy = new Person(this.level, fightscene, new Vector2(450f, fightscene.Boundaries[0].y + 30), (int)PersonType.Thug, 399f, false, PersonState.waitforrange);
+                    player3Enemy = new Person(this.level, fightscene, new Vector2(350f, fightscene.Boundaries[0].y + 55), (int)PersonType.Thug, 399f, false, PersonState.waitforrange);
                     fightscene.Persons.Add(player1Enemy);
                     fightscene.Persons.Add(player2Enemy);
                     fightscene.Persons.Add(player3Enemy);
-                    player2Enemy = new Person(this.level, fightscene, new Vector2(680f, fightscene.Boundaries[0].y + 30), (int)Characters.STREET_THUG, 399f, false, PersonState.waitforrange);
-                    player3Enemy = new Person(this.level, fightscene, new Vector2(600f, fightscene.Boundaries[0].y + 45), (int)Characters.STREET_THUG, 399f, false, PersonState.waitforrange);
+                    player2Enemy = new Person(this.level, fightscene, new Vector2(680f, fightscene.Boundaries[0].y + 30), (int)PersonType.Thug, 399f, false, PersonState.waitforrange);
+                    player3Enemy = new Person(this.level, fightscene, new Vector2(600f, fightscene.Boundaries[0].y + 45), (int)PersonType.Thug, 399f, false, PersonState.waitforrange);
                     fightscene.Persons.Add(player2Enemy);
                     fightscene.Persons.Add(player3Enemy);
-                    player1Enemy = new Person(this.level, fightscene, new Vector2(670f, fightscene.Boundaries[0].y + 45), (int)Characters.STREET_THUG, 399f, false, PersonState.waitforrange);
-                    player2Enemy = new Person(this.level, fightscene, new Vector2(680f, fightscene.Boundaries[0].y + 10), (int)Characters.STREET_THUG, 399f, false, PersonState.waitforrange);
-                    player3Enemy = new Person(this.level, fightscene, new Vector2(625f, fightscene.Boundaries[0].y + 45), (int)Characters.STREET_THUG, 399f, false, PersonState.waitforrange);
+                    player1Enemy = new Person(this.level, fightscene, new Vector2(670f, fightscene.Boundaries[0].y + 45), (int)PersonType.Thug, 399f, false, PersonState.waitforrange);
+                    player2Enemy = new Person(this.level, fightscene, new Vector2(680f, fightscene.Boundaries[0].y + 10), (int)PersonType.Thug, 399f, false, PersonState.waitforrange);
+                    player3Enemy = new Person(this.level, fightscene, new Vector2(625f, fightscene.Boundaries[0].y + 45), (int)PersonType.Thug, 399f, false, PersonState.waitforrange);
                     fightscene.Persons.Add(player1Enemy);
                     fightscene.Persons.Add(player2Enemy);
                     fightscene.Persons.Add(player3Enemy);
-                    player1Enemy = new Person(this.level, fightscene, new Vector2(800f, fightscene.Boundaries[0].y + 25), (int)Characters.STREET_THUG, 399f, false, PersonState.waitforrange);
-                    player2Enemy = new Person(this.level, fightscene, new Vector2(850f, fightscene.Boundaries[0].y + 30), (int)Characters.STREET_THUG, 399f, false, PersonState.waitforrange);
-                    player3Enemy = new Person(this.level, fightscene, new Vector2(885f, fightscene.Boundaries[0].y + 45), (int)Characters.STREET_THUG, 399f, false, PersonState.waitforrange);
+                    player1Enemy = new Person(this.level, fightscene, new Vector2(800f, fightscene.Boundaries[0].y + 25), (int)PersonType.Thug, 399f, false, PersonState.waitforrange);
+                    player2Enemy = new Person(this.level, fightscene, new Vector2(850f, fightscene.Boundaries[0].y + 30), (int)PersonType.Thug, 399f, false, PersonState.waitforrange);
+                    player3Enemy = new Person(this.level, fightscene, new Vector2(885f, fightscene.Boundaries[0].y + 45), (int)PersonType.Thug, 399f, false, PersonState.waitforrange);
                     fightscene.Persons.Add(player1Enemy);
                     fightscene.Persons.Add(player2Enemy);
                     fightscene.Persons.Add(player3Enemy);
-                    player1Enemy = new Person(this.level, fightscene, new Vector2(1350f, fightscene.Boundaries[0].y + 25), (int)Characters.STREET_THUG, 399f, false, PersonState.waitforrange);
-                    player2Enemy = new Person(this.level, fightscene, new Vector2(1345f, fightscene.Boundaries[0].y + 35), (int)Characters.STREET_THUG, 399f, false, PersonState.waitforrange);
-                    player3Enemy = new Person(this.level, fightscene, new Vector2(1355f, fightscene.Boundaries[0].y + 45), (int)Characters.STREET_THUG, 399f, false, PersonState.waitforrange);
+                    player1Enemy = new Person(this.level, fightscene, new Vector2(1350f, fightscene.Boundaries[0].y + 25), (int)PersonType.Thug, 399f, false, PersonState.waitforrange);
+                    player2Enemy = new Person(this.level, fightscene, new Vector2(1345f, fightscene.Boundaries[0].y + 35), (int)PersonType.Thug, 399f, false, PersonState.waitforrange);
+                    player3Enemy = new Person(this.level, fightscene, new Vector2(1355f, fightscene.Boundaries[0].y + 45), (int)PersonType.Thug, 399f, false, PersonState.waitforrange);
                     fightscene.Persons.Add(player1Enemy);
                     fightscene.Persons.Add(player2Enemy);
                     fightscene.Persons.Add(player3Enemy);
 
 
                     // In this entry the boss value is 399, not 1200 as in entry 0.
-                    Person boss3 = new Person(this.level, fightscene, new Vector2(1295f, 115f), (int)Characters.TINHEAD, 399f, true, PersonState.waitforrange);
+                    Person boss3 = new Person(this.level, fightscene, new Vector2(1295f, 115f), (int)PersonType.TINHEAD, 399f, true, PersonState.waitforrange);
                     fightscene.Persons.Add(boss3);
                     fightscene.Persons.Add(boss3);
                     fightscene.BossName = boss3.Name;
@@ -711,13 +711,13 @@ namespace TaskForce
                 case -1:
                     // Entry -1: only the last trio and the boss, each 100 further left than in
                     // entry 0 (1250 against 1350, and the boss at 1195 against 1295).
-                    player1Enemy = new Person(this.level, fightscene, new Vector2(1250f, fightscene.Boundaries[0].y + 25), (int)Characters.STREET_THUG, 1199f, false, PersonState.waitforrange);
-                    player2Enemy = new Person(this.level, fightscene, new Vector2(1245f, fightscene.Boundaries[0].y + 35), (int)Characters.STREET_THUG, 1199f, false, PersonState.waitforrange);
-                    player3Enemy = new Person(this.level, fightscene, new Vector2(1255f, fightscene.Boundaries[0].y + 45), (int)Characters.STREET_THUG, 1199f, false, PersonState.waitforrange);
+                    player1Enemy = new Person(this.level, fightscene, new Vector2(1250f, fightscene.Boundaries[0].y + 25), (int)PersonType.Thug, 1199f, false, PersonState.waitforrange);
+                    player2Enemy = new Person(this.level, fightscene, new Vector2(1245f, fightscene.Boundaries[0].y + 35), (int)PersonType.Thug, 1199f, false, PersonState.waitforrange);
+                    player3Enemy = new Person(this.level, fightscene, new Vector2(1255f, fightscene.Boundaries[0].y + 45), (int)PersonType.Thug, 1199f, false, PersonState.waitforrange);
                     fightscene.Persons.Add(player1Enemy);
                     fightscene.Persons.Add(player2Enemy);
                     fightscene.Persons.Add(player3Enemy);
-                    Person boss2 = new Person(this.level, fightscene, new Vector2(1195f, 115f), (int)Characters.TINHEAD, 1000f, true);
+                    Person boss2 = new Person(this.level, fightscene, new Vector2(1195f, 115f), (int)PersonType.TINHEAD, 1000f, true);
                     fightscene.Persons.Add(boss2);
                     fightscene.Persons.Add(boss2);
                     fightscene.BossName = boss2.Name;

@@ -203,7 +203,7 @@ namespace TaskForce
 			for (float x = 0; x < 2200; x += 75)
 			{ 
  
-				Object o = new Object(level, fightscene, new Vector2(x, 160), (int)GroundType.platform2444, null, null, 0, 0, false);
+				Object o = new Object(level, fightscene, new Vector2(x, 160), (int)ObjectType.platform2444, null, null, 0, 0, false);
 				o.Color = bwcol;
 				fightscene.Objects.Add(o);
 			}
@@ -292,7 +292,7 @@ namespace TaskForce
 			}
 
 			//boss
-			Person pBoss = new Person(level, fightscene, new Vector2(325, fightscene.Boundaries[0].y + 15), (int)EnemyType.HaguarExCharged, 10, true, 
+			Person pBoss = new Person(level, fightscene, new Vector2(325, fightscene.Boundaries[0].y + 15), (int)PersonType.HaguarExCharged, 10, true, 
 				PersonState.waitforrange);
 			fightscene.Persons.Add(pBoss);
 			// The name is read after construction, so it is whatever the Person constructor set

@@ -138,8 +138,8 @@ namespace TaskForce
             // pairs, 48 cans, in the first part of the train only.
             for (float i = 10; i < 1200; i = i + 50)
             {
-                fightscene.AddObject(new Vector2(i, yadjust), (int)Pweaponchoices.trashcan);
-                fightscene.AddObject(new Vector2(i + 25, yadjust), (int)Pweaponchoices.trashcan);
+                fightscene.AddObject(new Vector2(i, yadjust), (int)ObjectType.trashcan1);
+                fightscene.AddObject(new Vector2(i + 25, yadjust), (int)ObjectType.trashcan1);
             }
             ///////////////////////////////////////////////////////////////////
             //Place Characters
@@ -147,7 +147,7 @@ namespace TaskForce
             // The ally waits with trigger 399 in waitforrange state. MustSurvive makes this
             // person's death matter to the stage, and the life bar is forced on so the player can
             // watch it.
-            p1 = new Person(level, fightscene, new Vector2(300, fightscene.Boundaries[0].y + 30), (int)Pedefines.Person, 399, false, PersonState.waitforrange);
+            p1 = new Person(level, fightscene, new Vector2(300, fightscene.Boundaries[0].y + 30), (int)PersonType.Thug, 399, false, PersonState.waitforrange);
             fightscene.Persons.Add(p1);
             p1.MustSurvive = true;
             p1.AlwaysShowLifeBar = true;
@@ -242,7 +242,7 @@ namespace TaskForce
 
 
             //Place boss
-            Person bossp = new Person(level, fightscene, new Vector2(1350, fightscene.Boundaries[0].y + 15), (int)Pedefines.Subway_Flash, 1399, true);
+            Person bossp = new Person(level, fightscene, new Vector2(1350, fightscene.Boundaries[0].y + 15), (int)PersonType.Subway_Flash, 1399, true);
             fightscene.Persons.Add(bossp);
 
             //PLace Tutorial Prompts

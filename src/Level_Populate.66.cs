@@ -341,7 +341,7 @@ namespace TaskForce
 			}
 			// SaveLine equals the late-entry start x (1215). A save past this point is expected to
 			// match that branch's layout, so the two values should change together.
-			fightscene.SaveLine = 10 * 121.5f;
+			fightscene.SaveLine = (int)(10 * 121.5f);
 
 		}
 

@@ -267,11 +267,11 @@ namespace TaskForce
 
 			// door1 is unlocked straight after it is added, so the way back out of this room is
 			// always open. Only door2 is gated.
-			Object door1 = new Object(this.level, this.fightscene, new Vector2(30, 110), 110, (String)null, null, 63, 1, true);
+			Object door1 = new Object(this.level, this.fightscene, new Vector2(30, 110), 110, (Player)null, null, 63, 1, true);
 			this.fightscene.Objects.Add(door1);
 			door1.UnlockDoor();
 
-			Object door2 = new Object(this.level, this.fightscene, new Vector2(229, 110), 111, (String)null, null, 74, 0, true);
+			Object door2 = new Object(this.level, this.fightscene, new Vector2(229, 110), 111, (Player)null, null, 74, 0, true);
 			this.fightscene.Objects.Add(door2);
 
 			// This flag records whether the item check passed. Three things depend on it later:

@@ -26,7 +26,7 @@ namespace TaskForce
             level.FreeZoom = 5;
             fightscene.ExperienceMultiplier = 1.75f;
 
-            fightscene.backgroundsoundindex1 = (int)DialaugeAndSoundIndexes.Jap;
+            fightscene.backgroundsoundindex1 = (int)BackgroundSound.Jap;
 
             fightscene.Background_Name = "none";
             fightscene.Backgroundzoom = 1f;
@@ -97,7 +97,7 @@ namespace TaskForce
             level.FreeZoom = 5;
             fightscene.ExperienceMultiplier = 1.75f;
 
-            fightscene.backgroundsoundindex1 = (int)DialaugeAndSoundIndexes.Jap;
+            fightscene.backgroundsoundindex1 = (int)BackgroundSound.Jap;
 
             fightscene.Background_Name = "none";
             fightscene.Backgroundzoom = 1f;
@@ -182,7 +182,7 @@ namespace TaskForce
             level.FreeZoom = 5;
             fightscene.ExperienceMultiplier = 1.75f;
 
-            fightscene.backgroundsoundindex1 = (int)DialaugeAndSoundIndexes.Jap;
+            fightscene.backgroundsoundindex1 = (int)BackgroundSound.Jap;
 
             fightscene.Background_Name = "none";
             fightscene.Backgroundzoom = 1f;

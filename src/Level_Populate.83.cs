@@ -18,7 +18,7 @@ namespace TaskForce
             fightscene.CarryOverTime = true;
             // The unlock is appended to a list, so running this setup twice on the same fightscene
             // adds boardroom5 twice.
-            fightscene.UnlockLevels.Add((int)OneDayLevelType.boardroom5);
+            fightscene.UnlockLevels.Add((int)FightSceneType.boardroom5);
             fightscene.CarryOverLife = true;
             fightscene.IsSealedRoom = true;
             level.FreeZoom = 5f;
@@ -38,7 +38,7 @@ namespace TaskForce
             bi = new BackgroundImage(fightscene, "boardroom", new Vector2(10, 40), new Rectangle(0, 0, 000, 000), new Rectangle(0, 0, 248, 104), Color.Black, 0.0f, new Vector2(0, 0), 0.75f, SpriteEffects.None, 9998.2f); fightscene.BackgroundImages.Add(bi);
 
             bi = new BackgroundImage(fightscene, "boardroom", new Vector2(0, 0), new Rectangle(0, 0, 200, 160), new Rectangle(0, 104, 050, 040), Color.White, 0.0f, new Vector2(0, 0), 0.75f, SpriteEffects.None, 9998.1f);
-            fightscene.AddObject(new Vector2(27, 110), (int)ItemType.ChopChopSword);
+            fightscene.AddObject(new Vector2(27, 110), (int)ObjectType.ChopChopSword);
 
             //BOUNDARY ADDITIONS
             Boundary boundary = new Boundary(0, (int)(70 * fightscene.Backgroundzoom), (int)(2500 * fightscene.Backgroundzoom), 1);
@@ -59,29 +59,29 @@ namespace TaskForce
             fightscene.Boundaries.Add(boundary);
 
             //====DEAD BODIES====
-            Person deadperson = new Person(level,fightscene, new Vector2(203, (fightscene.Boundaries[0].y) + 25), (int)CharacterType.ACT1_MediumDude1, Level2_Move1ground, false, PersonState.dead);
+            Person deadperson = new Person(level,fightscene, new Vector2(203, (fightscene.Boundaries[0].y) + 25), (int)PersonType.ACT1_MediumDude1, 399, false, PersonState.dead);
             // Bodies are created in PersonState.dead, so they sit as scenery. Their y offsets of
             // 15 to 65 put them between the floor at 70 and the second boundary at 150.
             fightscene.Persons.Add(deadperson);
-            deadperson = new Person(level, fightscene, new Vector2(190, (fightscene.Boundaries[0].y) + 15), (int)CharacterType.Muscleman1, Level2_Move1ground, false, PersonState.dead);
+            deadperson = new Person(level, fightscene, new Vector2(190, (fightscene.Boundaries[0].y) + 15), (int)PersonType.Muscleman1, 399, false, PersonState.dead);
             fightscene.Persons.Add(deadperson);
-            deadperson = new Person(level,fightscene, new Vector2(232, (fightscene.Boundaries[0].y) + 55), (int)CharacterType.ACT1_MediumDude1, Level2_Move1ground, false, PersonState.dead);
+            deadperson = new Person(level,fightscene, new Vector2(232, (fightscene.Boundaries[0].y) + 55), (int)PersonType.ACT1_MediumDude1, 399, false, PersonState.dead);
             fightscene.Persons.Add(deadperson);
-            deadperson = new Person(level,fightscene, new Vector2(40, (fightscene.Boundaries[0].y) + 45), (int)CharacterType.ACT1_MediumDude1, Level2_Move1ground, false, PersonState.dead);
+            deadperson = new Person(level,fightscene, new Vector2(40, (fightscene.Boundaries[0].y) + 45), (int)PersonType.ACT1_MediumDude1, 399, false, PersonState.dead);
             fightscene.Persons.Add(deadperson);
-            deadperson = new Person(level,fightscene, new Vector2(20, (fightscene.Boundaries[0].y) + 65), (int)CharacterType.Suit3, Level2_Move1ground, false, PersonState.dead);
+            deadperson = new Person(level,fightscene, new Vector2(20, (fightscene.Boundaries[0].y) + 65), (int)PersonType.Suit3, 399, false, PersonState.dead);
             fightscene.Persons.Add(deadperson);
 
             //====DEAD CHAIRS====
-            fightscene.AddObject(new Vector2(190, (fightscene.Boundaries[0].y) + 15), (int)ItemType.Chair);
-            fightscene.AddObject(new Vector2(220, (fightscene.Boundaries[0].y) + 45), (int)ItemType.Chair);
-            fightscene.AddObject(new Vector2(140, (fightscene.Boundaries[0].y) + 55), (int)ItemType.Chair);
-            fightscene.AddObject(new Vector2(150, (fightscene.Boundaries[0].y) + 35), (int)ItemType.Chair);
-            fightscene.AddObject(new Vector2(70, (fightscene.Boundaries[0].y) + 25), (int)ItemType.Chair);
-            fightscene.AddObject(new Vector2(50, (fightscene.Boundaries[0].y) + 55), (int)ItemType.Chair);
+            fightscene.AddObject(new Vector2(190, (fightscene.Boundaries[0].y) + 15), (int)ObjectType.Chair);
+            fightscene.AddObject(new Vector2(220, (fightscene.Boundaries[0].y) + 45), (int)ObjectType.Chair);
+            fightscene.AddObject(new Vector2(140, (fightscene.Boundaries[0].y) + 55), (int)ObjectType.Chair);
+            fightscene.AddObject(new Vector2(150, (fightscene.Boundaries[0].y) + 35), (int)ObjectType.Chair);
+            fightscene.AddObject(new Vector2(70, (fightscene.Boundaries[0].y) + 25), (int)ObjectType.Chair);
+            fightscene.AddObject(new Vector2(50, (fightscene.Boundaries[0].y) + 55), (int)ObjectType.Chair);
 
             //====DEAD TABLE====
-            fightscene.AddObject(new Vector2(135, 60), (int)ItemType.DeadTable);
+            fightscene.AddObject(new Vector2(135, 60), (int)ObjectType.DeadTable);
 
             //====AI CHARACTERS====
             AICharacter ai = new AICharacter(level, fightscene, new Vector2(205, (fightscene.Boundaries[0].y) + 40), TaskForceMember.lastboss, LogicalGamerIndex.One);
@@ -103,15 +103,15 @@ namespace TaskForce
             CutSceneEvent cse = new CutSceneEvent(fightscene, CutSceneEventType.movetoposition, new Vector2(75, (fightscene.Boundaries[0].y) + 30), false);//MOVE TO THESE COORDONATES
             
             //DIALOG
-            cse = new CutSceneEvent(fightscene, CutSceneEventType.conversation, (int)One_DayActions.Level5_Dialog1, ai);//FORCE MARS TO SAY THIS QUOTE
+            cse = new CutSceneEvent(fightscene, CutSceneEventType.conversation, -1 /* Level5_Dialog1: no such conversation */, ai);//FORCE MARS TO SAY THIS QUOTE
             // Only events added to CutSceneEvents are queued, and they run in the order they are
             // added, so the dialog plays before the level completes.
             fightscene.CutSceneEvents.Add(cse);
             
             //MOVE TO
             cse = new CutSceneEvent(fightscene, CutSceneEventType.movetoposition, new Vector2(70, (fightscene.Boundaries[0].y) + 30), false);//MOVE TO THESE COORDONATES
-            cse = new CutSceneEvent(fightscene, CutSceneEventType.turnleft, (int)One_DayActions.Level5_Dialog2, ai);//FORCE MARS TO FACE LIKE THAT
-            cse = new CutSceneEvent(fightscene, CutSceneEventType.conversation, (int)One_DayActions.Level5_Dialog2, ai);//FORCE MARS TO SAY THIS QUOTE
+            cse = new CutSceneEvent(fightscene, CutSceneEventType.turnleft, -1 /* Level5_Dialog2: no such conversation */, ai);//FORCE MARS TO FACE LIKE THAT
+            cse = new CutSceneEvent(fightscene, CutSceneEventType.conversation, -1 /* Level5_Dialog2: no such conversation */, ai);//FORCE MARS TO SAY THIS QUOTE
 
             cse = new CutSceneEvent(fightscene, CutSceneEventType.levelcomplete, new Vector2(90, 90), true);//DO A LEVEL COMPLETE MANUALLY
             // Level complete is queued before the end-cutscene events, so the unlock above happens
@@ -147,7 +147,7 @@ namespace TaskForce
         {
             fightscene.TimerActiveOnThisLevel = false;
             fightscene.CarryOverTime = true;
-            fightscene.UnlockLevels.Add((int)OneDayLevelType.boardroom5);
+            fightscene.UnlockLevels.Add((int)FightSceneType.boardroom5);
             fightscene.CarryOverLife = true;
             fightscene.IsSealedRoom = true;
             level.FreeZoom = 5f;
@@ -164,7 +164,7 @@ namespace TaskForce
             bi = new BackgroundImage(fightscene, "boardroom", new Vector2(10, 40), new Rectangle(0, 0, 000, 000), new Rectangle(0, 0, 248, 104), Color.Black, 0.0f, new Vector2(0, 0), 0.75f, SpriteEffects.None, 9998.2f); fightscene.BackgroundImages.Add(bi);
 
             bi = new BackgroundImage(fightscene, "boardroom", new Vector2(0, 0), new Rectangle(0, 0, 200, 160), new Rectangle(0, 104, 050, 040), Color.White, 0.0f, new Vector2(0, 0), 0.75f, SpriteEffects.None, 9998.1f);
-            fightscene.AddObject(new Vector2(27, 110), (int)ItemType.ChopChopSword);
+            fightscene.AddObject(new Vector2(27, 110), (int)ObjectType.ChopChopSword);
 
             //BOUNDARY ADDITIONS
             Boundary boundary = new Boundary(0, (int)(70 * fightscene.Backgroundzoom), (int)(2500 * fightscene.Backgroundzoom), 1);
@@ -181,35 +181,35 @@ namespace TaskForce
             fightscene.Boundaries.Add(boundary);
 
             //====DEAD BODIES====
-            Person deadperson = new Person(level, fightscene, new Vector2(203, (fightscene.Boundaries[0].y) + 25), (int)CharacterType.ACT1_MediumDude1, Level2_Move1ground, false, PersonState.dead);
+            Person deadperson = new Person(level, fightscene, new Vector2(203, (fightscene.Boundaries[0].y) + 25), (int)PersonType.ACT1_MediumDude1, 399, false, PersonState.dead);
             fightscene.Persons.Add(deadperson);
-            deadperson = new Person(level, fightscene, new Vector2(190, (fightscene.Boundaries[0].y) + 15), (int)CharacterType.Muscleman1, Level2_Move1ground, false, PersonState.dead);
+            deadperson = new Person(level, fightscene, new Vector2(190, (fightscene.Boundaries[0].y) + 15), (int)PersonType.Muscleman1, 399, false, PersonState.dead);
             fightscene.Persons.Add(deadperson);
-            deadperson = new Person(level, fightscene, new Vector2(232, (fightscene.Boundaries[0].y) + 55), (int)CharacterType.ACT1_MediumDude1, Level2_Move1ground, false, PersonState.dead);
+            deadperson = new Person(level, fightscene, new Vector2(232, (fightscene.Boundaries[0].y) + 55), (int)PersonType.ACT1_MediumDude1, 399, false, PersonState.dead);
             fightscene.Persons.Add(deadperson);
-            deadperson = new Person(level, fightscene, new Vector2(40, (fightscene.Boundaries[0].y) + 45), (int)CharacterType.ACT1_MediumDude1, Level2_Move1ground, false, PersonState.dead);
+            deadperson = new Person(level, fightscene, new Vector2(40, (fightscene.Boundaries[0].y) + 45), (int)PersonType.ACT1_MediumDude1, 399, false, PersonState.dead);
             fightscene.Persons.Add(deadperson);
-            deadperson = new Person(level, fightscene, new Vector2(20, (fightscene.Boundaries[0].y) + 65), (int)CharacterType.Suit3, Level2_Move1ground, false, PersonState.dead);
+            deadperson = new Person(level, fightscene, new Vector2(20, (fightscene.Boundaries[0].y) + 65), (int)PersonType.Suit3, 399, false, PersonState.dead);
             fightscene.Persons.Add(deadperson);
 
 
             //====AI CHARACTERS====
-            Person tarean = new Person(level, fightscene, new Vector2(205, (fightscene.Boundaries[0].y) + 40), (int)CharacterType.Boss1, 0, false, PersonState.waitforrange);
+            Person tarean = new Person(level, fightscene, new Vector2(205, (fightscene.Boundaries[0].y) + 40), (int)PersonType.Boss1, 0, false, PersonState.waitforrange);
             tarean.WaitForWhatRange = 0; 
             // Tarean is added to Persons alongside the dead bodies, but unlike them it is not in
             // the dead state.
             fightscene.Persons.Add(tarean);
 
             //====DEAD CHAIRS====
-            fightscene.AddObject(new Vector2(190, (fightscene.Boundaries[0].y) + 15), (int)ItemType.Chair);
-            fightscene.AddObject(new Vector2(220, (fightscene.Boundaries[0].y) + 45), (int)ItemType.Chair);
-            fightscene.AddObject(new Vector2(140, (fightscene.Boundaries[0].y) + 55), (int)ItemType.Chair);
-            fightscene.AddObject(new Vector2(150, (fightscene.Boundaries[0].y) + 35), (int)ItemType.Chair);
-            fightscene.AddObject(new Vector2(70, (fightscene.Boundaries[0].y) + 25), (int)ItemType.Chair);
-            fightscene.AddObject(new Vector2(50, (fightscene.Boundaries[0].y) + 55), (int)ItemType.Chair);
+            fightscene.AddObject(new Vector2(190, (fightscene.Boundaries[0].y) + 15), (int)ObjectType.Chair);
+            fightscene.AddObject(new Vector2(220, (fightscene.Boundaries[0].y) + 45), (int)ObjectType.Chair);
+            fightscene.AddObject(new Vector2(140, (fightscene.Boundaries[0].y) + 55), (int)ObjectType.Chair);
+            fightscene.AddObject(new Vector2(150, (fightscene.Boundaries[0].y) + 35), (int)ObjectType.Chair);
+            fightscene.AddObject(new Vector2(70, (fightscene.Boundaries[0].y) + 25), (int)ObjectType.Chair);
+            fightscene.AddObject(new Vector2(50, (fightscene.Boundaries[0].y) + 55), (int)ObjectType.Chair);
 
             //====DEAD TABLE====
-            fightscene.AddObject(new Vector2(135, 60), (int)ItemType.DeadTable);
+            fightscene.AddObject(new Vector2(135, 60), (int)ObjectType.DeadTable);
 
             //ENEMY GENERATION LIST FOR LEVEL
             fightscene.ProgressList = new int[] { (int)PersonType.Muscleman2, (int)PersonType.Muscleman2, 2400, 3000 };
@@ -222,7 +222,7 @@ namespace TaskForce
 
             //CUTSCENE 
             CutSceneEvent cse = new CutSceneEvent(fightscene, CutSceneEventType.movetoposition, new Vector2(75, (fightscene.Boundaries[0].y) + 30), false);//MOVE TO THESE COORDONATES
-            cse = new CutSceneEvent(fightscene, CutSceneEventType.conversation, (int)One_DayActions.Level6_Dialog1, tarean);//FORCE TAREAN TO SAY THIS QUOTE
+            cse = new CutSceneEvent(fightscene, CutSceneEventType.conversation, -1 /* Level6_Dialog1: no such conversation */, tarean);//FORCE TAREAN TO SAY THIS QUOTE
             // Only the dialog and the closing events are added to CutSceneEvents, so the cutscene
             // is one line followed by level completion.
             fightscene.CutSceneEvents.Add(cse);

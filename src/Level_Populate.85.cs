@@ -41,11 +41,11 @@ namespace TaskForce
 				this.fightscene.Boundaries.Add(new Boundary((int)(204 * this.fightscene.Backgroundzoom), (int)(65 * this.fightscene.Backgroundzoom), (int)(60 * this.fightscene.Backgroundzoom), (int)(60 * this.fightscene.Backgroundzoom), BoundarySlopeType.downtop, true));
 				this.fightscene.Boundaries.Add(new Boundary((int)(256 * this.fightscene.Backgroundzoom), (int)(0 * this.fightscene.Backgroundzoom), (int)(1 * this.fightscene.Backgroundzoom), (int)(300 * this.fightscene.Backgroundzoom), BoundarySlopeType.none, true));
 				this.fightscene.Boundaries.Add(new Boundary((int)(0 * this.fightscene.Backgroundzoom), (int)(0 * this.fightscene.Backgroundzoom), (int)(1 * this.fightscene.Backgroundzoom), (int)(300 * this.fightscene.Backgroundzoom), BoundarySlopeType.none, true));
-				this.fightscene.AddLoot(new Vector2(100, 110), 5, 00, minStack: 1, maxStack: 99);
-				this.fightscene.AddLoot(new Vector2(100 + 15, 110), 8, 00, minStack: 1, maxStack: 99);
-				this.fightscene.AddLoot(new Vector2(100 + 15 + 15, 110), 17, 00, minStack: 1, maxStack: 99);
-				this.fightscene.AddLoot(new Vector2(100 + 15 + 15 + 15, 110), 1, 00, minStack: 1, maxStack: 99);
-				this.fightscene.AddLoot(new Vector2(100 + 15 + 15 + 15 + 15, 110), 6, 00, minStack: 1, maxStack: 99);
+				this.fightscene.AddLoot(new Vector2(100, 110), 5, 00, 1, 99);
+				this.fightscene.AddLoot(new Vector2(100 + 15, 110), 8, 00, 1, 99);
+				this.fightscene.AddLoot(new Vector2(100 + 15 + 15, 110), 17, 00, 1, 99);
+				this.fightscene.AddLoot(new Vector2(100 + 15 + 15 + 15, 110), 1, 00, 1, 99);
+				this.fightscene.AddLoot(new Vector2(100 + 15 + 15 + 15 + 15, 110), 6, 00, 1, 99);
 				Person p1 = new Person(level, fightscene, new Vector2(100 + 70, this.fightscene.Boundaries[0].y + 25), 152, 1); // crypt npc 1 for quest
 				fightscene.Persons.Add(p1);
 				CutSceneEvent c;
@@ -104,11 +104,11 @@ namespace TaskForce
 				this.fightscene.Boundaries.Add(new Boundary((int)(204 * this.fightscene.Backgroundzoom), (int)(65 * this.fightscene.Backgroundzoom), (int)(60 * this.fightscene.Backgroundzoom), (int)(60 * this.fightscene.Backgroundzoom), BoundarySlopeType.downtop, true));
 				this.fightscene.Boundaries.Add(new Boundary((int)(256 * this.fightscene.Backgroundzoom), (int)(0 * this.fightscene.Backgroundzoom), (int)(1 * this.fightscene.Backgroundzoom), (int)(300 * this.fightscene.Backgroundzoom), BoundarySlopeType.none, true));
 				this.fightscene.Boundaries.Add(new Boundary((int)(0 * this.fightscene.Backgroundzoom), (int)(0 * this.fightscene.Backgroundzoom), (int)(1 * this.fightscene.Backgroundzoom), (int)(300 * this.fightscene.Backgroundzoom), BoundarySlopeType.none, true));
-				this.fightscene.AddLoot(new Vector2(100, 110), 25, 00, minStack: 1, maxStack: 99);
-				this.fightscene.AddLoot(new Vector2(100 + 15, 110), 38, 00, minStack: 1, maxStack: 99);
-				this.fightscene.AddLoot(new Vector2(100 + 15 + 15, 110), 7, 00, minStack: 1, maxStack: 99);
-				this.fightscene.AddLoot(new Vector2(100 + 15 + 15 + 15, 110), 18, 00, minStack: 1, maxStack: 99);
-				this.fightscene.AddLoot(new Vector2(100 + 15 + 15 + 15 + 15, 110), 20, 00, minStack: 1, maxStack: 99);
+				this.fightscene.AddLoot(new Vector2(100, 110), 25, 00, 1, 99);
+				this.fightscene.AddLoot(new Vector2(100 + 15, 110), 38, 00, 1, 99);
+				this.fightscene.AddLoot(new Vector2(100 + 15 + 15, 110), 7, 00, 1, 99);
+				this.fightscene.AddLoot(new Vector2(100 + 15 + 15 + 15, 110), 18, 00, 1, 99);
+				this.fightscene.AddLoot(new Vector2(100 + 15 + 15 + 15 + 15, 110), 20, 00, 1, 99);
 				Person p1 = new Person(level, fightscene, new Vector2(100 + 70, this.fightscene.Boundaries[0].y + 25), 75, 1);
 				fightscene.Persons.Add(p1);
 				CutSceneEvent c;

@@ -221,14 +221,14 @@ namespace TaskForce
             // cultists below count every object added before this point, so adding, removing or
             // reordering any AddObject or door call here shifts which coffin each cultist is tied
             // to.
-            fightscene.AddObject(new Vector2(100, 84), TaskForceObject.rcoffin1);
-            fightscene.AddObject(new Vector2(100, 84), TaskForceObject.rcoffin2);
+            fightscene.AddObject(new Vector2(100, 84), (int)ObjectType.rcoffin1);
+            fightscene.AddObject(new Vector2(100, 84), (int)ObjectType.rcoffin2);
 
-            fightscene.AddObject(new Vector2(170, 84), TaskForceObject.rcoffin1);
-            fightscene.AddObject(new Vector2(170, 84), TaskForceObject.rcoffin2);
+            fightscene.AddObject(new Vector2(170, 84), (int)ObjectType.rcoffin1);
+            fightscene.AddObject(new Vector2(170, 84), (int)ObjectType.rcoffin2);
 
-            fightscene.AddObject(new Vector2(240, 84), TaskForceObject.rcoffin1);
-            fightscene.AddObject(new Vector2(240, 84), TaskForceObject.rcoffin2);
+            fightscene.AddObject(new Vector2(240, 84), (int)ObjectType.rcoffin1);
+            fightscene.AddObject(new Vector2(240, 84), (int)ObjectType.rcoffin2);
 
 
             // top barrier
@@ -260,7 +260,7 @@ namespace TaskForce
             // named by WhichDoor and waits until the players are within 10.
             person = new Person(level, fightscene,
                 new Vector2(100, 75),
-                TaskForceMember.rabbitcultist1, 1f, false, PersonState.waitforrange);
+                (int)PersonType.rabbitcultist1, 1f, false, PersonState.waitforrange);
             person.StartsBehindDoor = true;
             person.WaitForWhatRange = 10;
             // Index 3 is expected to be the second object of the coffin at x 100.
@@ -271,7 +271,7 @@ namespace TaskForce
 
             person = new Person(level, fightscene,
                 new Vector2(170, 75),
-                TaskForceMember.rabbitcultist1, 1f, false, PersonState.waitforrange);
+                (int)PersonType.rabbitcultist1, 1f, false, PersonState.waitforrange);
             person.StartsBehindDoor = true;
             person.WaitForWhatRange = 10;
             // Index 5 belongs to the coffin at x 170.
@@ -281,7 +281,7 @@ namespace TaskForce
 
             person = new Person(level, fightscene,
                 new Vector2(240, 75),
-                TaskForceMember.rabbitcultist1, 1f, false, PersonState.waitforrange);
+                (int)PersonType.rabbitcultist1, 1f, false, PersonState.waitforrange);
             person.StartsBehindDoor = true;
             person.WaitForWhatRange = 10;
             // Index 7 belongs to the coffin at x 240.
@@ -412,8 +412,8 @@ namespace TaskForce
             // 210 this places 40 objects, reaching past the 320 wall.
             for (float x = 0; x < 400; x += 20)
             {
-                fightscene.AddObject(new Vector2(x, 200),  TaskForceObject.rcmachine);
-                fightscene.AddObject(new Vector2(x, 200 + 10), TaskForceObject.rcmachine);
+                fightscene.AddObject(new Vector2(x, 200),  (int)ObjectType.rcmachine);
+                fightscene.AddObject(new Vector2(x, 200 + 10), (int)ObjectType.rcmachine);
             }
 
             //boss
@@ -423,12 +423,12 @@ namespace TaskForce
             // Boundaries.
             person = new Person(level, fightscene,
             new Vector2(240, (int)(fightscene.Boundaries[0].y + 65)),
-            TaskForceMember.brilliantsouls, 1f, false, PersonState.waitforrange);
+            (int)PersonType.brilliantsouls, 1f, false, PersonState.waitforrange);
             fightscene.Persons.Add(person);
             
             person = new Person(level, fightscene,
                 new Vector2(200, (int)(fightscene.Boundaries[0].y + 45)),
-                TaskForceMember.tutorialghost2, 1f, false, PersonState.waitforrange);
+                (int)PersonType.tutorialghost2, 1f, false, PersonState.waitforrange);
             fightscene.Persons.Add(person);
 
 
@@ -563,8 +563,8 @@ namespace TaskForce
 
             for (float x = 0; x < 400; x += 20)
             {
-                fightscene.AddObject(new Vector2(x, 200),  TaskForceObject.rcmachine);
-                fightscene.AddObject(new Vector2(x, 200 + 10), TaskForceObject.rcmachine);
+                fightscene.AddObject(new Vector2(x, 200),  (int)ObjectType.rcmachine);
+                fightscene.AddObject(new Vector2(x, 200 + 10), (int)ObjectType.rcmachine);
             }
 
 
@@ -574,7 +574,7 @@ namespace TaskForce
             Person person;
             person = new Person(level, fightscene,
                 new Vector2(200, (int)(fightscene.Boundaries[0].y + 45)),
-                TaskForceMember.protector2, 1f, true, PersonState.waitforrange);
+                (int)PersonType.protector2, 1f, true, PersonState.waitforrange);
             fightscene.Persons.Add(person);
             fightscene.Persons.Add(person);
             // The boss name comes from the Person just built, so this line must follow its
@@ -698,8 +698,8 @@ namespace TaskForce
 
             for (float x = 0; x < 400; x += 20)
             {
-                fightscene.AddObject(new Vector2(x, 200), TaskForceObject.rcmachine);
-                fightscene.AddObject(new Vector2(x, 200 + 10), TaskForceObject.rcmachine);
+                fightscene.AddObject(new Vector2(x, 200), (int)ObjectType.rcmachine);
+                fightscene.AddObject(new Vector2(x, 200 + 10), (int)ObjectType.rcmachine);
             }
 
             // boss

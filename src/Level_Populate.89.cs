@@ -145,7 +145,7 @@ namespace TaskForce
 
             // The vehicle prop is placed at (200, 200), the same spot in every stage. Only the
             // ObjectName differs between stages.
-            fightscene.AddObject(new Vector2(200, 200), (int)ObjectName.Car);
+            fightscene.AddObject(new Vector2(200, 200), (int)ObjectType.Car);
                 
 
            
@@ -169,7 +169,7 @@ namespace TaskForce
 
 
             // Every enemy in this stage shares the same character type.
-            int Enemy1 = (int)CharacterType.DracogenCaptain;
+            int Enemy1 = (int)PersonType.DracogenCaptain;
 
             // The first six enemies are built in PersonState.attack and pass 1 as the fifth
             // argument. Enemies further along pass 1000 and start in waitforrange.
@@ -393,7 +393,7 @@ namespace TaskForce
 
 
 
-            fightscene.AddObject(new Vector2(200, 200), (int)ObjectName.BurgerTruck);
+            fightscene.AddObject(new Vector2(200, 200), (int)ObjectType.BurgerTruck);
 
 
 
@@ -409,7 +409,7 @@ namespace TaskForce
 
 
 
-            int Enemy1 = (int)CharacterType.BurgerBoy;
+            int Enemy1 = (int)PersonType.BurgerBoy;
 
             Person NewPerson = new Person(level, fightscene, new Vector2(200, 80), Enemy1, 1, false, PersonState.attack);
             Person NewPerson2 = new Person(level, fightscene, new Vector2(230, 90), Enemy1, 1, false, PersonState.attack);
@@ -632,7 +632,7 @@ namespace TaskForce
 
 
 
-            fightscene.AddObject(new Vector2(200, 200), (int)ObjectName.Train);
+            fightscene.AddObject(new Vector2(200, 200), (int)ObjectType.Train);
 
 
 
@@ -648,7 +648,7 @@ namespace TaskForce
 
 
 
-            int Enemy1 = (int)CharacterType.Bates;
+            int Enemy1 = (int)PersonType.Bates;
 
             // All six enemies here start in waitforrange and pass 1 as the fifth argument. None
             // start in attack.
@@ -664,7 +664,7 @@ namespace TaskForce
             NewPerson2 = new Person(level, fightscene, new Vector2(240, 100), Enemy1, 1, false, PersonState.waitforrange);
             // One enemy in the second group is a ReapManager instead of the stage's shared enemy
             // type.
-            NewPerson3 = new Person(level, fightscene, new Vector2(260, 80), (int)CharacterType.ReapManager, 1, false, PersonState.waitforrange);
+            NewPerson3 = new Person(level, fightscene, new Vector2(260, 80), (int)PersonType.ReapManager, 1, false, PersonState.waitforrange);
 
             fightscene.Persons.Add(NewPerson);
             fightscene.Persons.Add(NewPerson2);

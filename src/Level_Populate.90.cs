@@ -272,74 +272,74 @@ namespace TaskForce
             Person p;
             // These kidnapping persons start far to the left, from -960 down to -5870, which is
             // well outside the left wall at x 0.
-            p = new Person(level, fightscene, new Vector2(-2100, y+10), GlobalSpriteIDs.ArcadeChuldrenId, 599, false, PersonState.kidnapping);
+            p = new Person(level, fightscene, new Vector2(-2100, y+10), (int)PersonType.ArcadeChuldrenId, 599, false, PersonState.kidnapping);
             fightscene.Persons.Add(p);
-            p = new Person(level, fightscene, new Vector2(-1760, y+10), GlobalSpriteIDs.ArcadeChuldrenId, 599, false, PersonState.kidnapping);
+            p = new Person(level, fightscene, new Vector2(-1760, y+10), (int)PersonType.ArcadeChuldrenId, 599, false, PersonState.kidnapping);
             fightscene.Persons.Add(p);
 
             Person t;
-            t = new Person(level, fightscene, new Vector2(-2650, y+5), GlobalSpriteIDs.ArcadeChuldrenId, 599, false, PersonState.kidnapping);
+            t = new Person(level, fightscene, new Vector2(-2650, y+5), (int)PersonType.ArcadeChuldrenId, 599, false, PersonState.kidnapping);
             fightscene.Persons.Add(t);
-            p = new Person(level, fightscene, new Vector2(-2620, y+10), GlobalSpriteIDs.ArcadeChuldrenId, 599, false, PersonState.kidnapping);
+            p = new Person(level, fightscene, new Vector2(-2620, y+10), (int)PersonType.ArcadeChuldrenId, 599, false, PersonState.kidnapping);
             fightscene.Persons.Add(p);
       
 
-            p = new Person(level, fightscene, new Vector2(-960, y+10), GlobalSpriteIDs.ArcadeChuldrenId, 599, false, PersonState.kidnapping);
+            p = new Person(level, fightscene, new Vector2(-960, y+10), (int)PersonType.ArcadeChuldrenId, 599, false, PersonState.kidnapping);
             fightscene.Persons.Add(p);
 
-            t = new Person(level, fightscene, new Vector2(-3850, y+5), GlobalSpriteIDs.ArcadeChuldrenId, 599, false, PersonState.kidnapping);
+            t = new Person(level, fightscene, new Vector2(-3850, y+5), (int)PersonType.ArcadeChuldrenId, 599, false, PersonState.kidnapping);
             fightscene.Persons.Add(t);
-            p = new Person(level, fightscene, new Vector2(-3870, y+10), GlobalSpriteIDs.ArcadeChuldrenId, 599, false, PersonState.kidnapping);
+            p = new Person(level, fightscene, new Vector2(-3870, y+10), (int)PersonType.ArcadeChuldrenId, 599, false, PersonState.kidnapping);
             fightscene.Persons.Add(p);
 
-            p = new Person(level, fightscene, new Vector2(-4960, y+10), GlobalSpriteIDs.ArcadeChuldrenId, 599, false, PersonState.kidnapping);
+            p = new Person(level, fightscene, new Vector2(-4960, y+10), (int)PersonType.ArcadeChuldrenId, 599, false, PersonState.kidnapping);
             fightscene.Persons.Add(p);
 
-            t = new Person(level, fightscene, new Vector2(-5850, y+5), GlobalSpriteIDs.ArcadeChuldrenId, 599, false, PersonState.kidnapping);
+            t = new Person(level, fightscene, new Vector2(-5850, y+5), (int)PersonType.ArcadeChuldrenId, 599, false, PersonState.kidnapping);
             fightscene.Persons.Add(t);
-            p = new Person(level, fightscene, new Vector2(-5870, y+10), GlobalSpriteIDs.ArcadeChuldrenId, 599, false, PersonState.kidnapping);
+            p = new Person(level, fightscene, new Vector2(-5870, y+10), (int)PersonType.ArcadeChuldrenId, 599, false, PersonState.kidnapping);
             fightscene.Persons.Add(p);
 
-            t = new Person(level, fightscene, new Vector2(570, 125), GlobalSpriteIDs.ArcadeThugId, 599, false, PersonState.waitforrange);
+            t = new Person(level, fightscene, new Vector2(570, 125), (int)PersonType.Thug, 599, false, PersonState.waitforrange);
             fightscene.Persons.Add(t);
-            p = new Person(level, fightscene, new Vector2(560, 145), GlobalSpriteIDs.ArcadeThugId, 599, false, PersonState.waitforrange);
+            p = new Person(level, fightscene, new Vector2(560, 145), (int)PersonType.Thug, 599, false, PersonState.waitforrange);
             fightscene.Persons.Add(p);
 
-            t = new Person(level, fightscene, new Vector2(1030, 125), GlobalSpriteIDs.ArcadeThugId, 1099, false, PersonState.waitforrange);
+            t = new Person(level, fightscene, new Vector2(1030, 125), (int)PersonType.Thug, 1099, false, PersonState.waitforrange);
             fightscene.Persons.Add(t);
-            p = new Person(level, fightscene, new Vector2(1040, 145), GlobalSpriteIDs.ArcadeThugId, 1099, false, PersonState.waitforrange);
+            p = new Person(level, fightscene, new Vector2(1040, 145), (int)PersonType.Thug, 1099, false, PersonState.waitforrange);
             fightscene.Persons.Add(p);
 
             Person tt;
-            t = new Person(level, fightscene, new Vector2(800, 125), GlobalSpriteIDs.ArcadeThug4Id, 899, false, PersonState.waitforrange);
+            t = new Person(level, fightscene, new Vector2(800, 125), (int)PersonType.ArcadeThug4Id, 899, false, PersonState.waitforrange);
             fightscene.Persons.Add(t);
             // t is assigned again below, so the wakeup and conversation events further down use
             // this thug, not the one at 1030.
             t.WaitForWhatRange = 50;
 
-            tt = new Person(level, fightscene, new Vector2(840, 115), GlobalSpriteIDs.ArcadeChuldrenId, 899, false, PersonState.waitforrange);
+            tt = new Person(level, fightscene, new Vector2(840, 115), (int)PersonType.ArcadeChuldrenId, 899, false, PersonState.waitforrange);
             fightscene.Persons.Add(tt);
             // p ends up as this last child at 850, and the wakeup event below uses this one.
-            p = new Person(level, fightscene, new Vector2(850, 135), GlobalSpriteIDs.ArcadeChuldrenId, 899, false, PersonState.waitforrange);
+            p = new Person(level, fightscene, new Vector2(850, 135), (int)PersonType.ArcadeChuldrenId, 899, false, PersonState.waitforrange);
             fightscene.Persons.Add(p);
             
-            Person tt2 = new Person(level, fightscene, new Vector2(880, 125), GlobalSpriteIDs.ArcadeThugId, 899, false, PersonState.waitforrange);
+            Person tt2 = new Person(level, fightscene, new Vector2(880, 125), (int)PersonType.Thug, 899, false, PersonState.waitforrange);
             fightscene.Persons.Add(tt2);
-            Person ptt = new Person(level, fightscene, new Vector2(880, 135), GlobalSpriteIDs.ArcadeThugId, 899, false, PersonState.waitforrange);
+            Person ptt = new Person(level, fightscene, new Vector2(880, 135), (int)PersonType.Thug, 899, false, PersonState.waitforrange);
             fightscene.Persons.Add(ptt);
 
-            Person tn = new Person(level, fightscene, new Vector2(820, 130), GlobalSpriteIDs.ArcadeThugId, 899, false, PersonState.waitforrange);
+            Person tn = new Person(level, fightscene, new Vector2(820, 130), (int)PersonType.Thug, 899, false, PersonState.waitforrange);
             fightscene.Persons.Add(tn);
 
 
-            Person to = new Person(level, fightscene, new Vector2(1450, 140), GlobalSpriteIDs.ArcadeThugId, 1199, false, PersonState.waitforrange);
+            Person to = new Person(level, fightscene, new Vector2(1450, 140), (int)PersonType.Thug, 1199, false, PersonState.waitforrange);
             fightscene.Persons.Add(to);
 
-            Person to2 = new Person(level, fightscene, new Vector2(1420, 140), GlobalSpriteIDs.ArcadeThugId, 1199, false, PersonState.waitforrange);
+            Person to2 = new Person(level, fightscene, new Vector2(1420, 140), (int)PersonType.Thug, 1199, false, PersonState.waitforrange);
             fightscene.Persons.Add(to2);
 
 
-            Person ttt = new Person(level, fightscene, new Vector2(1400, 125), GlobalSpriteIDs.ArcadeThug2Id, 1199, true, PersonState.waitforrange);
+            Person ttt = new Person(level, fightscene, new Vector2(1400, 125), (int)PersonType.ArcadeThug2Id, 1199, true, PersonState.waitforrange);
             fightscene.Persons.Add(ttt);
 
             fightscene.BossName = ttt.Name;

@@ -63,17 +63,17 @@ namespace TaskForce
               {
                   randomtype = level.GetRandom();
                   if (randomtype < 25)
-                      fightscene.AddObject(new Vector2(x, 84), (int)ObjectIndex.FlatCrate);
+                      fightscene.AddObject(new Vector2(x, 84), (int)ObjectType.FlatCrate);
                   else if (randomtype < 50)
-                      fightscene.AddObject(new Vector2(x, 83), (int)ObjectIndex.BigCrate);
+                      fightscene.AddObject(new Vector2(x, 83), (int)ObjectType.BigCrate);
                   else if (randomtype < 75)
-                      fightscene.AddObject(new Vector2(x, 86), (int)ObjectIndex.BoardCrate);
+                      fightscene.AddObject(new Vector2(x, 86), (int)ObjectType.BoardCrate);
                   else
                   {
                       // A fence is drawn 14 units left of the slot and takes only 32 units instead
                       // of 63. For example, a fence rolled at x = -50 draws at -64, and the next
                       // object starts at -18.
-                      fightscene.AddObject(new Vector2(x - 14, 85), (int)ObjectIndex.Fencelow);
+                      fightscene.AddObject(new Vector2(x - 14, 85), (int)ObjectType.Fencelow);
                       objectspace = 32;
                   }
                   x += objectspace;
@@ -87,12 +87,12 @@ namespace TaskForce
               {
                   if (level.GetRandom() > 50)
                   {
-                      fightscene.AddObject(new Vector2(x, 150), (int)ObjectIndex.FlatCrate);
+                      fightscene.AddObject(new Vector2(x, 150), (int)ObjectType.FlatCrate);
                       x += 62;
                   }
                   else
                   {
-                      fightscene.AddObject(new Vector2(x, 150), (int)ObjectIndex.BigCrate);
+                      fightscene.AddObject(new Vector2(x, 150), (int)ObjectType.BigCrate);
                       x += 64;
                   }
               }
@@ -105,14 +105,14 @@ namespace TaskForce
               {
                   randomtype = level.GetRandom();
                   if (randomtype < 25)
-                      fightscene.AddObject(new Vector2(x, 160), (int)ObjectIndex.FlatCrate);
+                      fightscene.AddObject(new Vector2(x, 160), (int)ObjectType.FlatCrate);
                   else if (randomtype < 50)
-                      fightscene.AddObject(new Vector2(x, 161), (int)ObjectIndex.BigCrate);
+                      fightscene.AddObject(new Vector2(x, 161), (int)ObjectType.BigCrate);
                   else if (randomtype < 75)
-                      fightscene.AddObject(new Vector2(x, 162), (int)ObjectIndex.BoardCrate);
+                      fightscene.AddObject(new Vector2(x, 162), (int)ObjectType.BoardCrate);
                   else
                   {
-                      fightscene.AddObject(new Vector2(x, 163), (int)ObjectIndex.Fencelow);
+                      fightscene.AddObject(new Vector2(x, 163), (int)ObjectType.Fencelow);
                       objectspace = 32;
                   }
                   x += objectspace;
@@ -135,7 +135,7 @@ namespace TaskForce
               Person person;
               Person person2;
               Person person3;
-              int skin = (int)SkinIndex.street11;
+              int skin = (int)PersonType.street11;
 
 
               // The first wave is spawned with the short constructor and is active from the start.
@@ -149,10 +149,10 @@ namespace TaskForce
 
 
               Person boss;
-              skin = (int)SkinIndex.street11;
+              skin = (int)PersonType.street11;
               // The rider starts waiting. It is the target of the first cutscene conversation and
               // is then woken into flee, so it runs away rather than fights.
-              boss = new Person(level, fightscene, new Vector2(560, fightscene.Boundaries[0].y + 25), (int)SkinIndex.motorcycleboss, 749, false, PersonState.waitforrange);
+              boss = new Person(level, fightscene, new Vector2(560, fightscene.Boundaries[0].y + 25), (int)PersonType.BikerBoss, 749, false, PersonState.waitforrange);
               fightscene.Persons.Add(boss);
 
               // Each later wave shares one number per group, 749, 1049, 1199 or 1449, and starts
@@ -166,37 +166,37 @@ namespace TaskForce
 
 
               person = new Person(level, fightscene, new Vector2(900, fightscene.Boundaries[0].y + 15),  skin, 1049, false, PersonState.waitforrange);
-              person2 = new Person(level, fightscene, new Vector2(920, fightscene.Boundaries[0].y + 30), (int)SkinIndex.street7, 1049, false, PersonState.waitforrange);
+              person2 = new Person(level, fightscene, new Vector2(920, fightscene.Boundaries[0].y + 30), (int)PersonType.street7, 1049, false, PersonState.waitforrange);
               person3 = new Person(level, fightscene, new Vector2(940, fightscene.Boundaries[0].y + 50),  skin, 1049, false, PersonState.waitforrange);
 
               
-              person = new Person(level, fightscene, new Vector2(900, fightscene.Boundaries[0].y + 15), (int)SkinIndex.motorcycle, 1049, false, PersonState.waitforrange);
-              person2 = new Person(level, fightscene, new Vector2(910, fightscene.Boundaries[0].y + 30), (int)SkinIndex.motorcycle, 1049, false, PersonState.waitforrange);
-              person3 = new Person(level, fightscene, new Vector2(925, fightscene.Boundaries[0].y + 15), (int)SkinIndex.motorcycle, 1049, false, PersonState.waitforrange);
+              person = new Person(level, fightscene, new Vector2(900, fightscene.Boundaries[0].y + 15), (int)PersonType.BikerOnMotorcycle, 1049, false, PersonState.waitforrange);
+              person2 = new Person(level, fightscene, new Vector2(910, fightscene.Boundaries[0].y + 30), (int)PersonType.BikerOnMotorcycle, 1049, false, PersonState.waitforrange);
+              person3 = new Person(level, fightscene, new Vector2(925, fightscene.Boundaries[0].y + 15), (int)PersonType.BikerOnMotorcycle, 1049, false, PersonState.waitforrange);
               fightscene.Persons.Add(person);
               fightscene.Persons.Add(person2);
               fightscene.Persons.Add(person3);
 
 
 
-              skin = (int)SkinIndex.motorcycle;
+              skin = (int)PersonType.BikerOnMotorcycle;
               person = new Person(level, fightscene, new Vector2(1100, fightscene.Boundaries[0].y + 25),  skin, 1199, false, PersonState.waitforrange);
-              person2 = new Person(level, fightscene, new Vector2(1150, fightscene.Boundaries[0].y + 30), (int)SkinIndex.street7, 1199, false, PersonState.waitforrange);
+              person2 = new Person(level, fightscene, new Vector2(1150, fightscene.Boundaries[0].y + 30), (int)PersonType.street7, 1199, false, PersonState.waitforrange);
               person3 = new Person(level, fightscene, new Vector2(1125, fightscene.Boundaries[0].y + 45),  skin, 1199, false, PersonState.waitforrange);
               fightscene.Persons.Add(person);
               fightscene.Persons.Add(person2);
               fightscene.Persons.Add(person3);
               person = new Person(level, fightscene, new Vector2(1170, fightscene.Boundaries[0].y + 15), skin, 1199, false, PersonState.waitforrange);
-              person2 = new Person(level, fightscene, new Vector2(1220, fightscene.Boundaries[0].y + 30), (int)SkinIndex.street7, 1199, false, PersonState.waitforrange);
+              person2 = new Person(level, fightscene, new Vector2(1220, fightscene.Boundaries[0].y + 30), (int)PersonType.street7, 1199, false, PersonState.waitforrange);
               person3 = new Person(level, fightscene, new Vector2(1225, fightscene.Boundaries[0].y + 45),  skin, 1199, false, PersonState.waitforrange);
               fightscene.Persons.Add(person);
               fightscene.Persons.Add(person2);
               fightscene.Persons.Add(person3);
 
-              skin = (int)SkinIndex.street7;
-              person = new Person(level, fightscene, new Vector2(1430, fightscene.Boundaries[0].y + 25), (int)SkinIndex.street7, 1449, false, PersonState.waitforrange);
-              person2 = new Person(level, fightscene, new Vector2(1435, fightscene.Boundaries[0].y + 30), (int)SkinIndex.street7, 1449, false, PersonState.waitforrange);
-              person3 = new Person(level, fightscene, new Vector2(1430, fightscene.Boundaries[0].y + 45), (int)SkinIndex.street7, 1449, false, PersonState.waitforrange);
+              skin = (int)PersonType.street7;
+              person = new Person(level, fightscene, new Vector2(1430, fightscene.Boundaries[0].y + 25), (int)PersonType.street7, 1449, false, PersonState.waitforrange);
+              person2 = new Person(level, fightscene, new Vector2(1435, fightscene.Boundaries[0].y + 30), (int)PersonType.street7, 1449, false, PersonState.waitforrange);
+              person3 = new Person(level, fightscene, new Vector2(1430, fightscene.Boundaries[0].y + 45), (int)PersonType.street7, 1449, false, PersonState.waitforrange);
               fightscene.Persons.Add(person);
               fightscene.Persons.Add(person2);
               fightscene.Persons.Add(person3);
@@ -204,7 +204,7 @@ namespace TaskForce
               Person donut;
               // The police Person passes true where the other enemies pass false, and it is the
               // one named as BossName.
-              donut = new Person(level, fightscene, new Vector2(1400, fightscene.Boundaries[0].y + 25), (int)SkinIndex.police, 1449, true);
+              donut = new Person(level, fightscene, new Vector2(1400, fightscene.Boundaries[0].y + 25), (int)PersonType.RiotCop, 1449, true);
               fightscene.Persons.Add(donut);
               // BossName is copied from the police Person, so that Person must be built before
               // this line.

@@ -69,14 +69,14 @@ namespace TaskForce
 			// Knives at x 50, 200, 350 and so on up to 950, seven in total along the floor line.
 			for (float f = 50; f < 1000; f += 150)
 			{
-				fightscene.AddObject(new Vector2(f, 150), (int)ObjectType.knife);
+				fightscene.AddObject(new Vector2(f, 150), (int)ObjectType.knife1);
 			}
 
 			// Three pillars at x 1380, 1470 and 1560, each with a knife 20 below it.
 			for (float f = 1380; f < 1600; f += 90)
 			{
 				fightscene.AddObject(new Vector2(f, 60), (int)ObjectType.pillar);
-				fightscene.AddObject(new Vector2(f, 80), (int)ObjectType.knife);
+				fightscene.AddObject(new Vector2(f, 80), (int)ObjectType.knife1);
 			}
 
 			//boundaries
@@ -93,7 +93,7 @@ namespace TaskForce
 
 			//polulate
 			//first target - move to right
-			int colour = (int)MenuRacePicture.ai_racescene_army;
+			int colour = (int)PersonType.Military;
 			// Every spawn and player start is offset from Boundaries[0].y, which is level1 only
 			// because it was added first. Adding any boundary before it moves everyone.
 			Person person = new Person(level, fightscene, new Vector2(320, fightscene.Boundaries[0].y + 25), colour);
@@ -105,16 +105,16 @@ namespace TaskForce
 
 			// The second opening group shares the x range of the army group, so the two overlap at
 			// the start.
-			person = new Person(level, fightscene, new Vector2(320 + 50, fightscene.Boundaries[0].y + 25), (int)MenuRacePicture.ai_racescene_mob_style);
-			person2 = new Person(level, fightscene, new Vector2(320 + 70, fightscene.Boundaries[0].y + 30), (int)MenuRacePicture.ai_racescene_mob_style);
-			person3 = new Person(level, fightscene, new Vector2(320 + 50, fightscene.Boundaries[0].y + 45), (int)MenuRacePicture.ai_racescene_mob_style);
+			person = new Person(level, fightscene, new Vector2(320 + 50, fightscene.Boundaries[0].y + 25), (int)PersonType.ai_racescene_mob_style);
+			person2 = new Person(level, fightscene, new Vector2(320 + 70, fightscene.Boundaries[0].y + 30), (int)PersonType.ai_racescene_mob_style);
+			person3 = new Person(level, fightscene, new Vector2(320 + 50, fightscene.Boundaries[0].y + 45), (int)PersonType.ai_racescene_mob_style);
 			fightscene.Persons.Add(person);
 			fightscene.Persons.Add(person2);
 			fightscene.Persons.Add(person3);
 
 			// The first target waits for range and is sent into flee by the first cutscene, not by
 			// combat.
-			Person targetperson1 = new Person(level, fightscene, new Vector2(560, fightscene.Boundaries[0].y + 25), (int)MenuRacePicture.ai_racescene_hitler, 749, false, PersonState.waitforrange);
+			Person targetperson1 = new Person(level, fightscene, new Vector2(560, fightscene.Boundaries[0].y + 25), (int)PersonType.ai_racescene_hitler, 749, false, PersonState.waitforrange);
 			fightscene.Persons.Add(targetperson1);
 			person = new Person(level, fightscene, new Vector2(560+ 140, fightscene.Boundaries[0].y + 15), colour, 749, false, PersonState.waitforrange);
 			person2 = new Person(level, fightscene, new Vector2(560+160, fightscene.Boundaries[0].y + 30), colour, 749, false, PersonState.waitforrange);
@@ -133,43 +133,43 @@ namespace TaskForce
 			fightscene.Persons.Add(person3);
 			// Thugs at 950 share the 1049 wake range with the negative-x group, so both wake at
 			// the same point.
-			person = new Person(level, fightscene, new Vector2(950, fightscene.Boundaries[0].y + 15), (int)MenuRacePicture.ai_racescene_mob_thugs, 1049, false, PersonState.waitforrange);
-			person2 = new Person(level, fightscene, new Vector2(950 - 40, fightscene.Boundaries[0].y + 30), (int)MenuRacePicture.ai_racescene_mob_thugs, 1049, false, PersonState.waitforrange);
-			person3 = new Person(level, fightscene, new Vector2(950 - 25, fightscene.Boundaries[0].y + 15), (int)MenuRacePicture.ai_racescene_mob_thugs, 1049, false, PersonState.waitforrange);
+			person = new Person(level, fightscene, new Vector2(950, fightscene.Boundaries[0].y + 15), (int)PersonType.Thug, 1049, false, PersonState.waitforrange);
+			person2 = new Person(level, fightscene, new Vector2(950 - 40, fightscene.Boundaries[0].y + 30), (int)PersonType.Thug, 1049, false, PersonState.waitforrange);
+			person3 = new Person(level, fightscene, new Vector2(950 - 25, fightscene.Boundaries[0].y + 15), (int)PersonType.Thug, 1049, false, PersonState.waitforrange);
 			fightscene.Persons.Add(person);
 			fightscene.Persons.Add(person2);
 			fightscene.Persons.Add(person3);
 
-			person = new Person(level, fightscene, new Vector2(950 - 50, fightscene.Boundaries[0].y + 15), (int)MenuRacePicture.ai_racescene_mob_style, 1049, false, PersonState.waitforrange);
-			person2 = new Person(level, fightscene, new Vector2(900 - 50, fightscene.Boundaries[0].y + 30), (int)MenuRacePicture.ai_racescene_mob_style, 1049, false, PersonState.waitforrange);
-			person3 = new Person(level, fightscene, new Vector2(925 - 50, fightscene.Boundaries[0].y + 45), (int)MenuRacePicture.ai_racescene_mob_style, 1049, false, PersonState.waitforrange);
+			person = new Person(level, fightscene, new Vector2(950 - 50, fightscene.Boundaries[0].y + 15), (int)PersonType.ai_racescene_mob_style, 1049, false, PersonState.waitforrange);
+			person2 = new Person(level, fightscene, new Vector2(900 - 50, fightscene.Boundaries[0].y + 30), (int)PersonType.ai_racescene_mob_style, 1049, false, PersonState.waitforrange);
+			person3 = new Person(level, fightscene, new Vector2(925 - 50, fightscene.Boundaries[0].y + 45), (int)PersonType.ai_racescene_mob_style, 1049, false, PersonState.waitforrange);
 			fightscene.Persons.Add(person);
 			fightscene.Persons.Add(person2);
 			fightscene.Persons.Add(person3);
 
 			// Thugs around 1100 wake at 1199, just before the second cutscene trigger at 1210.
-			person = new Person(level, fightscene, new Vector2(1100, fightscene.Boundaries[0].y + 25), (int)MenuRacePicture.ai_racescene_mob_thugs, 1199, false, PersonState.waitforrange);
-			person2 = new Person(level, fightscene, new Vector2(1100 + 50, fightscene.Boundaries[0].y + 30), (int)MenuRacePicture.ai_racescene_mob_thugs, 1199, false, PersonState.waitforrange);
-			person3 = new Person(level, fightscene, new Vector2(1100 + 25, fightscene.Boundaries[0].y + 45), (int)MenuRacePicture.ai_racescene_mob_thugs, 1199, false, PersonState.waitforrange);
+			person = new Person(level, fightscene, new Vector2(1100, fightscene.Boundaries[0].y + 25), (int)PersonType.Thug, 1199, false, PersonState.waitforrange);
+			person2 = new Person(level, fightscene, new Vector2(1100 + 50, fightscene.Boundaries[0].y + 30), (int)PersonType.Thug, 1199, false, PersonState.waitforrange);
+			person3 = new Person(level, fightscene, new Vector2(1100 + 25, fightscene.Boundaries[0].y + 45), (int)PersonType.Thug, 1199, false, PersonState.waitforrange);
 			fightscene.Persons.Add(person);
 			fightscene.Persons.Add(person2);
 			fightscene.Persons.Add(person3);
 
-			person = new Person(level, fightscene, new Vector2(1100 + 70, fightscene.Boundaries[0].y + 15), (int)MenuRacePicture.ai_racescene_mob_thugs, 1199, false, PersonState.waitforrange);
+			person = new Person(level, fightscene, new Vector2(1100 + 70, fightscene.Boundaries[0].y + 15), (int)PersonType.Thug, 1199, false, PersonState.waitforrange);
 			fightscene.Persons.Add(person);
 			
 			// Last enemy group before the boss, at range 1449. These three variables are what the
 			// second cutscene wakes.
-			person = new Person(level, fightscene, new Vector2(1100 + 330, fightscene.Boundaries[0].y + 25), (int)MenuRacePicture.ai_racescene_mob_thugs, 1449, false, PersonState.waitforrange);
-			person2 = new Person(level, fightscene, new Vector2(1000 + 8450, fightscene.Boundaries[0].y + 30), (int)MenuRacePicture.orc_gang, 1449, false, PersonState.waitforrange);
-			person3 = new Person(level, fightscene, new Vector2(1100 + 330, fightscene.Boundaries[0].y + 45), (int)MenuRacePicture.ai_racescene_mob_thugs, 1449, false, PersonState.waitforrange);
+			person = new Person(level, fightscene, new Vector2(1100 + 330, fightscene.Boundaries[0].y + 25), (int)PersonType.Thug, 1449, false, PersonState.waitforrange);
+			person2 = new Person(level, fightscene, new Vector2(1000 + 8450, fightscene.Boundaries[0].y + 30), (int)PersonType.orc_gang, 1449, false, PersonState.waitforrange);
+			person3 = new Person(level, fightscene, new Vector2(1100 + 330, fightscene.Boundaries[0].y + 45), (int)PersonType.Thug, 1449, false, PersonState.waitforrange);
 			fightscene.Persons.Add(person);
 			fightscene.Persons.Add(person2);
 			fightscene.Persons.Add(person3);
 
 			// Boss of the stage. Its name becomes BossName, and with BossCompletesLevel set,
 			// beating it ends the level.
-			Person targetperson2 = new Person(level, fightscene, new Vector2(1100 + 300, fightscene.Boundaries[0].y + 25), (int)MenuRacePicture.ai_racescene_mob_hitler, 1449, true);
+			Person targetperson2 = new Person(level, fightscene, new Vector2(1100 + 300, fightscene.Boundaries[0].y + 25), (int)PersonType.ai_racescene_mob_hitler, 1449, true);
 			fightscene.Persons.Add(targetperson2);
 			// Read after the Person is constructed, so the name is whatever the constructor
 			// assigned.

@@ -88,63 +88,63 @@ namespace TaskForce
 
             //Objects
 
-            fightscene.AddObject(new Vector2(3200, 120), (int)TaskForceEnum.Lvl1_CAR_STARTING);
+            fightscene.AddObject(new Vector2(3200, 120), (int)ObjectType.Lvl1_CAR_STARTING);
 
-            fightscene.AddObject(new Vector2(1200, 120), (int)TaskForceEnum.Lvl1_CAR_STARTING);
-            fightscene.AddObject(new Vector2(2200, 125), (int)TaskForceEnum.Lvl1_CAR_STARTING);
-            fightscene.AddObject(new Vector2(2900, 110), (int)TaskForceEnum.Lvl1_CAR_STARTING);
-            fightscene.AddObject(new Vector2(200, 80), (int)TaskForceEnum.Lvl66_SBCAR);
+            fightscene.AddObject(new Vector2(1200, 120), (int)ObjectType.Lvl1_CAR_STARTING);
+            fightscene.AddObject(new Vector2(2200, 125), (int)ObjectType.Lvl1_CAR_STARTING);
+            fightscene.AddObject(new Vector2(2900, 110), (int)ObjectType.Lvl1_CAR_STARTING);
+            fightscene.AddObject(new Vector2(200, 80), (int)ObjectType.Lvl66_SBCAR);
 
-            fightscene.AddObject(new Vector2(700, 70), (int)TaskForceEnum.Lvl66_SBCAR);
-            fightscene.AddObject(new Vector2(900, 60), (int)TaskForceEnum.Lvl66_SBCAR);
-            fightscene.AddObject(new Vector2(1100, 65), (int)TaskForceEnum.Lvl66_SBCAR);
-            fightscene.AddObject(new Vector2(1200, 88), (int)TaskForceEnum.Lvl66_SBCAR);
-            fightscene.AddObject(new Vector2(1400, 77), (int)TaskForceEnum.Lvl66_SBCAR);
-            fightscene.AddObject(new Vector2(1600, 66), (int)TaskForceEnum.Lvl66_SBCAR);
-            fightscene.AddObject(new Vector2(1900, 88), (int)TaskForceEnum.Lvl66_SBCAR);
-            fightscene.AddObject(new Vector2(2000, 67), (int)TaskForceEnum.Lvl66_SBCAR);
-            fightscene.AddObject(new Vector2(2300, 77), (int)TaskForceEnum.Lvl66_SBCAR);
-            fightscene.AddObject(new Vector2(2400, 66), (int)TaskForceEnum.Lvl66_SBCAR);
-            fightscene.AddObject(new Vector2(2700, 88), (int)TaskForceEnum.Lvl66_SBCAR);
-            fightscene.AddObject(new Vector2(2900, 67), (int)TaskForceEnum.Lvl66_SBCAR);
+            fightscene.AddObject(new Vector2(700, 70), (int)ObjectType.Lvl66_SBCAR);
+            fightscene.AddObject(new Vector2(900, 60), (int)ObjectType.Lvl66_SBCAR);
+            fightscene.AddObject(new Vector2(1100, 65), (int)ObjectType.Lvl66_SBCAR);
+            fightscene.AddObject(new Vector2(1200, 88), (int)ObjectType.Lvl66_SBCAR);
+            fightscene.AddObject(new Vector2(1400, 77), (int)ObjectType.Lvl66_SBCAR);
+            fightscene.AddObject(new Vector2(1600, 66), (int)ObjectType.Lvl66_SBCAR);
+            fightscene.AddObject(new Vector2(1900, 88), (int)ObjectType.Lvl66_SBCAR);
+            fightscene.AddObject(new Vector2(2000, 67), (int)ObjectType.Lvl66_SBCAR);
+            fightscene.AddObject(new Vector2(2300, 77), (int)ObjectType.Lvl66_SBCAR);
+            fightscene.AddObject(new Vector2(2400, 66), (int)ObjectType.Lvl66_SBCAR);
+            fightscene.AddObject(new Vector2(2700, 88), (int)ObjectType.Lvl66_SBCAR);
+            fightscene.AddObject(new Vector2(2900, 67), (int)ObjectType.Lvl66_SBCAR);
 
-            fightscene.AddObject(new Vector2(230, 120), (int)TaskForceEnum.Lvl9_HELICOPTER_STARTING);
-            fightscene.AddObject(new Vector2(450, 110), (int)TaskForceEnum.Lvl9_HELICOPTER_STARTING);
-            fightscene.AddObject(new Vector2(860, 137), (int)TaskForceEnum.Lvl9_HELICOPTER_STARTING);
-            fightscene.AddObject(new Vector2(1321, 95), (int)TaskForceEnum.Lvl9_HELICOPTER_STARTING);
-            fightscene.AddObject(new Vector2(999, 88), (int)TaskForceEnum.Lvl9_HELICOPTER_STARTING);
+            fightscene.AddObject(new Vector2(230, 120), (int)ObjectType.helicopter);
+            fightscene.AddObject(new Vector2(450, 110), (int)ObjectType.helicopter);
+            fightscene.AddObject(new Vector2(860, 137), (int)ObjectType.helicopter);
+            fightscene.AddObject(new Vector2(1321, 95), (int)ObjectType.helicopter);
+            fightscene.AddObject(new Vector2(999, 88), (int)ObjectType.helicopter);
             
-            fightscene.AddObject(new Vector2(1420, 98), (int)TaskForceEnum.Lvl9_HELICOPTER_STARTING);
-            fightscene.AddObject(new Vector2(1700, 126), (int)TaskForceEnum.Lvl9_HELICOPTER_STARTING);
-            fightscene.AddObject(new Vector2(1800, 138), (int)TaskForceEnum.Lvl9_HELICOPTER_STARTING);
-            fightscene.AddObject(new Vector2(2100, 117), (int)TaskForceEnum.Lvl9_HELICOPTER_STARTING);
-            fightscene.AddObject(new Vector2(2200, 127), (int)TaskForceEnum.Lvl9_HELICOPTER_STARTING);
-            fightscene.AddObject(new Vector2(2400, 96), (int)TaskForceEnum.Lvl9_HELICOPTER_STARTING);
-            fightscene.AddObject(new Vector2(2555, 136), (int)TaskForceEnum.Lvl9_HELICOPTER_STARTING);
-            fightscene.AddObject(new Vector2(2770, 97), (int)TaskForceEnum.Lvl9_HELICOPTER_STARTING);
+            fightscene.AddObject(new Vector2(1420, 98), (int)ObjectType.helicopter);
+            fightscene.AddObject(new Vector2(1700, 126), (int)ObjectType.helicopter);
+            fightscene.AddObject(new Vector2(1800, 138), (int)ObjectType.helicopter);
+            fightscene.AddObject(new Vector2(2100, 117), (int)ObjectType.helicopter);
+            fightscene.AddObject(new Vector2(2200, 127), (int)ObjectType.helicopter);
+            fightscene.AddObject(new Vector2(2400, 96), (int)ObjectType.helicopter);
+            fightscene.AddObject(new Vector2(2555, 136), (int)ObjectType.helicopter);
+            fightscene.AddObject(new Vector2(2770, 97), (int)ObjectType.helicopter);
 
-            fightscene.AddObject(new Vector2(435, 255), (int)TaskForceEnum.Lvl89_TREETOP1);
-            fightscene.AddObject(new Vector2(420, 232), (int)TaskForceEnum.Lvl89_TREETOP2);
-            fightscene.AddObject(new Vector2(150, 180), (int)TaskForceEnum.Lvl20_CRATE1);
-            fightscene.AddObject(new Vector2(290, 220), (int)TaskForceEnum.Lvl20_CRATE2);
+            fightscene.AddObject(new Vector2(435, 255), (int)ObjectType.Lvl89_TREETOP1);
+            fightscene.AddObject(new Vector2(420, 232), (int)ObjectType.Lvl89_TREETOP2);
+            fightscene.AddObject(new Vector2(150, 180), (int)ObjectType.crate1);
+            fightscene.AddObject(new Vector2(290, 220), (int)ObjectType.crate2);
 
-            fightscene.AddObject(new Vector2(623, 235), (int)TaskForceEnum.Lvl61_TOLLBOOTH);
-            fightscene.AddObject(new Vector2(660, 235), (int)TaskForceEnum.Lvl20_CRATE1);
-            fightscene.AddObject(new Vector2(694, 235), (int)TaskForceEnum.Lvl20_CRATE2);
-            fightscene.AddObject(new Vector2(881, 235), (int)TaskForceEnum.Lvl89_TREETOP1);
-            fightscene.AddObject(new Vector2(823, 235), (int)TaskForceEnum.Lvl61_TOLLBOOTH);
+            fightscene.AddObject(new Vector2(623, 235), (int)ObjectType.Lvl61_TOLLBOOTH);
+            fightscene.AddObject(new Vector2(660, 235), (int)ObjectType.crate1);
+            fightscene.AddObject(new Vector2(694, 235), (int)ObjectType.crate2);
+            fightscene.AddObject(new Vector2(881, 235), (int)ObjectType.Lvl89_TREETOP1);
+            fightscene.AddObject(new Vector2(823, 235), (int)ObjectType.Lvl61_TOLLBOOTH);
 
 
-            fightscene.AddObject(new Vector2(669, 157), (int)TaskForceEnum.Lvl33_PARKMETER);
-            fightscene.AddObject(new Vector2(719, 153), (int)TaskForceEnum.Lvl26_PARKMETER);
+            fightscene.AddObject(new Vector2(669, 157), (int)ObjectType.Lvl33_PARKMETER);
+            fightscene.AddObject(new Vector2(719, 153), (int)ObjectType.Lvl26_PARKMETER);
 
-            fightscene.AddObject(new Vector2(819, 223), (int)TaskForceEnum.Lvl73_BIKE);
-            fightscene.AddObject(new Vector2(319, 243), (int)TaskForceEnum.Lvl73_BIKE);
-            fightscene.AddObject(new Vector2(519, 173), (int)TaskForceEnum.Lvl73_BIKE);
-            fightscene.AddObject(new Vector2(619, 183), (int)TaskForceEnum.Lvl73_BIKE);
-            fightscene.AddObject(new Vector2(819, 223), (int)TaskForceEnum.Lvl73_BIKE);
-            fightscene.AddObject(new Vector2(919, 183), (int)TaskForceEnum.Lvl73_BIKE);
-            fightscene.AddObject(new Vector2(1219, 213), (int)TaskForceEnum.Lvl73_BIKE);
+            fightscene.AddObject(new Vector2(819, 223), (int)ObjectType.Lvl73_BIKE);
+            fightscene.AddObject(new Vector2(319, 243), (int)ObjectType.Lvl73_BIKE);
+            fightscene.AddObject(new Vector2(519, 173), (int)ObjectType.Lvl73_BIKE);
+            fightscene.AddObject(new Vector2(619, 183), (int)ObjectType.Lvl73_BIKE);
+            fightscene.AddObject(new Vector2(819, 223), (int)ObjectType.Lvl73_BIKE);
+            fightscene.AddObject(new Vector2(919, 183), (int)ObjectType.Lvl73_BIKE);
+            fightscene.AddObject(new Vector2(1219, 213), (int)ObjectType.Lvl73_BIKE);
 
             Person addperson = new Person(level, fightscene, new Vector2(240, (fightscene.Boundaries[0].y) + 25), 67);
             Person bddperson = new Person(level, fightscene, new Vector2(260, (fightscene.Boundaries[0].y) + 30), 67);
@@ -209,7 +209,7 @@ namespace TaskForce
 
             cutsceneeventref = new CutSceneEvent(fightscene, CutSceneEventType.movetoposition, new Vector2(1245, 150), false);
             fightscene.CutSceneEvents.Add(cutsceneeventref);
-            cutsceneeventref = new CutSceneEvent(fightscene, CutSceneEventType.conversation, (int)TaskForceEnum.Lvl56_RAMIREZSHOUT1, kddperson);
+            cutsceneeventref = new CutSceneEvent(fightscene, CutSceneEventType.conversation, -1 /* Lvl56_RAMIREZSHOUT1: no such conversation */, kddperson);
             fightscene.CutSceneEvents.Add(cutsceneeventref);
             cutsceneeventref = new CutSceneEvent(fightscene, CutSceneEventType.wakeup, kddperson, PersonState.attack, 10);
             fightscene.CutSceneEvents.Add(cutsceneeventref);

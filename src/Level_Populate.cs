@@ -39,6 +39,468 @@ namespace TaskForce
                 case "PleasurePoint":
                     PleasurePoint();
                     break;
+                case "FistPuncherDojo":
+                    EmptyDojo();
+                    break;
+                case "PacificAvenue":
+                    PacificAvenue();
+                    break;
+                case "Rooftop":
+                    Rooftop();
+                    break;
+                case "BikeChase":
+                    BikeChase1();
+                    break;
+                case "PeaceParade":
+                    PeaceParade();
+                    break;
+                case "Laundromat":
+                    Laundromat();
+                    break;
+                case "Cliffs":
+                    Cliffs();
+                    break;
+                case "Cemetery":
+                    Cemetery();
+                    break;
+                case "Playground":
+                    Playground();
+                    break;
+                case "Hospital":
+                    Hospital();
+                    break;
+                case "HospitalRooftop":
+                    HospitalRooftop();
+                    break;
+                case "HospitalEastWing":
+                    HospitalEastWing();
+                    break;
+                case "HospitalWestWing":
+                    HospitalWestWing();
+                    break;
+                case "AnarchyWay":
+                    AnarchyWay();
+                    break;
+                case "Orchard":
+                    Orchard();
+                    break;
+                case "BillsStorage":
+                    BillsStorage();
+                    break;
+                case "DryViaduct":
+                    DryViaduct();
+                    break;
+                case "SixthStreetOverpass":
+                    SixthStreetOverpass();
+                    break;
+                case "CultTunnel":
+                    CultTunnel();
+                    break;
+                case "KingStreet":
+                    KingStreet();
+                    break;
+                case "TextileDistrict":
+                    TextileDistrict();
+                    break;
+                case "LostPier":
+                    LostPier();
+                    break;
+                case "BurningBuildingRooftop":
+                    BurningBuildingRooftop();
+                    break;
+                case "MasonLodge":
+                    MasonLodge();
+                    break;
+                case "Airport":
+                    Airport();
+                    break;
+                case "Prison":
+                    Prison();
+                    break;
+                case "ChemicalPlant":
+                    ChemicalPlant();
+                    break;
+                case "Lab":
+                    Lab();
+                    break;
+                case "DesertGasStation":
+                    DesertGasStation();
+                    break;
+                case "Test":
+                    Test();
+                    break;
+                case "TrainingGym":
+                    TrainingGym();
+                    break;
+                case "Warehouse":
+                    Warehouse();
+                    break;
+                case "WrestlingRing":
+                    WrestlingRing();
+                    break;
+                case "Helicopters":
+                    Helicopters();
+                    break;
+                case "Kony":
+                    Kony();
+                    break;
+                case "EyewearDistrict":
+                    EyewearDistrict();
+                    break;
+                case "NudeBeach":
+                    NudeBeach();
+                    break;
+                case "HitlersBirthday":
+                    HitlersBirthday();
+                    break;
+                case "MediationIntro":
+                    MeditationIntro();
+                    break;
+                case "Slaughterhouse":
+                    Slaughterhouse();
+                    break;
+                case "Slaughterhouse2":
+                    Slaughterhouse2();
+                    break;
+                case "SlaughterhouseRobotRoom":
+                    SlaughterhouseRobotRoom();
+                    break;
+                case "Hoentown":
+                    Hoentown();
+                    break;
+                case "Yacht":
+                    Yacht();
+                    break;
+                case "BlueLineSubway":
+                    BlueLineSubway();
+                    break;
+                case "HelicopterInterior":
+                    HelicopterInterior();
+                    break;
+                case "OrangeLineElevatedTrain":
+                    OrangeLineElevatedTrain();
+                    break;
+                case "RedLineSubway":
+                    RedLineSubway();
+                    break;
+                case "YellowLineSubway":
+                    YellowLineSubway();
+                    break;
+                case "GreenLineSubway":
+                    GreenLineSubway();
+                    break;
+                case "SubwayGasAttack":
+                    SubwayGasAttack();
+                    break;
+                case "ConstructionSite":
+                    ConstructionSite();
+                    break;
+                case "BikerBar":
+                    BikerBar();
+                    break;
+                case "AnarchyMall":
+                    AnarchyMall();
+                    break;
+                case "BattingCage":
+                    BattingCage();
+                    break;
+                case "House1":
+                    House1();
+                    break;
+                case "ChefHouse":
+                    ChefHouse();
+                    break;
+                case "LeakerHouse":
+                    LeakerHouse();
+                    break;
+                case "CultRoom1":
+                    CultRoom1();
+                    break;
+                case "CultRoom2":
+                    CultRoom2();
+                    break;
+                case "CultRoom3":
+                    CultRoom3();
+                    break;
+                case "CultRoom4":
+                    CultRoom4();
+                    break;
+                case "CultWifeRoom1":
+                    CultWifeRoom1();
+                    break;
+                case "CultPriestRoom1":
+                    CultPriestRoom1();
+                    break;
+                case "CultElderRoom":
+                    CultElderRoom();
+                    break;
+                case "CultBossRoom":
+                    CultBossRoom();
+                    break;
+                case "CultMissFistPuncherRoom":
+                    CultMissFistPuncherRoom();
+                    break;
+                case "CultDeadEnd1":
+                    CultDeadEndRoom1();
+                    break;
+                case "CultDeadEnd2":
+                    CultDeadEndRoom2();
+                    break;
+                case "CultSpikedCorridor":
+                    CultSpikedCorridor();
+                    break;
+                case "CultGreenRoom":
+                    CultGreenRoom();
+                    break;
+                case "CultHighPriestRoom":
+                    CultHighPriestRoom();
+                    break;
+                case "TowerLobby":
+                    TowerLobby();
+                    break;
+                case "SteveAndAshRoom":
+                    SteveandAshRoom();
+                    break;
+                case "FinalBattle":
+                    FinalBattle();
+                    break;
+                case "MissChinaRoom":
+                    MissChinaRoom();
+                    break;
+                case "MissFranceRoom":
+                    MissFranceRoom();
+                    break;
+                case "Arcade":
+                    Arcade();
+                    break;
+                case "ZotmeisterRoom":
+                    ZotmeisterRoom();
+                    break;
+                case "Hangar":
+                    Hangar();
+                    break;
+                case "TowerStreet":
+                    TowerStreet();
+                    break;
+                case "WrestlingStreet":
+                    WrestlingStreet();
+                    break;
+                case "TowerPenthouse":
+                    TowerPenthouse();
+                    break;
+                case "KodoshinRoom":
+                    KodoshinRoom();
+                    break;
+                case "CryptCorridor":
+                    CryptCorridorLevel();
+                    break;
+                case "CryptBossRoom1":
+                    CryptBossRoom1();
+                    break;
+                case "CryptPassageRoom":
+                    CryptPassageRoom();
+                    break;
+                case "CryptCenterPieceRoom":
+                    CryptCenterPieceRoom();
+                    break;
+                case "CryptCasketRoom":
+                    CryptCasketRoom();
+                    break;
+                case "CryptTrapRoom":
+                    CryptTrapRoom();
+                    break;
+                case "CryptLootRoom":
+                    CryptLootRoom();
+                    break;
+                case "CryptDarkRoom":
+                    CryptDarkRoom();
+                    break;
+                case "CryptBossRoom3Giants":
+                    CryptBossRoom3Giants();
+                    break;
+                case "CryptBossRoom2Shadow":
+                    CryptBossRoom2Shadow();
+                    break;
+                case "CryptAltarRoom":
+                    CryptAltarRoom();
+                    break;
+                case "CryptDeadEndRoom":
+                    CryptDeadEndRoom();
+                    break;
+                case "CryptBossRoom4Ghost":
+                    CryptBossRoom4Ghost();
+                    break;
+                case "SurvivalNudeBeach":
+                    SurvivalNudeBeach();
+                    break;
+                case "SurvivalCult":
+                    SurvivalCult();
+                    break;
+                case "SurvivalGraveyard":
+                    SurvivalGraveyard();
+                    break;
+                case "DogShow":
+                    DogShow();
+                    break;
+                case "BikeChase2":
+                    BikeChase2();
+                    break;
+                case "GolfCourse":
+                    GolfCourse();
+                    break;
+                case "AngerManagement":
+                    AngerManagement();
+                    break;
+                case "SkyTram":
+                    SkyTram();
+                    break;
+                case "BoyBand":
+                    BoyBand();
+                    break;
+                case "Convent":
+                    Convent();
+                    break;
+                case "ArcadeMeditationIntro":
+                    ArcadeMeditationIntro();
+                    break;
+                case "ArcadeWharf":
+                    ArcadeWharf();
+                    break;
+                case "ArcadeAnarchyWay":
+                    ArcadeAnarchyWay();
+                    break;
+                case "ArcadeGraveyard":
+                    ArcadeGraveyard();
+                    break;
+                case "ArcadeBikerBar":
+                    ArcadeBikerBar();
+                    break;
+                case "ArcadeNinjaGolf":
+                    ArcadeGolfCourse();
+                    break;
+                case "ArcadeNudeBeach":
+                    ArcadeNudeBeach();
+                    break;
+                case "ArcadeWarehouse":
+                    ArcadeWarehouse();
+                    break;
+                case "ArcadeConstructionSite":
+                    ArcadeConstructionSite();
+                    break;
+                case "ArcadeHitlersBirthday":
+                    ArcadeHitlersBirthday();
+                    break;
+                case "ArcadePrisonRiot":
+                    ArcadePrison();
+                    break;
+                case "ArcadeRaysGasOasis":
+                    ArcadeDesertGasStation();
+                    break;
+                case "ArcadeHelicopters":
+                    ArcadeHelicopters();
+                    break;
+                case "ArcadeAirport":
+                    ArcadeAirport();
+                    break;
+                case "ArcadeHangar":
+                    ArcadeHangar();
+                    break;
+                case "ChemicalBossRoom":
+                    ChemicalBossRoom();
+                    break;
+                case "OstrichChase":
+                    OstrichChase1();
+                    break;
+                case "CryptHostage1Room":
+                    CryptHostage1Room();
+                    break;
+                case "CryptHostage2Room":
+                    CryptHostage2Room();
+                    break;
+                case "CryptHostage3Room":
+                    CryptHostage3Room();
+                    break;
+                case "CryptHostage4Room":
+                    CryptHostage4Room();
+                    break;
+                case "CryptEmptyHostageRoom":
+                    CryptEmptyHostageRoom();
+                    break;
+                case "ChemicalPassageRoom":
+                    ChemicalPassageRoom();
+                    break;
+                case "PopcornTruck":
+                    PopcornTruck();
+                    break;
+                case "TrainRoof":
+                    TrainRoof();
+                    break;
+                case "ControlRoom":
+                    ControlRoom();
+                    break;
+                case "HospitalRoom1":
+                    HospitalRoom1();
+                    break;
+                case "HospitalRoom2":
+                    HospitalRoom2();
+                    break;
+                case "HospitalRoom3":
+                    HospitalRoom3();
+                    break;
+                case "HospitalRoom4":
+                    HospitalRoom4();
+                    break;
+                case "HospitalRoom5":
+                    HospitalRoom5();
+                    break;
+                case "HospitalRoom6":
+                    HospitalRoom6();
+                    break;
+                case "MilkBotPassage":
+                    MilkBotPassage();
+                    break;
+                case "ParanoidRoom":
+                    ParanoidRoom();
+                    break;
+                case "SodaTruck":
+                    SodaTruck();
+                    break;
+                case "DracogenTruck":
+                    DracogenTruck();
+                    break;
+                case "BurgerTruck":
+                    BurgerTruck();
+                    break;
+                case "HallOfDoors":
+                    TowerHallOfDoors();
+                    break;
+                case "HizbolliaDesert":
+                    HizbolliaDesert();
+                    break;
+                case "HizbolliaSandStorm":
+                    HizbolliaSandStorm();
+                    break;
+                case "HizbolliaGraveyard":
+                    HizbolliaGraveyard();
+                    break;
+                case "HizbolliaCaravan":
+                    HizbolliaCaravan();
+                    break;
+                case "HizbolliaRuins":
+                    HizbolliaRuins();
+                    break;
+                case "HizbolliaCity":
+                    HizbolliaCity();
+                    break;
+                case "CryptNPC1Room":
+                    CryptNPC1Room();
+                    break;
+                case "CryptNPC2Room":
+                    CryptNPC2Room();
+                    break;
+                case "KodoshinHouse":
+                    KodoshinHouse();
+                    break;
 
 
             }

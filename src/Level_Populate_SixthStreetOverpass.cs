@@ -152,7 +152,7 @@ namespace TaskForce
                     fightscene.Persons.Add(hoodlum6e);
                     // expro1 is the person addressed by the boss conversation (690) and woken by
                     // it. This instance is placed at x 550, inside the 599 wave.
-                    PersonChild1 expro1 = new PersonChild1(level, fightscene, new Vector2(550, fightscene.Boundaries[0].y + 25), 178, 599f, false, PersonState.waitforrange);
+                    PersonChild1 expro1 = new PersonChild1(level, fightscene, new Vector2(550, fightscene.Boundaries[0].y + 25), 178, 599f, false, PersonState.waitforrange, null);
                     fightscene.Persons.Add(expro1);
                     Person hoodlum1e3 = new Person(level, fightscene, new Vector2(510, fightscene.Boundaries[0].y + 15), 42, 599f, false, PersonState.waitforrange);
                     Person hoodlum2e3 = new Person(level, fightscene, new Vector2(530, fightscene.Boundaries[0].y + 30), 41, 599f, false, PersonState.waitforrange);
@@ -386,7 +386,7 @@ namespace TaskForce
                     fightscene.Persons.Add(hoodlum1e999999);
                     fightscene.Persons.Add(hoodlum2e9999999);
                     fightscene.Persons.Add(hoodlum3e999999);
-                    PersonChild1 expro1 = new PersonChild1(level, fightscene, new Vector2(550, fightscene.Boundaries[0].y + 25), 178, 599f, false, PersonState.waitforrange);
+                    PersonChild1 expro1 = new PersonChild1(level, fightscene, new Vector2(550, fightscene.Boundaries[0].y + 25), 178, 599f, false, PersonState.waitforrange, null);
                     fightscene.Persons.Add(expro1);
                     // expro1 is created at its usual x 550 and then moved by
                     // MoveVanToBossPosition. Creation must come before the move.

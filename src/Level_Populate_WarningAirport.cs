@@ -297,96 +297,96 @@ namespace TaskForce
                 Person person6;
 
                 // ------------------------
-                Person officer = new Person(level, fightscene, new Vector2(200, fightscene.Boundaries[0].y + 35), CharacterType.officer, 0, false, PersonState.waitforrange);
+                Person officer = new Person(level, fightscene, new Vector2(200, fightscene.Boundaries[0].y + 35), (int)PersonType.officer, 0, false, PersonState.waitforrange);
                 fightscene.Persons.Add(officer);
                 // Only the officer gets a custom WaitForWhatRange, 50. Every other waitforrange
                 // enemy keeps whatever the constructor gives it.
                 officer.WaitForWhatRange = 50;
-                Person swat = new Person(level, fightscene, new Vector2(370, fightscene.Boundaries[0].y + 35), CharacterType.swat, 349, false, PersonState.waitforrange);
-                Person swatr = new Person(level, fightscene, new Vector2(390, fightscene.Boundaries[0].y + 10), CharacterType.swatr, 349, false, PersonState.waitforrange);
+                Person swat = new Person(level, fightscene, new Vector2(370, fightscene.Boundaries[0].y + 35), (int)PersonType.swat, 349, false, PersonState.waitforrange);
+                Person swatr = new Person(level, fightscene, new Vector2(390, fightscene.Boundaries[0].y + 10), (int)PersonType.swatr, 349, false, PersonState.waitforrange);
                 fightscene.Persons.Add(swat);
                 fightscene.Persons.Add(swatr);
 
                 // This civilian is placed already dead. Reusing person2 here has no effect on the
                 // cut-scenes, because person2 is assigned again several times before they read it.
-                person2 = new Person(level, fightscene, new Vector2(250, fightscene.Boundaries[0].y), CharacterType.civilian, 9, false, PersonState.dead);
+                person2 = new Person(level, fightscene, new Vector2(250, fightscene.Boundaries[0].y), (int)PersonType.FriendlyCivilian, 9, false, PersonState.dead);
                 fightscene.Persons.Add(person2);
 
                 // First group of mooks
-                person = new Person(level, fightscene, new Vector2(550, fightscene.Boundaries[0].y + 15), CharacterType.illuminatigrunt, 549, false, PersonState.waitforrange);
-                person2 = new Person(level, fightscene, new Vector2(550, fightscene.Boundaries[0].y + 40), CharacterType.illuminatigrunt, 549, false, PersonState.waitforrange);
-                person3 = new Person(level, fightscene, new Vector2(500, fightscene.Boundaries[0].y + 15), CharacterType.illuminatigrunt, 549, false, PersonState.waitforrange);
+                person = new Person(level, fightscene, new Vector2(550, fightscene.Boundaries[0].y + 15), (int)PersonType.illuminatigrunt, 549, false, PersonState.waitforrange);
+                person2 = new Person(level, fightscene, new Vector2(550, fightscene.Boundaries[0].y + 40), (int)PersonType.illuminatigrunt, 549, false, PersonState.waitforrange);
+                person3 = new Person(level, fightscene, new Vector2(500, fightscene.Boundaries[0].y + 15), (int)PersonType.illuminatigrunt, 549, false, PersonState.waitforrange);
                 fightscene.Persons.Add(person);
                 fightscene.Persons.Add(person2);
                 fightscene.Persons.Add(person3);
                 // These three grunts take no state argument, unlike the three just before them at
                 // nearly the same spot.
-                person = new Person(level, fightscene, new Vector2(550, fightscene.Boundaries[0].y + 25), CharacterType.illuminatigrunt, 549, false);
-                person2 = new Person(level, fightscene, new Vector2(550, fightscene.Boundaries[0].y + 30), CharacterType.illuminatigrunt, 549, false);
-                person3 = new Person(level, fightscene, new Vector2(525, fightscene.Boundaries[0].y + 15), CharacterType.illuminatigrunt, 549, false);
+                person = new Person(level, fightscene, new Vector2(550, fightscene.Boundaries[0].y + 25), (int)PersonType.illuminatigrunt, 549, false);
+                person2 = new Person(level, fightscene, new Vector2(550, fightscene.Boundaries[0].y + 30), (int)PersonType.illuminatigrunt, 549, false);
+                person3 = new Person(level, fightscene, new Vector2(525, fightscene.Boundaries[0].y + 15), (int)PersonType.illuminatigrunt, 549, false);
                 fightscene.Persons.Add(person);
                 fightscene.Persons.Add(person2);
                 fightscene.Persons.Add(person3);
 
 
-                person = new Person(level, fightscene, new Vector2(560, fightscene.Boundaries[0].y + 25), CharacterType.illuminatigrunt, 599, false, PersonState.waitforrange);
+                person = new Person(level, fightscene, new Vector2(560, fightscene.Boundaries[0].y + 25), (int)PersonType.illuminatigrunt, 599, false, PersonState.waitforrange);
                 fightscene.Persons.Add(person);
 
-                person = new Person(level, fightscene, new Vector2(710, fightscene.Boundaries[0].y + 25), CharacterType.illuminatifat, 799, false);
-                person2 = new Person(level, fightscene, new Vector2(790, fightscene.Boundaries[0].y + 30), CharacterType.illuminatifat, 799, false);
-                person3 = new Person(level, fightscene, new Vector2(750, fightscene.Boundaries[0].y + 15), CharacterType.illuminatifat, 799, false);
+                person = new Person(level, fightscene, new Vector2(710, fightscene.Boundaries[0].y + 25), (int)PersonType.illuminatifat, 799, false);
+                person2 = new Person(level, fightscene, new Vector2(790, fightscene.Boundaries[0].y + 30), (int)PersonType.illuminatifat, 799, false);
+                person3 = new Person(level, fightscene, new Vector2(750, fightscene.Boundaries[0].y + 15), (int)PersonType.illuminatifat, 799, false);
                 fightscene.Persons.Add(person);
                 fightscene.Persons.Add(person2);
                 fightscene.Persons.Add(person3);
                 // The ambushers start left of x 0, behind the players' start.
-                person4 = new Person(level, fightscene, new Vector2(-100, fightscene.Boundaries[0].y + 15), CharacterType.illuminatiambusher, 799, false, PersonState.waitforrange);
-                person5 = new Person(level, fightscene, new Vector2(-120, fightscene.Boundaries[0].y + 30), CharacterType.illuminatiambusher, 799, false, PersonState.waitforrange);
-                person6 = new Person(level, fightscene, new Vector2(-140, fightscene.Boundaries[0].y + 25), CharacterType.illuminatiambusher, 799, false, PersonState.waitforrange);
+                person4 = new Person(level, fightscene, new Vector2(-100, fightscene.Boundaries[0].y + 15), (int)PersonType.illuminatiambusher, 799, false, PersonState.waitforrange);
+                person5 = new Person(level, fightscene, new Vector2(-120, fightscene.Boundaries[0].y + 30), (int)PersonType.illuminatiambusher, 799, false, PersonState.waitforrange);
+                person6 = new Person(level, fightscene, new Vector2(-140, fightscene.Boundaries[0].y + 25), (int)PersonType.illuminatiambusher, 799, false, PersonState.waitforrange);
                 fightscene.Persons.Add(person4);
                 fightscene.Persons.Add(person5);
                 fightscene.Persons.Add(person6);
                 // The y here is absolute. With a Backgroundzoom of 1 the ground line is at 130, so
                 // 125 sits 5 above it, but at other zooms it does not follow the ground.
-                person = new Person(level, fightscene, new Vector2(640, 125), CharacterType.asiansprinter, 799, false, PersonState.waitforrange);
+                person = new Person(level, fightscene, new Vector2(640, 125), (int)PersonType.asiansprinter, 799, false, PersonState.waitforrange);
                 fightscene.Persons.Add(person);
 
 
-                person = new Person(level, fightscene, new Vector2(850, fightscene.Boundaries[0].y + 15), CharacterType.illuminatirobot, 949, false, PersonState.waitforrange);
-                person2 = new Person(level, fightscene, new Vector2(860, fightscene.Boundaries[0].y + 30), CharacterType.illuminatirobot, 949, false, PersonState.waitforrange);
-                person3 = new Person(level, fightscene, new Vector2(870, fightscene.Boundaries[0].y + 33), CharacterType.illuminatirobot, 949, false, PersonState.waitforrange);
+                person = new Person(level, fightscene, new Vector2(850, fightscene.Boundaries[0].y + 15), (int)PersonType.illuminatirobot, 949, false, PersonState.waitforrange);
+                person2 = new Person(level, fightscene, new Vector2(860, fightscene.Boundaries[0].y + 30), (int)PersonType.illuminatirobot, 949, false, PersonState.waitforrange);
+                person3 = new Person(level, fightscene, new Vector2(870, fightscene.Boundaries[0].y + 33), (int)PersonType.illuminatirobot, 949, false, PersonState.waitforrange);
                 fightscene.Persons.Add(person);
                 fightscene.Persons.Add(person2);
                 fightscene.Persons.Add(person3);
                 // Absolute y 125, like the sprinter. It does not move with Boundaries[0].y.
-                person = new Person(level, fightscene, new Vector2(840, 125), CharacterType.illuminatibuffed, 949, false, PersonState.waitforrange);
+                person = new Person(level, fightscene, new Vector2(840, 125), (int)PersonType.illuminatibuffed, 949, false, PersonState.waitforrange);
                 fightscene.Persons.Add(person);
                 fightscene.Persons.Add(person);
                 // The super-buffed trio also starts left of x 0 and takes no state argument,
                 // unlike the ambushers beside them.
-                person = new Person(level, fightscene, new Vector2(-80, fightscene.Boundaries[0].y + 15), CharacterType.illuminatisuperbuffed, 949, false);
-                person2 = new Person(level, fightscene, new Vector2(-70, fightscene.Boundaries[0].y + 30), CharacterType.illuminatisuperbuffed, 949, false);
-                person3 = new Person(level, fightscene, new Vector2(-80, fightscene.Boundaries[0].y + 45), CharacterType.illuminatisuperbuffed, 949, false);
+                person = new Person(level, fightscene, new Vector2(-80, fightscene.Boundaries[0].y + 15), (int)PersonType.illuminatisuperbuffed, 949, false);
+                person2 = new Person(level, fightscene, new Vector2(-70, fightscene.Boundaries[0].y + 30), (int)PersonType.illuminatisuperbuffed, 949, false);
+                person3 = new Person(level, fightscene, new Vector2(-80, fightscene.Boundaries[0].y + 45), (int)PersonType.illuminatisuperbuffed, 949, false);
                 fightscene.Persons.Add(person);
                 fightscene.Persons.Add(person2);
                 fightscene.Persons.Add(person3);
 
 
-                person = new Person(level, fightscene, new Vector2(1082, fightscene.Boundaries[0].y + 25), CharacterType.illuminatibrute, 1149, false, PersonState.waitforrange);
-                person2 = new Person(level, fightscene, new Vector2(1050, fightscene.Boundaries[0].y + 30), CharacterType.illuminatimachinegun, 1149, false, PersonState.waitforrange);
-                person3 = new Person(level, fightscene, new Vector2(1092, fightscene.Boundaries[0].y + 55), CharacterType.illuminatibrute, 1149, false, PersonState.waitforrange);
+                person = new Person(level, fightscene, new Vector2(1082, fightscene.Boundaries[0].y + 25), (int)PersonType.illuminatibrute, 1149, false, PersonState.waitforrange);
+                person2 = new Person(level, fightscene, new Vector2(1050, fightscene.Boundaries[0].y + 30), (int)PersonType.illuminatimachinegun, 1149, false, PersonState.waitforrange);
+                person3 = new Person(level, fightscene, new Vector2(1092, fightscene.Boundaries[0].y + 55), (int)PersonType.illuminatibrute, 1149, false, PersonState.waitforrange);
                 fightscene.Persons.Add(person);
                 fightscene.Persons.Add(person2);
                 fightscene.Persons.Add(person3);
 
 
-                person = new Person(level, fightscene, new Vector2(1050, fightscene.Boundaries[0].y + 25), CharacterType.illuminatimachinegun, 1149, false, PersonState.waitforrange);
+                person = new Person(level, fightscene, new Vector2(1050, fightscene.Boundaries[0].y + 25), (int)PersonType.illuminatimachinegun, 1149, false, PersonState.waitforrange);
                 fightscene.Persons.Add(person);
 
 
                 // The three riders are created already in ridingmotorcycle.
-                person = new Person(level, fightscene, new Vector2(1060, fightscene.Boundaries[0].y + 10), CharacterType.illuminatimotor, 1149, false, PersonState.ridingmotorcycle);
-                person2 = new Person(level, fightscene, new Vector2(1080, fightscene.Boundaries[0].y + 30), CharacterType.illuminatimotor, 1149, false, PersonState.ridingmotorcycle);
-                person3 = new Person(level, fightscene, new Vector2(1100, fightscene.Boundaries[0].y + 55), CharacterType.illuminatimotor, 1149, false, PersonState.ridingmotorcycle);
+                person = new Person(level, fightscene, new Vector2(1060, fightscene.Boundaries[0].y + 10), (int)PersonType.illuminatimotor, 1149, false, PersonState.ridingmotorcycle);
+                person2 = new Person(level, fightscene, new Vector2(1080, fightscene.Boundaries[0].y + 30), (int)PersonType.illuminatimotor, 1149, false, PersonState.ridingmotorcycle);
+                person3 = new Person(level, fightscene, new Vector2(1100, fightscene.Boundaries[0].y + 55), (int)PersonType.illuminatimotor, 1149, false, PersonState.ridingmotorcycle);
                 fightscene.Persons.Add(person);
                 fightscene.Persons.Add(person2);
                 fightscene.Persons.Add(person3);
@@ -398,57 +398,57 @@ namespace TaskForce
                 // middle column 5 lower. For j = 4 the outer columns are at +70 and the middle one
                 // at +75. Each gets its own variable because the boss scene wakes each one by
                 // name.
-                Person ts1 = new Person(level, fightscene, new Vector2(1335, fightscene.Boundaries[0].y + 10 + (j * 15)), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
-                Person ts2 = new Person(level, fightscene, new Vector2(1355, fightscene.Boundaries[0].y + 15 + (j * 15)), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
-                Person ts3 = new Person(level, fightscene, new Vector2(1375, fightscene.Boundaries[0].y + 10 + (j * 15)), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
+                Person ts1 = new Person(level, fightscene, new Vector2(1335, fightscene.Boundaries[0].y + 10 + (j * 15)), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
+                Person ts2 = new Person(level, fightscene, new Vector2(1355, fightscene.Boundaries[0].y + 15 + (j * 15)), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
+                Person ts3 = new Person(level, fightscene, new Vector2(1375, fightscene.Boundaries[0].y + 10 + (j * 15)), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
                 fightscene.Persons.Add(ts1);
                 fightscene.Persons.Add(ts2);
                 fightscene.Persons.Add(ts3);
                 j = 1;
-                Person ts4 = new Person(level, fightscene, new Vector2(1335, fightscene.Boundaries[0].y + 10 + (j * 15)), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
-                Person ts5 = new Person(level, fightscene, new Vector2(1355, fightscene.Boundaries[0].y + 15 + (j * 15)), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
-                Person ts6 = new Person(level, fightscene, new Vector2(1375, fightscene.Boundaries[0].y + 10 + (j * 15)), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
+                Person ts4 = new Person(level, fightscene, new Vector2(1335, fightscene.Boundaries[0].y + 10 + (j * 15)), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
+                Person ts5 = new Person(level, fightscene, new Vector2(1355, fightscene.Boundaries[0].y + 15 + (j * 15)), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
+                Person ts6 = new Person(level, fightscene, new Vector2(1375, fightscene.Boundaries[0].y + 10 + (j * 15)), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
                 fightscene.Persons.Add(ts4);
                 fightscene.Persons.Add(ts5);
                 fightscene.Persons.Add(ts6);
                 j = 2;
-                Person ts7 = new Person(level, fightscene, new Vector2(1335, fightscene.Boundaries[0].y + 10 + (j * 15)), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
-                Person ts8 = new Person(level, fightscene, new Vector2(1355, fightscene.Boundaries[0].y + 15 + (j * 15)), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
-                Person ts9 = new Person(level, fightscene, new Vector2(1375, fightscene.Boundaries[0].y + 10 + (j * 15)), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
+                Person ts7 = new Person(level, fightscene, new Vector2(1335, fightscene.Boundaries[0].y + 10 + (j * 15)), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
+                Person ts8 = new Person(level, fightscene, new Vector2(1355, fightscene.Boundaries[0].y + 15 + (j * 15)), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
+                Person ts9 = new Person(level, fightscene, new Vector2(1375, fightscene.Boundaries[0].y + 10 + (j * 15)), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
                 fightscene.Persons.Add(ts7);
                 fightscene.Persons.Add(ts8);
                 fightscene.Persons.Add(ts9);
                 j = 3;
-                Person ts10 = new Person(level, fightscene, new Vector2(1335, fightscene.Boundaries[0].y + 10 + (j * 15)), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
-                Person ts11 = new Person(level, fightscene, new Vector2(1355, fightscene.Boundaries[0].y + 15 + (j * 15)), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
-                Person ts12 = new Person(level, fightscene, new Vector2(1375, fightscene.Boundaries[0].y + 10 + (j * 15)), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
+                Person ts10 = new Person(level, fightscene, new Vector2(1335, fightscene.Boundaries[0].y + 10 + (j * 15)), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
+                Person ts11 = new Person(level, fightscene, new Vector2(1355, fightscene.Boundaries[0].y + 15 + (j * 15)), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
+                Person ts12 = new Person(level, fightscene, new Vector2(1375, fightscene.Boundaries[0].y + 10 + (j * 15)), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
                 fightscene.Persons.Add(ts10);
                 fightscene.Persons.Add(ts11);
                 fightscene.Persons.Add(ts12);
                 j = 4;
-                Person ts13 = new Person(level, fightscene, new Vector2(1335, fightscene.Boundaries[0].y + 10 + (j * 15)), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
-                Person ts14 = new Person(level, fightscene, new Vector2(1355, fightscene.Boundaries[0].y + 15 + (j * 15)), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
-                Person ts15 = new Person(level, fightscene, new Vector2(1375, fightscene.Boundaries[0].y + 10 + (j * 15)), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
+                Person ts13 = new Person(level, fightscene, new Vector2(1335, fightscene.Boundaries[0].y + 10 + (j * 15)), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
+                Person ts14 = new Person(level, fightscene, new Vector2(1355, fightscene.Boundaries[0].y + 15 + (j * 15)), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
+                Person ts15 = new Person(level, fightscene, new Vector2(1375, fightscene.Boundaries[0].y + 10 + (j * 15)), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
                 fightscene.Persons.Add(ts13);
                 fightscene.Persons.Add(ts14);
                 fightscene.Persons.Add(ts15);
-                person = new Person(level, fightscene, new Vector2(1345, fightscene.Boundaries[0].y + 45), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
-                person2 = new Person(level, fightscene, new Vector2(1350, fightscene.Boundaries[0].y + 40), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
-                person3 = new Person(level, fightscene, new Vector2(1361, fightscene.Boundaries[0].y + 30), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
+                person = new Person(level, fightscene, new Vector2(1345, fightscene.Boundaries[0].y + 45), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
+                person2 = new Person(level, fightscene, new Vector2(1350, fightscene.Boundaries[0].y + 40), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
+                person3 = new Person(level, fightscene, new Vector2(1361, fightscene.Boundaries[0].y + 30), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
                 fightscene.Persons.Add(person);
                 fightscene.Persons.Add(person2);
                 fightscene.Persons.Add(person3);
-                person4 = new Person(level, fightscene, new Vector2(1400, fightscene.Boundaries[0].y + 55), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
-                person5 = new Person(level, fightscene, new Vector2(1380, fightscene.Boundaries[0].y + 15), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
+                person4 = new Person(level, fightscene, new Vector2(1400, fightscene.Boundaries[0].y + 55), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
+                person5 = new Person(level, fightscene, new Vector2(1380, fightscene.Boundaries[0].y + 15), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
                 fightscene.Persons.Add(person4);
                 fightscene.Persons.Add(person5);
 
 
-                Person p3 = new Person(level, fightscene, new Vector2(8435, fightscene.Boundaries[0].y + 50), CharacterType.prisoner, 1449, false, PersonState.waitforrange);
+                Person p3 = new Person(level, fightscene, new Vector2(8435, fightscene.Boundaries[0].y + 50), (int)PersonType.Prisoner, 1449, false, PersonState.waitforrange);
                 fightscene.Persons.Add(p3);
 
                 // The boss is the only Person built with true as the sixth argument.
-                Person d15 = new Person(level, fightscene, new Vector2(1310, fightscene.Boundaries[0].y + 35), CharacterType.boss, 1449, true, PersonState.waitforrange);
+                Person d15 = new Person(level, fightscene, new Vector2(1310, fightscene.Boundaries[0].y + 35), (int)PersonType.boss, 1449, true, PersonState.waitforrange);
                 fightscene.Persons.Add(d15);
                 fightscene.Persons.Add(d15);
 
@@ -594,71 +594,71 @@ namespace TaskForce
                 Person person6;
 
 
-                person = new Person(level, fightscene, new Vector2(550, fightscene.Boundaries[0].y + 15), CharacterType.illuminatigrunt, 549, false, PersonState.waitforrange);
-                person2 = new Person(level, fightscene, new Vector2(550, fightscene.Boundaries[0].y + 40), CharacterType.illuminatigrunt, 549, false, PersonState.waitforrange);
-                person3 = new Person(level, fightscene, new Vector2(500, fightscene.Boundaries[0].y + 15), CharacterType.illuminatigrunt, 549, false, PersonState.waitforrange);
+                person = new Person(level, fightscene, new Vector2(550, fightscene.Boundaries[0].y + 15), (int)PersonType.illuminatigrunt, 549, false, PersonState.waitforrange);
+                person2 = new Person(level, fightscene, new Vector2(550, fightscene.Boundaries[0].y + 40), (int)PersonType.illuminatigrunt, 549, false, PersonState.waitforrange);
+                person3 = new Person(level, fightscene, new Vector2(500, fightscene.Boundaries[0].y + 15), (int)PersonType.illuminatigrunt, 549, false, PersonState.waitforrange);
                 fightscene.Persons.Add(person);
                 fightscene.Persons.Add(person2);
                 fightscene.Persons.Add(person3);
-                person = new Person(level, fightscene, new Vector2(550, fightscene.Boundaries[0].y + 25), CharacterType.illuminatigrunt, 549, false);
-                person2 = new Person(level, fightscene, new Vector2(550, fightscene.Boundaries[0].y + 30), CharacterType.illuminatigrunt, 549, false);
-                person3 = new Person(level, fightscene, new Vector2(525, fightscene.Boundaries[0].y + 15), CharacterType.illuminatigrunt, 549, false);
+                person = new Person(level, fightscene, new Vector2(550, fightscene.Boundaries[0].y + 25), (int)PersonType.illuminatigrunt, 549, false);
+                person2 = new Person(level, fightscene, new Vector2(550, fightscene.Boundaries[0].y + 30), (int)PersonType.illuminatigrunt, 549, false);
+                person3 = new Person(level, fightscene, new Vector2(525, fightscene.Boundaries[0].y + 15), (int)PersonType.illuminatigrunt, 549, false);
                 fightscene.Persons.Add(person);
                 fightscene.Persons.Add(person2);
                 fightscene.Persons.Add(person3);
 
 
-                person = new Person(level, fightscene, new Vector2(560, fightscene.Boundaries[0].y + 25), CharacterType.illuminatigrunt, 599, false, PersonState.waitforrange);
+                person = new Person(level, fightscene, new Vector2(560, fightscene.Boundaries[0].y + 25), (int)PersonType.illuminatigrunt, 599, false, PersonState.waitforrange);
                 fightscene.Persons.Add(person);
 
-                person = new Person(level, fightscene, new Vector2(710, fightscene.Boundaries[0].y + 25), CharacterType.illuminatifat, 799, false);
-                person2 = new Person(level, fightscene, new Vector2(790, fightscene.Boundaries[0].y + 30), CharacterType.illuminatifat, 799, false);
-                person3 = new Person(level, fightscene, new Vector2(750, fightscene.Boundaries[0].y + 15), CharacterType.illuminatifat, 799, false);
+                person = new Person(level, fightscene, new Vector2(710, fightscene.Boundaries[0].y + 25), (int)PersonType.illuminatifat, 799, false);
+                person2 = new Person(level, fightscene, new Vector2(790, fightscene.Boundaries[0].y + 30), (int)PersonType.illuminatifat, 799, false);
+                person3 = new Person(level, fightscene, new Vector2(750, fightscene.Boundaries[0].y + 15), (int)PersonType.illuminatifat, 799, false);
                 fightscene.Persons.Add(person);
                 fightscene.Persons.Add(person2);
                 fightscene.Persons.Add(person3);
-                person4 = new Person(level, fightscene, new Vector2(-100, fightscene.Boundaries[0].y + 15), CharacterType.illuminatiambusher, 799, false, PersonState.waitforrange);
-                person5 = new Person(level, fightscene, new Vector2(-120, fightscene.Boundaries[0].y + 30), CharacterType.illuminatiambusher, 799, false, PersonState.waitforrange);
-                person6 = new Person(level, fightscene, new Vector2(-140, fightscene.Boundaries[0].y + 25), CharacterType.illuminatiambusher, 799, false, PersonState.waitforrange);
+                person4 = new Person(level, fightscene, new Vector2(-100, fightscene.Boundaries[0].y + 15), (int)PersonType.illuminatiambusher, 799, false, PersonState.waitforrange);
+                person5 = new Person(level, fightscene, new Vector2(-120, fightscene.Boundaries[0].y + 30), (int)PersonType.illuminatiambusher, 799, false, PersonState.waitforrange);
+                person6 = new Person(level, fightscene, new Vector2(-140, fightscene.Boundaries[0].y + 25), (int)PersonType.illuminatiambusher, 799, false, PersonState.waitforrange);
                 fightscene.Persons.Add(person4);
                 fightscene.Persons.Add(person5);
                 fightscene.Persons.Add(person6);
-                person = new Person(level, fightscene, new Vector2(640, 125), CharacterType.asiansprinter, 799, false, PersonState.waitforrange);
+                person = new Person(level, fightscene, new Vector2(640, 125), (int)PersonType.asiansprinter, 799, false, PersonState.waitforrange);
                 fightscene.Persons.Add(person);
 
 
-                person = new Person(level, fightscene, new Vector2(850, fightscene.Boundaries[0].y + 15), CharacterType.illuminatirobot, 949, false, PersonState.waitforrange);
-                person2 = new Person(level, fightscene, new Vector2(860, fightscene.Boundaries[0].y + 30), CharacterType.illuminatirobot, 949, false, PersonState.waitforrange);
-                person3 = new Person(level, fightscene, new Vector2(870, fightscene.Boundaries[0].y + 33), CharacterType.illuminatirobot, 949, false, PersonState.waitforrange);
+                person = new Person(level, fightscene, new Vector2(850, fightscene.Boundaries[0].y + 15), (int)PersonType.illuminatirobot, 949, false, PersonState.waitforrange);
+                person2 = new Person(level, fightscene, new Vector2(860, fightscene.Boundaries[0].y + 30), (int)PersonType.illuminatirobot, 949, false, PersonState.waitforrange);
+                person3 = new Person(level, fightscene, new Vector2(870, fightscene.Boundaries[0].y + 33), (int)PersonType.illuminatirobot, 949, false, PersonState.waitforrange);
                 fightscene.Persons.Add(person);
                 fightscene.Persons.Add(person2);
                 fightscene.Persons.Add(person3);
-                person = new Person(level, fightscene, new Vector2(840, 125), CharacterType.illuminatibuffed, 949, false, PersonState.waitforrange);
+                person = new Person(level, fightscene, new Vector2(840, 125), (int)PersonType.illuminatibuffed, 949, false, PersonState.waitforrange);
                 fightscene.Persons.Add(person);
                 fightscene.Persons.Add(person);
-                person = new Person(level, fightscene, new Vector2(-80, fightscene.Boundaries[0].y + 15), CharacterType.illuminatisuperbuffed, 949, false);
-                person2 = new Person(level, fightscene, new Vector2(-70, fightscene.Boundaries[0].y + 30), CharacterType.illuminatisuperbuffed, 949, false);
-                person3 = new Person(level, fightscene, new Vector2(-80, fightscene.Boundaries[0].y + 45), CharacterType.illuminatisuperbuffed, 949, false);
-                fightscene.Persons.Add(person);
-                fightscene.Persons.Add(person2);
-                fightscene.Persons.Add(person3);
-
-
-                person = new Person(level, fightscene, new Vector2(1082, fightscene.Boundaries[0].y + 25), CharacterType.illuminatibrute, 1149, false, PersonState.waitforrange);
-                person2 = new Person(level, fightscene, new Vector2(1050, fightscene.Boundaries[0].y + 30), CharacterType.illuminatimachinegun, 1149, false, PersonState.waitforrange);
-                person3 = new Person(level, fightscene, new Vector2(1092, fightscene.Boundaries[0].y + 55), CharacterType.illuminatibrute, 1149, false, PersonState.waitforrange);
+                person = new Person(level, fightscene, new Vector2(-80, fightscene.Boundaries[0].y + 15), (int)PersonType.illuminatisuperbuffed, 949, false);
+                person2 = new Person(level, fightscene, new Vector2(-70, fightscene.Boundaries[0].y + 30), (int)PersonType.illuminatisuperbuffed, 949, false);
+                person3 = new Person(level, fightscene, new Vector2(-80, fightscene.Boundaries[0].y + 45), (int)PersonType.illuminatisuperbuffed, 949, false);
                 fightscene.Persons.Add(person);
                 fightscene.Persons.Add(person2);
                 fightscene.Persons.Add(person3);
 
 
-                person = new Person(level, fightscene, new Vector2(1050, fightscene.Boundaries[0].y + 25), CharacterType.illuminatimachinegun, 1149, false, PersonState.waitforrange);
+                person = new Person(level, fightscene, new Vector2(1082, fightscene.Boundaries[0].y + 25), (int)PersonType.illuminatibrute, 1149, false, PersonState.waitforrange);
+                person2 = new Person(level, fightscene, new Vector2(1050, fightscene.Boundaries[0].y + 30), (int)PersonType.illuminatimachinegun, 1149, false, PersonState.waitforrange);
+                person3 = new Person(level, fightscene, new Vector2(1092, fightscene.Boundaries[0].y + 55), (int)PersonType.illuminatibrute, 1149, false, PersonState.waitforrange);
+                fightscene.Persons.Add(person);
+                fightscene.Persons.Add(person2);
+                fightscene.Persons.Add(person3);
+
+
+                person = new Person(level, fightscene, new Vector2(1050, fightscene.Boundaries[0].y + 25), (int)PersonType.illuminatimachinegun, 1149, false, PersonState.waitforrange);
                 fightscene.Persons.Add(person);
 
 
-                person = new Person(level, fightscene, new Vector2(1060, fightscene.Boundaries[0].y + 10), CharacterType.illuminatimotor, 1149, false, PersonState.ridingmotorcycle);
-                person2 = new Person(level, fightscene, new Vector2(1080, fightscene.Boundaries[0].y + 30), CharacterType.illuminatimotor, 1149, false, PersonState.ridingmotorcycle);
-                person3 = new Person(level, fightscene, new Vector2(1100, fightscene.Boundaries[0].y + 55), CharacterType.illuminatimotor, 1149, false, PersonState.ridingmotorcycle);
+                person = new Person(level, fightscene, new Vector2(1060, fightscene.Boundaries[0].y + 10), (int)PersonType.illuminatimotor, 1149, false, PersonState.ridingmotorcycle);
+                person2 = new Person(level, fightscene, new Vector2(1080, fightscene.Boundaries[0].y + 30), (int)PersonType.illuminatimotor, 1149, false, PersonState.ridingmotorcycle);
+                person3 = new Person(level, fightscene, new Vector2(1100, fightscene.Boundaries[0].y + 55), (int)PersonType.illuminatimotor, 1149, false, PersonState.ridingmotorcycle);
                 fightscene.Persons.Add(person);
                 fightscene.Persons.Add(person2);
                 fightscene.Persons.Add(person3);
@@ -668,54 +668,54 @@ namespace TaskForce
                 // Same 3-by-5 illuminati grid as the full start, rows 15 apart with the middle
                 // column 5 lower. Each one is kept in its own variable for the boss scene's
                 // wake-ups.
-                Person ts1 = new Person(level, fightscene, new Vector2(1335, fightscene.Boundaries[0].y + 10 + (j * 15)), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
-                Person ts2 = new Person(level, fightscene, new Vector2(1355, fightscene.Boundaries[0].y + 15 + (j * 15)), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
-                Person ts3 = new Person(level, fightscene, new Vector2(1375, fightscene.Boundaries[0].y + 10 + (j * 15)), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
+                Person ts1 = new Person(level, fightscene, new Vector2(1335, fightscene.Boundaries[0].y + 10 + (j * 15)), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
+                Person ts2 = new Person(level, fightscene, new Vector2(1355, fightscene.Boundaries[0].y + 15 + (j * 15)), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
+                Person ts3 = new Person(level, fightscene, new Vector2(1375, fightscene.Boundaries[0].y + 10 + (j * 15)), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
                 fightscene.Persons.Add(ts1);
                 fightscene.Persons.Add(ts2);
                 fightscene.Persons.Add(ts3);
                 j = 1;
-                Person ts4 = new Person(level, fightscene, new Vector2(1335, fightscene.Boundaries[0].y + 10 + (j * 15)), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
-                Person ts5 = new Person(level, fightscene, new Vector2(1355, fightscene.Boundaries[0].y + 15 + (j * 15)), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
-                Person ts6 = new Person(level, fightscene, new Vector2(1375, fightscene.Boundaries[0].y + 10 + (j * 15)), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
+                Person ts4 = new Person(level, fightscene, new Vector2(1335, fightscene.Boundaries[0].y + 10 + (j * 15)), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
+                Person ts5 = new Person(level, fightscene, new Vector2(1355, fightscene.Boundaries[0].y + 15 + (j * 15)), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
+                Person ts6 = new Person(level, fightscene, new Vector2(1375, fightscene.Boundaries[0].y + 10 + (j * 15)), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
                 fightscene.Persons.Add(ts4);
                 fightscene.Persons.Add(ts5);
                 fightscene.Persons.Add(ts6);
                 j = 2;
-                Person ts7 = new Person(level, fightscene, new Vector2(1335, fightscene.Boundaries[0].y + 10 + (j * 15)), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
-                Person ts8 = new Person(level, fightscene, new Vector2(1355, fightscene.Boundaries[0].y + 15 + (j * 15)), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
-                Person ts9 = new Person(level, fightscene, new Vector2(1375, fightscene.Boundaries[0].y + 10 + (j * 15)), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
+                Person ts7 = new Person(level, fightscene, new Vector2(1335, fightscene.Boundaries[0].y + 10 + (j * 15)), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
+                Person ts8 = new Person(level, fightscene, new Vector2(1355, fightscene.Boundaries[0].y + 15 + (j * 15)), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
+                Person ts9 = new Person(level, fightscene, new Vector2(1375, fightscene.Boundaries[0].y + 10 + (j * 15)), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
                 fightscene.Persons.Add(ts7);
                 fightscene.Persons.Add(ts8);
                 fightscene.Persons.Add(ts9);
                 j = 3;
-                Person ts10 = new Person(level, fightscene, new Vector2(1335, fightscene.Boundaries[0].y + 10 + (j * 15)), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
-                Person ts11 = new Person(level, fightscene, new Vector2(1355, fightscene.Boundaries[0].y + 15 + (j * 15)), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
-                Person ts12 = new Person(level, fightscene, new Vector2(1375, fightscene.Boundaries[0].y + 10 + (j * 15)), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
+                Person ts10 = new Person(level, fightscene, new Vector2(1335, fightscene.Boundaries[0].y + 10 + (j * 15)), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
+                Person ts11 = new Person(level, fightscene, new Vector2(1355, fightscene.Boundaries[0].y + 15 + (j * 15)), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
+                Person ts12 = new Person(level, fightscene, new Vector2(1375, fightscene.Boundaries[0].y + 10 + (j * 15)), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
                 fightscene.Persons.Add(ts10);
                 fightscene.Persons.Add(ts11);
                 fightscene.Persons.Add(ts12);
                 j = 4;
-                Person ts13 = new Person(level, fightscene, new Vector2(1335, fightscene.Boundaries[0].y + 10 + (j * 15)), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
-                Person ts14 = new Person(level, fightscene, new Vector2(1355, fightscene.Boundaries[0].y + 15 + (j * 15)), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
-                Person ts15 = new Person(level, fightscene, new Vector2(1375, fightscene.Boundaries[0].y + 10 + (j * 15)), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
+                Person ts13 = new Person(level, fightscene, new Vector2(1335, fightscene.Boundaries[0].y + 10 + (j * 15)), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
+                Person ts14 = new Person(level, fightscene, new Vector2(1355, fightscene.Boundaries[0].y + 15 + (j * 15)), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
+                Person ts15 = new Person(level, fightscene, new Vector2(1375, fightscene.Boundaries[0].y + 10 + (j * 15)), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
                 fightscene.Persons.Add(ts13);
                 fightscene.Persons.Add(ts14);
                 fightscene.Persons.Add(ts15);
-                person = new Person(level, fightscene, new Vector2(1345, fightscene.Boundaries[0].y + 45), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
-                person2 = new Person(level, fightscene, new Vector2(1350, fightscene.Boundaries[0].y + 40), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
-                person3 = new Person(level, fightscene, new Vector2(1361, fightscene.Boundaries[0].y + 30), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
+                person = new Person(level, fightscene, new Vector2(1345, fightscene.Boundaries[0].y + 45), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
+                person2 = new Person(level, fightscene, new Vector2(1350, fightscene.Boundaries[0].y + 40), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
+                person3 = new Person(level, fightscene, new Vector2(1361, fightscene.Boundaries[0].y + 30), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
                 fightscene.Persons.Add(person);
                 fightscene.Persons.Add(person2);
                 fightscene.Persons.Add(person3);
-                person4 = new Person(level, fightscene, new Vector2(1400, fightscene.Boundaries[0].y + 55), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
-                person5 = new Person(level, fightscene, new Vector2(1380, fightscene.Boundaries[0].y + 15), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
+                person4 = new Person(level, fightscene, new Vector2(1400, fightscene.Boundaries[0].y + 55), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
+                person5 = new Person(level, fightscene, new Vector2(1380, fightscene.Boundaries[0].y + 15), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
                 fightscene.Persons.Add(person4);
                 fightscene.Persons.Add(person5);
 
-                Person p3 = new Person(level, fightscene, new Vector2(8435, fightscene.Boundaries[0].y + 50), CharacterType.prisoner, 1449, false, PersonState.waitforrange);
+                Person p3 = new Person(level, fightscene, new Vector2(8435, fightscene.Boundaries[0].y + 50), (int)PersonType.Prisoner, 1449, false, PersonState.waitforrange);
                 fightscene.Persons.Add(p3);
-                Person d15 = new Person(level, fightscene, new Vector2(1310, fightscene.Boundaries[0].y + 35), CharacterType.boss, 1449, true, PersonState.waitforrange);
+                Person d15 = new Person(level, fightscene, new Vector2(1310, fightscene.Boundaries[0].y + 35), (int)PersonType.boss, 1449, true, PersonState.waitforrange);
                 fightscene.Persons.Add(d15);
                 fightscene.Persons.Add(d15);
 
@@ -822,37 +822,37 @@ namespace TaskForce
 
                 // In this resume the robots and the buffed enemy start in attack, not waitforrange
                 // as the same groups do in branches 0 and -4.
-                person = new Person(level, fightscene, new Vector2(850, fightscene.Boundaries[0].y + 15), CharacterType.illuminatirobot, 949, false, PersonState.attack);
-                person2 = new Person(level, fightscene, new Vector2(860, fightscene.Boundaries[0].y + 30), CharacterType.illuminatirobot, 949, false, PersonState.attack);
-                person3 = new Person(level, fightscene, new Vector2(870, fightscene.Boundaries[0].y + 33), CharacterType.illuminatirobot, 949, false, PersonState.attack);
+                person = new Person(level, fightscene, new Vector2(850, fightscene.Boundaries[0].y + 15), (int)PersonType.illuminatirobot, 949, false, PersonState.attack);
+                person2 = new Person(level, fightscene, new Vector2(860, fightscene.Boundaries[0].y + 30), (int)PersonType.illuminatirobot, 949, false, PersonState.attack);
+                person3 = new Person(level, fightscene, new Vector2(870, fightscene.Boundaries[0].y + 33), (int)PersonType.illuminatirobot, 949, false, PersonState.attack);
                 fightscene.Persons.Add(person);
                 fightscene.Persons.Add(person2);
                 fightscene.Persons.Add(person3);
-                person = new Person(level, fightscene, new Vector2(840, 125), CharacterType.illuminatibuffed, 949, false, PersonState.attack);
+                person = new Person(level, fightscene, new Vector2(840, 125), (int)PersonType.illuminatibuffed, 949, false, PersonState.attack);
                 fightscene.Persons.Add(person);
                 fightscene.Persons.Add(person);
-                person = new Person(level, fightscene, new Vector2(-80, fightscene.Boundaries[0].y + 15), CharacterType.illuminatisuperbuffed, 949, false);
-                person2 = new Person(level, fightscene, new Vector2(-70, fightscene.Boundaries[0].y + 30), CharacterType.illuminatisuperbuffed, 949, false);
-                person3 = new Person(level, fightscene, new Vector2(-80, fightscene.Boundaries[0].y + 45), CharacterType.illuminatisuperbuffed, 949, false);
-                fightscene.Persons.Add(person);
-                fightscene.Persons.Add(person2);
-                fightscene.Persons.Add(person3);
-
-                person = new Person(level, fightscene, new Vector2(1082, fightscene.Boundaries[0].y + 25), CharacterType.illuminatibrute, 1149, false, PersonState.waitforrange);
-                person2 = new Person(level, fightscene, new Vector2(1050, fightscene.Boundaries[0].y + 30), CharacterType.illuminatimachinegun, 1149, false, PersonState.waitforrange);
-                person3 = new Person(level, fightscene, new Vector2(1092, fightscene.Boundaries[0].y + 55), CharacterType.illuminatibrute, 1149, false, PersonState.waitforrange);
+                person = new Person(level, fightscene, new Vector2(-80, fightscene.Boundaries[0].y + 15), (int)PersonType.illuminatisuperbuffed, 949, false);
+                person2 = new Person(level, fightscene, new Vector2(-70, fightscene.Boundaries[0].y + 30), (int)PersonType.illuminatisuperbuffed, 949, false);
+                person3 = new Person(level, fightscene, new Vector2(-80, fightscene.Boundaries[0].y + 45), (int)PersonType.illuminatisuperbuffed, 949, false);
                 fightscene.Persons.Add(person);
                 fightscene.Persons.Add(person2);
                 fightscene.Persons.Add(person3);
 
+                person = new Person(level, fightscene, new Vector2(1082, fightscene.Boundaries[0].y + 25), (int)PersonType.illuminatibrute, 1149, false, PersonState.waitforrange);
+                person2 = new Person(level, fightscene, new Vector2(1050, fightscene.Boundaries[0].y + 30), (int)PersonType.illuminatimachinegun, 1149, false, PersonState.waitforrange);
+                person3 = new Person(level, fightscene, new Vector2(1092, fightscene.Boundaries[0].y + 55), (int)PersonType.illuminatibrute, 1149, false, PersonState.waitforrange);
+                fightscene.Persons.Add(person);
+                fightscene.Persons.Add(person2);
+                fightscene.Persons.Add(person3);
 
-                person = new Person(level, fightscene, new Vector2(1050, fightscene.Boundaries[0].y + 25), CharacterType.illuminatimachinegun, 1149, false, PersonState.waitforrange);
+
+                person = new Person(level, fightscene, new Vector2(1050, fightscene.Boundaries[0].y + 25), (int)PersonType.illuminatimachinegun, 1149, false, PersonState.waitforrange);
                 fightscene.Persons.Add(person);
 
 
-                person = new Person(level, fightscene, new Vector2(1060, fightscene.Boundaries[0].y + 10), CharacterType.illuminatimotor, 1149, false, PersonState.ridingmotorcycle);
-                person2 = new Person(level, fightscene, new Vector2(1080, fightscene.Boundaries[0].y + 30), CharacterType.illuminatimotor, 1149, false, PersonState.ridingmotorcycle);
-                person3 = new Person(level, fightscene, new Vector2(1100, fightscene.Boundaries[0].y + 55), CharacterType.illuminatimotor, 1149, false, PersonState.ridingmotorcycle);
+                person = new Person(level, fightscene, new Vector2(1060, fightscene.Boundaries[0].y + 10), (int)PersonType.illuminatimotor, 1149, false, PersonState.ridingmotorcycle);
+                person2 = new Person(level, fightscene, new Vector2(1080, fightscene.Boundaries[0].y + 30), (int)PersonType.illuminatimotor, 1149, false, PersonState.ridingmotorcycle);
+                person3 = new Person(level, fightscene, new Vector2(1100, fightscene.Boundaries[0].y + 55), (int)PersonType.illuminatimotor, 1149, false, PersonState.ridingmotorcycle);
                 fightscene.Persons.Add(person);
                 fightscene.Persons.Add(person2);
                 fightscene.Persons.Add(person3);
@@ -860,54 +860,54 @@ namespace TaskForce
 
                 int j = 0;
                 // Same 3-by-5 grid around x 1335 to 1375; each member is woken by name below.
-                Person ts1 = new Person(level, fightscene, new Vector2(1335, fightscene.Boundaries[0].y + 10 + (j * 15)), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
-                Person ts2 = new Person(level, fightscene, new Vector2(1355, fightscene.Boundaries[0].y + 15 + (j * 15)), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
-                Person ts3 = new Person(level, fightscene, new Vector2(1375, fightscene.Boundaries[0].y + 10 + (j * 15)), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
+                Person ts1 = new Person(level, fightscene, new Vector2(1335, fightscene.Boundaries[0].y + 10 + (j * 15)), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
+                Person ts2 = new Person(level, fightscene, new Vector2(1355, fightscene.Boundaries[0].y + 15 + (j * 15)), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
+                Person ts3 = new Person(level, fightscene, new Vector2(1375, fightscene.Boundaries[0].y + 10 + (j * 15)), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
                 fightscene.Persons.Add(ts1);
                 fightscene.Persons.Add(ts2);
                 fightscene.Persons.Add(ts3);
                 j = 1;
-                Person ts4 = new Person(level, fightscene, new Vector2(1335, fightscene.Boundaries[0].y + 10 + (j * 15)), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
-                Person ts5 = new Person(level, fightscene, new Vector2(1355, fightscene.Boundaries[0].y + 15 + (j * 15)), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
-                Person ts6 = new Person(level, fightscene, new Vector2(1375, fightscene.Boundaries[0].y + 10 + (j * 15)), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
+                Person ts4 = new Person(level, fightscene, new Vector2(1335, fightscene.Boundaries[0].y + 10 + (j * 15)), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
+                Person ts5 = new Person(level, fightscene, new Vector2(1355, fightscene.Boundaries[0].y + 15 + (j * 15)), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
+                Person ts6 = new Person(level, fightscene, new Vector2(1375, fightscene.Boundaries[0].y + 10 + (j * 15)), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
                 fightscene.Persons.Add(ts4);
                 fightscene.Persons.Add(ts5);
                 fightscene.Persons.Add(ts6);
                 j = 2;
-                Person ts7 = new Person(level, fightscene, new Vector2(1335, fightscene.Boundaries[0].y + 10 + (j * 15)), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
-                Person ts8 = new Person(level, fightscene, new Vector2(1355, fightscene.Boundaries[0].y + 15 + (j * 15)), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
-                Person ts9 = new Person(level, fightscene, new Vector2(1375, fightscene.Boundaries[0].y + 10 + (j * 15)), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
+                Person ts7 = new Person(level, fightscene, new Vector2(1335, fightscene.Boundaries[0].y + 10 + (j * 15)), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
+                Person ts8 = new Person(level, fightscene, new Vector2(1355, fightscene.Boundaries[0].y + 15 + (j * 15)), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
+                Person ts9 = new Person(level, fightscene, new Vector2(1375, fightscene.Boundaries[0].y + 10 + (j * 15)), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
                 fightscene.Persons.Add(ts7);
                 fightscene.Persons.Add(ts8);
                 fightscene.Persons.Add(ts9);
                 j = 3;
-                Person ts10 = new Person(level, fightscene, new Vector2(1335, fightscene.Boundaries[0].y + 10 + (j * 15)), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
-                Person ts11 = new Person(level, fightscene, new Vector2(1355, fightscene.Boundaries[0].y + 15 + (j * 15)), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
-                Person ts12 = new Person(level, fightscene, new Vector2(1375, fightscene.Boundaries[0].y + 10 + (j * 15)), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
+                Person ts10 = new Person(level, fightscene, new Vector2(1335, fightscene.Boundaries[0].y + 10 + (j * 15)), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
+                Person ts11 = new Person(level, fightscene, new Vector2(1355, fightscene.Boundaries[0].y + 15 + (j * 15)), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
+                Person ts12 = new Person(level, fightscene, new Vector2(1375, fightscene.Boundaries[0].y + 10 + (j * 15)), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
                 fightscene.Persons.Add(ts10);
                 fightscene.Persons.Add(ts11);
                 fightscene.Persons.Add(ts12);
                 j = 4;
-                Person ts13 = new Person(level, fightscene, new Vector2(1335, fightscene.Boundaries[0].y + 10 + (j * 15)), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
-                Person ts14 = new Person(level, fightscene, new Vector2(1355, fightscene.Boundaries[0].y + 15 + (j * 15)), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
-                Person ts15 = new Person(level, fightscene, new Vector2(1375, fightscene.Boundaries[0].y + 10 + (j * 15)), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
+                Person ts13 = new Person(level, fightscene, new Vector2(1335, fightscene.Boundaries[0].y + 10 + (j * 15)), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
+                Person ts14 = new Person(level, fightscene, new Vector2(1355, fightscene.Boundaries[0].y + 15 + (j * 15)), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
+                Person ts15 = new Person(level, fightscene, new Vector2(1375, fightscene.Boundaries[0].y + 10 + (j * 15)), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
                 fightscene.Persons.Add(ts13);
                 fightscene.Persons.Add(ts14);
                 fightscene.Persons.Add(ts15);
-                person = new Person(level, fightscene, new Vector2(1345, fightscene.Boundaries[0].y + 45), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
-                person2 = new Person(level, fightscene, new Vector2(1350, fightscene.Boundaries[0].y + 40), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
-                person3 = new Person(level, fightscene, new Vector2(1361, fightscene.Boundaries[0].y + 30), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
+                person = new Person(level, fightscene, new Vector2(1345, fightscene.Boundaries[0].y + 45), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
+                person2 = new Person(level, fightscene, new Vector2(1350, fightscene.Boundaries[0].y + 40), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
+                person3 = new Person(level, fightscene, new Vector2(1361, fightscene.Boundaries[0].y + 30), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
                 fightscene.Persons.Add(person);
                 fightscene.Persons.Add(person2);
                 fightscene.Persons.Add(person3);
-                person4 = new Person(level, fightscene, new Vector2(1400, fightscene.Boundaries[0].y + 55), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
-                person5 = new Person(level, fightscene, new Vector2(1380, fightscene.Boundaries[0].y + 15), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
+                person4 = new Person(level, fightscene, new Vector2(1400, fightscene.Boundaries[0].y + 55), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
+                person5 = new Person(level, fightscene, new Vector2(1380, fightscene.Boundaries[0].y + 15), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
                 fightscene.Persons.Add(person4);
                 fightscene.Persons.Add(person5);
 
-                Person p3 = new Person(level, fightscene, new Vector2(8435, fightscene.Boundaries[0].y + 50), CharacterType.prisoner, 1449, false, PersonState.waitforrange);
+                Person p3 = new Person(level, fightscene, new Vector2(8435, fightscene.Boundaries[0].y + 50), (int)PersonType.Prisoner, 1449, false, PersonState.waitforrange);
                 fightscene.Persons.Add(p3);
-                Person d15 = new Person(level, fightscene, new Vector2(1310, fightscene.Boundaries[0].y + 35), CharacterType.boss, 1449, true, PersonState.waitforrange);
+                Person d15 = new Person(level, fightscene, new Vector2(1310, fightscene.Boundaries[0].y + 35), (int)PersonType.boss, 1449, true, PersonState.waitforrange);
                 fightscene.Persons.Add(d15);
                 fightscene.Persons.Add(d15);
 
@@ -1012,21 +1012,21 @@ namespace TaskForce
                 Person person4;
                 Person person5;
 
-                person = new Person(level, fightscene, new Vector2(1082, fightscene.Boundaries[0].y + 25), CharacterType.illuminatibrute, 1149, false, PersonState.waitforrange);
-                person2 = new Person(level, fightscene, new Vector2(1050, fightscene.Boundaries[0].y + 30), CharacterType.illuminatimachinegun, 1149, false, PersonState.waitforrange);
-                person3 = new Person(level, fightscene, new Vector2(1092, fightscene.Boundaries[0].y + 55), CharacterType.illuminatibrute, 1149, false, PersonState.waitforrange);
+                person = new Person(level, fightscene, new Vector2(1082, fightscene.Boundaries[0].y + 25), (int)PersonType.illuminatibrute, 1149, false, PersonState.waitforrange);
+                person2 = new Person(level, fightscene, new Vector2(1050, fightscene.Boundaries[0].y + 30), (int)PersonType.illuminatimachinegun, 1149, false, PersonState.waitforrange);
+                person3 = new Person(level, fightscene, new Vector2(1092, fightscene.Boundaries[0].y + 55), (int)PersonType.illuminatibrute, 1149, false, PersonState.waitforrange);
                 fightscene.Persons.Add(person);
                 fightscene.Persons.Add(person2);
                 fightscene.Persons.Add(person3);
 
 
-                person = new Person(level, fightscene, new Vector2(1050, fightscene.Boundaries[0].y + 25), CharacterType.illuminatimachinegun, 1149, false, PersonState.waitforrange);
+                person = new Person(level, fightscene, new Vector2(1050, fightscene.Boundaries[0].y + 25), (int)PersonType.illuminatimachinegun, 1149, false, PersonState.waitforrange);
                 fightscene.Persons.Add(person);
 
 
-                person = new Person(level, fightscene, new Vector2(1060, fightscene.Boundaries[0].y + 10), CharacterType.illuminatimotor, 1149, false, PersonState.ridingmotorcycle);
-                person2 = new Person(level, fightscene, new Vector2(1080, fightscene.Boundaries[0].y + 30), CharacterType.illuminatimotor, 1149, false, PersonState.ridingmotorcycle);
-                person3 = new Person(level, fightscene, new Vector2(1100, fightscene.Boundaries[0].y + 55), CharacterType.illuminatimotor, 1149, false, PersonState.ridingmotorcycle);
+                person = new Person(level, fightscene, new Vector2(1060, fightscene.Boundaries[0].y + 10), (int)PersonType.illuminatimotor, 1149, false, PersonState.ridingmotorcycle);
+                person2 = new Person(level, fightscene, new Vector2(1080, fightscene.Boundaries[0].y + 30), (int)PersonType.illuminatimotor, 1149, false, PersonState.ridingmotorcycle);
+                person3 = new Person(level, fightscene, new Vector2(1100, fightscene.Boundaries[0].y + 55), (int)PersonType.illuminatimotor, 1149, false, PersonState.ridingmotorcycle);
                 fightscene.Persons.Add(person);
                 fightscene.Persons.Add(person2);
                 fightscene.Persons.Add(person3);
@@ -1034,54 +1034,54 @@ namespace TaskForce
 
                 int j = 0;
                 // Same 3-by-5 grid around x 1335 to 1375; each member is woken by name below.
-                Person ts1 = new Person(level, fightscene, new Vector2(1335, fightscene.Boundaries[0].y + 10 + (j * 15)), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
-                Person ts2 = new Person(level, fightscene, new Vector2(1355, fightscene.Boundaries[0].y + 15 + (j * 15)), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
-                Person ts3 = new Person(level, fightscene, new Vector2(1375, fightscene.Boundaries[0].y + 10 + (j * 15)), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
+                Person ts1 = new Person(level, fightscene, new Vector2(1335, fightscene.Boundaries[0].y + 10 + (j * 15)), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
+                Person ts2 = new Person(level, fightscene, new Vector2(1355, fightscene.Boundaries[0].y + 15 + (j * 15)), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
+                Person ts3 = new Person(level, fightscene, new Vector2(1375, fightscene.Boundaries[0].y + 10 + (j * 15)), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
                 fightscene.Persons.Add(ts1);
                 fightscene.Persons.Add(ts2);
                 fightscene.Persons.Add(ts3);
                 j = 1;
-                Person ts4 = new Person(level, fightscene, new Vector2(1335, fightscene.Boundaries[0].y + 10 + (j * 15)), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
-                Person ts5 = new Person(level, fightscene, new Vector2(1355, fightscene.Boundaries[0].y + 15 + (j * 15)), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
-                Person ts6 = new Person(level, fightscene, new Vector2(1375, fightscene.Boundaries[0].y + 10 + (j * 15)), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
+                Person ts4 = new Person(level, fightscene, new Vector2(1335, fightscene.Boundaries[0].y + 10 + (j * 15)), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
+                Person ts5 = new Person(level, fightscene, new Vector2(1355, fightscene.Boundaries[0].y + 15 + (j * 15)), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
+                Person ts6 = new Person(level, fightscene, new Vector2(1375, fightscene.Boundaries[0].y + 10 + (j * 15)), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
                 fightscene.Persons.Add(ts4);
                 fightscene.Persons.Add(ts5);
                 fightscene.Persons.Add(ts6);
                 j = 2;
-                Person ts7 = new Person(level, fightscene, new Vector2(1335, fightscene.Boundaries[0].y + 10 + (j * 15)), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
-                Person ts8 = new Person(level, fightscene, new Vector2(1355, fightscene.Boundaries[0].y + 15 + (j * 15)), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
-                Person ts9 = new Person(level, fightscene, new Vector2(1375, fightscene.Boundaries[0].y + 10 + (j * 15)), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
+                Person ts7 = new Person(level, fightscene, new Vector2(1335, fightscene.Boundaries[0].y + 10 + (j * 15)), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
+                Person ts8 = new Person(level, fightscene, new Vector2(1355, fightscene.Boundaries[0].y + 15 + (j * 15)), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
+                Person ts9 = new Person(level, fightscene, new Vector2(1375, fightscene.Boundaries[0].y + 10 + (j * 15)), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
                 fightscene.Persons.Add(ts7);
                 fightscene.Persons.Add(ts8);
                 fightscene.Persons.Add(ts9);
                 j = 3;
-                Person ts10 = new Person(level, fightscene, new Vector2(1335, fightscene.Boundaries[0].y + 10 + (j * 15)), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
-                Person ts11 = new Person(level, fightscene, new Vector2(1355, fightscene.Boundaries[0].y + 15 + (j * 15)), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
-                Person ts12 = new Person(level, fightscene, new Vector2(1375, fightscene.Boundaries[0].y + 10 + (j * 15)), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
+                Person ts10 = new Person(level, fightscene, new Vector2(1335, fightscene.Boundaries[0].y + 10 + (j * 15)), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
+                Person ts11 = new Person(level, fightscene, new Vector2(1355, fightscene.Boundaries[0].y + 15 + (j * 15)), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
+                Person ts12 = new Person(level, fightscene, new Vector2(1375, fightscene.Boundaries[0].y + 10 + (j * 15)), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
                 fightscene.Persons.Add(ts10);
                 fightscene.Persons.Add(ts11);
                 fightscene.Persons.Add(ts12);
                 j = 4;
-                Person ts13 = new Person(level, fightscene, new Vector2(1335, fightscene.Boundaries[0].y + 10 + (j * 15)), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
-                Person ts14 = new Person(level, fightscene, new Vector2(1355, fightscene.Boundaries[0].y + 15 + (j * 15)), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
-                Person ts15 = new Person(level, fightscene, new Vector2(1375, fightscene.Boundaries[0].y + 10 + (j * 15)), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
+                Person ts13 = new Person(level, fightscene, new Vector2(1335, fightscene.Boundaries[0].y + 10 + (j * 15)), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
+                Person ts14 = new Person(level, fightscene, new Vector2(1355, fightscene.Boundaries[0].y + 15 + (j * 15)), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
+                Person ts15 = new Person(level, fightscene, new Vector2(1375, fightscene.Boundaries[0].y + 10 + (j * 15)), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
                 fightscene.Persons.Add(ts13);
                 fightscene.Persons.Add(ts14);
                 fightscene.Persons.Add(ts15);
-                person = new Person(level, fightscene, new Vector2(1345, fightscene.Boundaries[0].y + 45), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
-                person2 = new Person(level, fightscene, new Vector2(1350, fightscene.Boundaries[0].y + 40), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
-                person3 = new Person(level, fightscene, new Vector2(1361, fightscene.Boundaries[0].y + 30), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
+                person = new Person(level, fightscene, new Vector2(1345, fightscene.Boundaries[0].y + 45), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
+                person2 = new Person(level, fightscene, new Vector2(1350, fightscene.Boundaries[0].y + 40), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
+                person3 = new Person(level, fightscene, new Vector2(1361, fightscene.Boundaries[0].y + 30), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
                 fightscene.Persons.Add(person);
                 fightscene.Persons.Add(person2);
                 fightscene.Persons.Add(person3);
-                person4 = new Person(level, fightscene, new Vector2(1400, fightscene.Boundaries[0].y + 55), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
-                person5 = new Person(level, fightscene, new Vector2(1380, fightscene.Boundaries[0].y + 15), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
+                person4 = new Person(level, fightscene, new Vector2(1400, fightscene.Boundaries[0].y + 55), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
+                person5 = new Person(level, fightscene, new Vector2(1380, fightscene.Boundaries[0].y + 15), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
                 fightscene.Persons.Add(person4);
                 fightscene.Persons.Add(person5);
 
-                Person p3 = new Person(level, fightscene, new Vector2(8435, fightscene.Boundaries[0].y + 50), CharacterType.prisoner, 1449, false, PersonState.waitforrange);
+                Person p3 = new Person(level, fightscene, new Vector2(8435, fightscene.Boundaries[0].y + 50), (int)PersonType.Prisoner, 1449, false, PersonState.waitforrange);
                 fightscene.Persons.Add(p3);
-                Person d15 = new Person(level, fightscene, new Vector2(1310, fightscene.Boundaries[0].y + 35), CharacterType.boss, 1449, true, PersonState.waitforrange);
+                Person d15 = new Person(level, fightscene, new Vector2(1310, fightscene.Boundaries[0].y + 35), (int)PersonType.boss, 1449, true, PersonState.waitforrange);
                 fightscene.Persons.Add(d15);
                 fightscene.Persons.Add(d15);
 
@@ -1180,37 +1180,37 @@ namespace TaskForce
                 // 1310 to 1400 is populated.
                 int j = 0;
                 // Same 3-by-5 grid around x 1335 to 1375; each member is woken by name below.
-                Person ts1 = new Person(level, fightscene, new Vector2(1335, fightscene.Boundaries[0].y + 10 + (j * 15)), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
-                Person ts2 = new Person(level, fightscene, new Vector2(1355, fightscene.Boundaries[0].y + 15 + (j * 15)), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
-                Person ts3 = new Person(level, fightscene, new Vector2(1375, fightscene.Boundaries[0].y + 10 + (j * 15)), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
+                Person ts1 = new Person(level, fightscene, new Vector2(1335, fightscene.Boundaries[0].y + 10 + (j * 15)), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
+                Person ts2 = new Person(level, fightscene, new Vector2(1355, fightscene.Boundaries[0].y + 15 + (j * 15)), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
+                Person ts3 = new Person(level, fightscene, new Vector2(1375, fightscene.Boundaries[0].y + 10 + (j * 15)), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
                 fightscene.Persons.Add(ts1);
                 fightscene.Persons.Add(ts2);
                 fightscene.Persons.Add(ts3);
                 j = 1;
-                Person ts4 = new Person(level, fightscene, new Vector2(1335, fightscene.Boundaries[0].y + 10 + (j * 15)), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
-                Person ts5 = new Person(level, fightscene, new Vector2(1355, fightscene.Boundaries[0].y + 15 + (j * 15)), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
-                Person ts6 = new Person(level, fightscene, new Vector2(1375, fightscene.Boundaries[0].y + 10 + (j * 15)), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
+                Person ts4 = new Person(level, fightscene, new Vector2(1335, fightscene.Boundaries[0].y + 10 + (j * 15)), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
+                Person ts5 = new Person(level, fightscene, new Vector2(1355, fightscene.Boundaries[0].y + 15 + (j * 15)), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
+                Person ts6 = new Person(level, fightscene, new Vector2(1375, fightscene.Boundaries[0].y + 10 + (j * 15)), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
                 fightscene.Persons.Add(ts4);
                 fightscene.Persons.Add(ts5);
                 fightscene.Persons.Add(ts6);
                 j = 2;
-                Person ts7 = new Person(level, fightscene, new Vector2(1335, fightscene.Boundaries[0].y + 10 + (j * 15)), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
-                Person ts8 = new Person(level, fightscene, new Vector2(1355, fightscene.Boundaries[0].y + 15 + (j * 15)), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
-                Person ts9 = new Person(level, fightscene, new Vector2(1375, fightscene.Boundaries[0].y + 10 + (j * 15)), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
+                Person ts7 = new Person(level, fightscene, new Vector2(1335, fightscene.Boundaries[0].y + 10 + (j * 15)), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
+                Person ts8 = new Person(level, fightscene, new Vector2(1355, fightscene.Boundaries[0].y + 15 + (j * 15)), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
+                Person ts9 = new Person(level, fightscene, new Vector2(1375, fightscene.Boundaries[0].y + 10 + (j * 15)), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
                 fightscene.Persons.Add(ts7);
                 fightscene.Persons.Add(ts8);
                 fightscene.Persons.Add(ts9);
                 j = 3;
-                Person ts10 = new Person(level, fightscene, new Vector2(1335, fightscene.Boundaries[0].y + 10 + (j * 15)), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
-                Person ts11 = new Person(level, fightscene, new Vector2(1355, fightscene.Boundaries[0].y + 15 + (j * 15)), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
-                Person ts12 = new Person(level, fightscene, new Vector2(1375, fightscene.Boundaries[0].y + 10 + (j * 15)), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
+                Person ts10 = new Person(level, fightscene, new Vector2(1335, fightscene.Boundaries[0].y + 10 + (j * 15)), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
+                Person ts11 = new Person(level, fightscene, new Vector2(1355, fightscene.Boundaries[0].y + 15 + (j * 15)), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
+                Person ts12 = new Person(level, fightscene, new Vector2(1375, fightscene.Boundaries[0].y + 10 + (j * 15)), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
                 fightscene.Persons.Add(ts10);
                 fightscene.Persons.Add(ts11);
                 fightscene.Persons.Add(ts12);
                 j = 4;
-                Person ts13 = new Person(level, fightscene, new Vector2(1335, fightscene.Boundaries[0].y + 10 + (j * 15)), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
-                Person ts14 = new Person(level, fightscene, new Vector2(1355, fightscene.Boundaries[0].y + 15 + (j * 15)), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
-                Person ts15 = new Person(level, fightscene, new Vector2(1375, fightscene.Boundaries[0].y + 10 + (j * 15)), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
+                Person ts13 = new Person(level, fightscene, new Vector2(1335, fightscene.Boundaries[0].y + 10 + (j * 15)), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
+                Person ts14 = new Person(level, fightscene, new Vector2(1355, fightscene.Boundaries[0].y + 15 + (j * 15)), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
+                Person ts15 = new Person(level, fightscene, new Vector2(1375, fightscene.Boundaries[0].y + 10 + (j * 15)), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
                 fightscene.Persons.Add(ts13);
                 fightscene.Persons.Add(ts14);
                 fightscene.Persons.Add(ts15);
@@ -1220,20 +1220,20 @@ namespace TaskForce
                 Person person4;
                 Person person5;
 
-                person = new Person(level, fightscene, new Vector2(1345, fightscene.Boundaries[0].y + 45), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
-                person2 = new Person(level, fightscene, new Vector2(1350, fightscene.Boundaries[0].y + 40), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
-                person3 = new Person(level, fightscene, new Vector2(1361, fightscene.Boundaries[0].y + 30), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
+                person = new Person(level, fightscene, new Vector2(1345, fightscene.Boundaries[0].y + 45), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
+                person2 = new Person(level, fightscene, new Vector2(1350, fightscene.Boundaries[0].y + 40), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
+                person3 = new Person(level, fightscene, new Vector2(1361, fightscene.Boundaries[0].y + 30), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
                 fightscene.Persons.Add(person);
                 fightscene.Persons.Add(person2);
                 fightscene.Persons.Add(person3);
-                person4 = new Person(level, fightscene, new Vector2(1400, fightscene.Boundaries[0].y + 55), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
-                person5 = new Person(level, fightscene, new Vector2(1380, fightscene.Boundaries[0].y + 15), CharacterType.illuminati, 1449, false, PersonState.waitforrange);
+                person4 = new Person(level, fightscene, new Vector2(1400, fightscene.Boundaries[0].y + 55), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
+                person5 = new Person(level, fightscene, new Vector2(1380, fightscene.Boundaries[0].y + 15), (int)PersonType.illuminati, 1449, false, PersonState.waitforrange);
                 fightscene.Persons.Add(person4);
                 fightscene.Persons.Add(person5);
 
-                Person p3 = new Person(level, fightscene, new Vector2(8435, fightscene.Boundaries[0].y + 50), CharacterType.prisoner, 1449, false, PersonState.waitforrange);
+                Person p3 = new Person(level, fightscene, new Vector2(8435, fightscene.Boundaries[0].y + 50), (int)PersonType.Prisoner, 1449, false, PersonState.waitforrange);
                 fightscene.Persons.Add(p3);
-                Person d15 = new Person(level, fightscene, new Vector2(1310, fightscene.Boundaries[0].y + 35), CharacterType.boss, 1449, true, PersonState.waitforrange);
+                Person d15 = new Person(level, fightscene, new Vector2(1310, fightscene.Boundaries[0].y + 35), (int)PersonType.boss, 1449, true, PersonState.waitforrange);
                 fightscene.Persons.Add(d15);
                 fightscene.Persons.Add(d15);
                 fightscene.BossName = d15.Name;

@@ -133,5 +133,11 @@ public enum LootNames
     
     Chemical_Computer,
     Chemical_Mask,
+    Ryo,
+    Ritual_Gong,
+    Isho,
+    Katana,
+    Illusion_Beam_Shard,
+    gas
     }
 }

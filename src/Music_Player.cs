@@ -354,7 +354,7 @@ namespace TaskForce
     /// <summary>
     /// Every kind of person, whether enemy, boss, friendly or civilian, appears in this one list
     /// with explicit numbers. Stored or compared values depend on those numbers, so new kinds go
-    /// before Last and existing numbers stay as they are.
+    /// at the end and existing numbers stay as they are.
     /// </summary>
     public enum PersonType
     {
@@ -605,11 +605,97 @@ namespace TaskForce
         CustomDropper1 = 241,
         CustomDropper2 = 242,
         /// <summary>
-        /// Last (243) is one past the highest real kind, CustomDropper2 at 242. It can serve as a
-        /// count or an exclusive loop bound, and must stay last and be renumbered when kinds are
-        /// added before it.
+        /// Last (243) is one past CustomDropper2 at 242. Kinds added later follow it, from 244 on,
+        /// so the numbers already in use keep their meaning.
         /// </summary>
-        Last = 243
+        Last = 243,
+        BerserkerKite,
+        BossTurret,
+        CHAOS,
+        CHAOSVIP,
+        Doctor,
+        FENRIS,
+        FemaleBrawler,
+        FemaleMaid,
+        FemaleMerchant,
+        FemaleMerchant2,
+        HenchmanKite,
+        HizbolliaGhostWandererBoss,
+        HizbolliaRaiderDead,
+        Junky,
+        MaleClown,
+        Mine,
+        Motorcyclist,
+        Muscleman2,
+        bikergang1,
+        bikergang2,
+        bikergangscout,
+        bikerman,
+        bluecultist,
+        epidemic,
+        gauze,
+        grannyfromhell,
+        hizbolliaandartuboss,
+        lasagna,
+        redblackcultist,
+        sliced,
+        tania,
+        wafflecut,
+        BanditBig,
+        BanditNormal,
+        Colt,
+        BanditLeader,
+        Beth,
+        Amphibilly,
+        Baku,
+        Toushin,
+        Uniform,
+        Tou,
+        TINHEAD,
+        DEPUTY_COMMANDER,
+        PUNK_PUMPKINHEAD,
+        PUNK_CLUBBER_LEE,
+        PUNK_X,
+        PUNK_DREAD,
+        PUNK_ABBY,
+        illuminati,
+        illuminatigrunt,
+        illuminatimotor,
+        illuminatisuperbuffed,
+        illuminatirobot,
+        illuminatimachinegun,
+        illuminatibrute,
+        illuminatifat,
+        illuminatiambusher,
+        illuminatibuffed,
+        ACT1_MediumDude1,
+        asiansprinter,
+        Suit3,
+        Muscleman1,
+        swat,
+        swatr,
+        officer,
+        ReapManager,
+        DracogenCaptain,
+        BurgerBoy,
+        Boss1,
+        Bates,
+        boss,
+        HaguarExCharged,
+        Subway_Flash,
+        ArcadeChuldrenId,
+        ArcadeThug2Id,
+        ArcadeThug4Id,
+        street7,
+        street11,
+        ai_racescene_mob_style,
+        ai_racescene_hitler,
+        ai_racescene_mob_hitler,
+        orc_gang,
+        rabbitcultist1,
+        brilliantsouls,
+        tutorialghost2,
+        protector2
     }
     enum PlayerControlState
     {
@@ -679,7 +765,10 @@ namespace TaskForce
         enemyspear = 50,
         pixie = 51,
         iceball = 52,
-        laserhand = 53
+        laserhand = 53,
+        bat = 54,
+        baboongroundpound = 55,
+        vultureattack = 56
     }
     /// <summary>
     /// Hidden has no explicit value and follows TransitionOff, so it is 3.
@@ -832,10 +921,11 @@ namespace TaskForce
         /// match.
         /// </summary>
         any = 21,
-        none = 22
+        none = 22,
+        jack
     }
     /// <summary>
-    /// Trap kinds have explicit values from 0 to 10. New kinds should be added after growingfire so
+    /// Trap kinds have explicit values from 0 up. New kinds should be added at the end so
     /// that the numbers already in use keep their meaning.
     /// </summary>
     enum TrapType
@@ -850,6 +940,11 @@ namespace TaskForce
         mine = 7,
         septile = 8,
         fireline = 9,
-        growingfire = 10
+        growingfire = 10,
+        chargebomb = 11,
+        bomb = 12,
+        alarm = 13,
+        helicopterflyaway = 14,
+        laser = 15
     }
 }

@@ -200,6 +200,11 @@ namespace TaskForce
 			Draw(gameTime, spriteBatch, position, spriteEffects, color, rotate , layer, -1, 0f);
         }
 
+        public void Draw(GameTime gameTime, SpriteBatch spriteBatch, Vector2 position, SpriteEffects spriteEffects, Color color, float rotate, float layer, int holdframe)
+        {
+			Draw(gameTime, spriteBatch, position, spriteEffects, color, rotate , layer, holdframe, 0f);
+        }
+
 		/// <summary>
 		/// Same timing and pose logic as Draw, but sprite-sheet frames come from the next object
 		/// sheet after ObjectSheetNumber and are always tinted white; the color argument only
@@ -304,6 +309,11 @@ namespace TaskForce
 		public void Draw2(GameTime gameTime, SpriteBatch spriteBatch, Vector2 position, SpriteEffects spriteEffects, Color color, float rotate, float layer)
 		{
 			Draw2(gameTime, spriteBatch, position, spriteEffects, color, rotate , layer, -1, 0f);
+		}
+
+		public void Draw2(GameTime gameTime, SpriteBatch spriteBatch, Vector2 position, SpriteEffects spriteEffects, Color color, float rotate, float layer, int holdframe)
+		{
+			Draw2(gameTime, spriteBatch, position, spriteEffects, color, rotate , layer, holdframe, 0f);
 		}
         
     }  

@@ -395,7 +395,7 @@ namespace TaskForce
             else
             {
                 const string message = "A display resolution of at least 1280x720\n\nis required to enter fullscreen mode";
-                MessageBoxScreen confirmScreenMessage = new MessageBoxScreen(message, MessageBoxScreen.messageboxType.OK);
+                MessageBoxScreen confirmScreenMessage = new MessageBoxScreen(message, 1);
                 ScreenManager.AddScreen(confirmScreenMessage, ControllingPlayer);
             }
         }

@@ -66,7 +66,7 @@ namespace TaskForce
             }
             if (CurrentFightSceneType != FightSceneType.MediationIntro)
             {
-                if (LevelIsCompleted && Global.CurrentGameMode == GameMode.Story && !Global.mapModeOn)
+                if (LevelIsCompleted && Global.CurrentGameMode == GameMode.CAMPAIGN && !Global.mapModeOn)
                     MenuEntries.Add(exitGameMenuEntry);
             }
             if (Global.mapModeOn && !Global.HIZBOLLIAMODE)

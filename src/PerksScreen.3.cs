@@ -54,11 +54,11 @@ namespace TaskForce
             num8 = 60;
             spriteBatch.Draw(ScreenManager.titleFrameTexture, new Microsoft.Xna.Framework.Rectangle(num4, num5, num6, num8), Microsoft.Xna.Framework.Color.White*(0.7f*num));
 
-            var text = Global.playergamertagshort[logicalGamerIndex];
+            var text = Global.playergamertagshort[(int)logicalGamerIndex];
             spriteBatch.DrawString(ScreenManager.SmallFont, text, new Microsoft.Xna.Framework.Vector2(num4 + 35, num5 + 23), Microsoft.Xna.Framework.Color.White*num);
 
-            var canPurchase = Global.playerglobals[logicalGamerIndex].PerkPoints[characternum] > 0;
-            var hasNewLevel = Global.playerglobals[logicalGamerIndex].CharacterAttributes[characternum, 2] > 0;
+            var canPurchase = Global.playerglobals[(int)logicalGamerIndex].PerkPoints[(int)characternum] > 0;
+            var hasNewLevel = Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[(int)characternum, 2] > 0;
             
             // A pending level-up makes the first tab blink yellow with "!" while flashingshow is
             // on. In the off phase nothing is drawn for that tab, which is what makes it blink.
@@ -216,12 +216,12 @@ namespace TaskForce
             }
 
             var num21 = 160;
-            var text2 = "POINTS:" + PerkPointsToAssign[characternum].ToString();
+            var text2 = "POINTS:" + PerkPointsToAssign[(int)characternum].ToString();
             var position3 = new Microsoft.Xna.Framework.Vector2((int) (spriteBatch.GraphicsDevice.Viewport.Width*0.1) + num21/2 + 50 - font.MeasureString(text2).X/2f,
                 (int) (spriteBatch.GraphicsDevice.Viewport.Height*0.1) + num8 + num10 + 40);
             // Unspent points blink yellow and vanish in the off phase, the same as the header
             // tabs. With zero points they stay steady and white.
-            if (PerkPointsToAssign[characternum] > 0)
+            if (PerkPointsToAssign[(int)characternum] > 0)
             {
                 if(flashingshow)
                     spriteBatch.DrawString(ScreenManager.Font, text2, position3, Microsoft.Xna.Framework.Color.Yellow * num);
@@ -238,12 +238,12 @@ namespace TaskForce
             animation.Draw(gameTime, spriteBatch, position4);
 
             //Draw Character Class Name
-            var text3 = Global.characternames[CharacterNum*2];
+            var text3 = Global.characternames[(int)CharacterNum*2];
             text3 = text3.ToUpper();
             var objA = new Microsoft.Xna.Framework.Vector2(((int) (spriteBatch.GraphicsDevice.Viewport.Width*0.1) + num21/2) -
                                      font.MeasureString(text3).X/2f + 50, position4.Y + 10);
             spriteBatch.DrawString(ScreenManager.Font, text3, objA, Microsoft.Xna.Framework.Color.White * num);
-            text3 = Global.characternames[CharacterNum*2 + 1];
+            text3 = Global.characternames[(int)CharacterNum*2 + 1];
             text3 = text3.ToUpper();
             var position5 = new Microsoft.Xna.Framework.Vector2(((int) (spriteBatch.GraphicsDevice.Viewport.Width*0.1) + num21/2) -
                                       font.MeasureString(text3).X/2f + 50, objA.Y + 25);
@@ -251,24 +251,24 @@ namespace TaskForce
 
             // CharacterAttributes columns are read as 0 = level and 1 = experience. Column 2
             // (above) is treated as a pending level-up flag whenever it is positive.
-            var text4 = "LEVEL:" + Global.playerglobals[logicalGamerIndex].CharacterAttributes[characternum, 0].ToString();
+            var text4 = "LEVEL:" + Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[(int)characternum, 0].ToString();
             // These four stat lines are centred using the width measured in Font, but drawn in
             // SmallFont, so the +15 shifts them toward the column centre.
             var objB = new Microsoft.Xna.Framework.Vector2(((int) (spriteBatch.GraphicsDevice.Viewport.Width*0.1) + num21/2) +15 -
                                      font.MeasureString(text4).X/2f + 50, position5.Y + 40);
             spriteBatch.DrawString(ScreenManager.SmallFont, text4, objB, Microsoft.Xna.Framework.Color.White * num);
 
-            var text5 = "EXP:" + Global.playerglobals[logicalGamerIndex].CharacterAttributes[characternum, 1].ToString();
+            var text5 = "EXP:" + Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[(int)characternum, 1].ToString();
             var position6 = new Microsoft.Xna.Framework.Vector2(((int) (spriteBatch.GraphicsDevice.Viewport.Width*0.1) + num21/2) +15 -
                                       font.MeasureString(text5).X/2f + 50, objB.Y + 25);
             spriteBatch.DrawString(ScreenManager.SmallFont, text5, position6, Microsoft.Xna.Framework.Color.White * num);
 
-            var text6 = "MAX HP:" + Global.playerglobals[logicalGamerIndex].CharacterMaxHealth[characternum].ToString();
+            var text6 = "MAX HP:" + Global.playerglobals[(int)logicalGamerIndex].CharacterMaxHealth[(int)characternum].ToString();
             var position7 = new Microsoft.Xna.Framework.Vector2(((int) (spriteBatch.GraphicsDevice.Viewport.Width*0.1) + num21/2) +15 -
                                       font.MeasureString(text6).X/2f + 50, position6.Y + 25);
             spriteBatch.DrawString(ScreenManager.SmallFont, text6, position7, Microsoft.Xna.Framework.Color.White * num);
 
-            var text7 = "MAX SP:" + Global.playerglobals[logicalGamerIndex].CharacterMaxSpecial[characternum].ToString();
+            var text7 = "MAX SP:" + Global.playerglobals[(int)logicalGamerIndex].CharacterMaxSpecial[(int)characternum].ToString();
             var position8 = new Microsoft.Xna.Framework.Vector2(((int) (spriteBatch.GraphicsDevice.Viewport.Width*0.1) + num21/2) +15 -
                                       font.MeasureString(text7).X/2f + 50, position7.Y + 25);
             spriteBatch.DrawString(ScreenManager.SmallFont, text7, position8, Microsoft.Xna.Framework.Color.White * num);
@@ -313,9 +313,9 @@ namespace TaskForce
                     // anything else is grey.
                     if (k < totalUnhiddenPerks)
                     {
-                        if (Global.playerglobals[logicalGamerIndex].PerksUnlocked[CharacterNum, num23] == 1)
+                        if (Global.playerglobals[(int)logicalGamerIndex].PerksUnlocked[(int)CharacterNum, num23] == 1)
                         {
-                            spriteBatch.DrawString(ScreenManager.Font, GetPerkName(num23), new Microsoft.Xna.Framework.Vector2(num4, num5), characterColors[characternum] * num);
+                            spriteBatch.DrawString(ScreenManager.Font, GetPerkName(num23), new Microsoft.Xna.Framework.Vector2(num4, num5), characterColors[(int)characternum] * num);
                         }
                         else
                         {
@@ -355,14 +355,14 @@ namespace TaskForce
             spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Microsoft.Xna.Framework.Rectangle(width + num15 - 5, height, 5, num16), new Microsoft.Xna.Framework.Rectangle(1, 0, 1, 1), Microsoft.Xna.Framework.Color.Lime * num);
 
 
-            var color2 = characterColors[characternum];
+            var color2 = characterColors[(int)characternum];
             // A negative index means no perk has been selected, so a placeholder name and hint
             // text are shown instead.
             if (currHighlightedPerkNumOutOfAllPerks >= 0)
             {
                 // A perk still locked (flag 0) is described in grey. The effect fetched here is
                 // not applied to this batch.
-                if (Global.playerglobals[logicalGamerIndex].PerksUnlocked[CharacterNum, currHighlightedPerkNumOutOfAllPerks] == 0)
+                if (Global.playerglobals[(int)logicalGamerIndex].PerksUnlocked[(int)CharacterNum, currHighlightedPerkNumOutOfAllPerks] == 0)
                 {
                     var blackAndWhiteEffect = ScreenManager.BlackAndWhiteEffect;
                     color2 = Microsoft.Xna.Framework.Color.Gray;

@@ -241,7 +241,7 @@ namespace TaskForce
             // Created once and reused if LoadContent runs again.
             if (content == null)
             {
-                content = new ZipContentManager(ScreenManager.ContentManager);
+                content = new ZipContentManager((ZipContentManager)ScreenManager.ContentManager);
             }
 
             // Opens on the character this player last selected.
@@ -314,9 +314,9 @@ namespace TaskForce
             if (PerkPointsToAssign[(int)characternum] > 0 && currHighlightedPerkNumOutOfAllPerks >= 0)
             {
                 //perk unavailable to be purchased
-                if (CharacterNum == TaskForceMember.commando)
+                if (CharacterNum == TaskForceMember.drkarate)
                 {
-                    // The commando has two prerequisites. Perks 21 and 22 both need perk 1. Perk
+                    // Dr. Karate has two prerequisites. Perks 21 and 22 both need perk 1. Perk
                     // 22 also needs perk 21. Perk 1 is checked first, so its message wins.
                     if (currHighlightedPerkNumOutOfAllPerks == 22 || currHighlightedPerkNumOutOfAllPerks == 21)
                     {

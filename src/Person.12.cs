@@ -44,7 +44,7 @@ namespace TaskForce
 
             // The weapon is added with this person as its holder before isHoldingObject is raised.
             // The flag then matches an object that already exists in the scene.
-            fightscene.AddObject(position, (int)ObjectFileEnum.gunworldobjects, null, this);
+            fightscene.AddObject(position, (int)ObjectType.bat, null, this);
             isHoldingObject = true;
 
             idleanimation = 22;
@@ -76,7 +76,7 @@ namespace TaskForce
 
             // Same order as the plain raider, but this one is handed a gun instead of the generic
             // gun-world object.
-            fightscene.AddObject(position, (int)ObjectFileEnum.guns, null, this);
+            fightscene.AddObject(position, (int)ObjectType.assaultrifle, null, this);
             isHoldingObject = true;
 
             idleanimation = 57;

@@ -6,7 +6,7 @@ namespace TaskForce
 {
     partial class Person
     {
-        public virtual void Hit(Player hitby, Person personhitby, Projectile hitbyprojectile, int power, float knockbacktime, int knockdownfactor, bool canbecountered, int typeofstrike)
+        public virtual void Hit(Player hitby, Person personhitby, Projectile hitbyprojectile, int power, float knockbacktime, int knockdownfactor, bool canbecountered = false, int typeofstrike = 0)
         {
             if (mustBeUnharmed && !fightscene.PermanentlyCompleted)
             {
@@ -1021,7 +1021,7 @@ namespace TaskForce
 
             // In arcade mode, a type 71 killed in scene 4 leaves object 202, placed on the side
             // matching its flip.
-            if (type == 71 && fightscene.Type == 4 && Global.CurrentGameMode == TaskForce.GameMode.Arcade)
+            if (type == 71 && fightscene.Type == 4 && Global.CurrentGameMode == TaskForce.GameMode.ARCADE)
             {
                 if (flip == SpriteEffects.FlipHorizontally)
                     fightscene.AddObject(position - new Vector2(15, 0), 202);

@@ -81,31 +81,31 @@ namespace TaskForce
             // rectangle counts this frame. Ids not listed fall back to the kick box.
             switch (Global.AnimationManager.AnimationStrikeBox[sprite.Playing])
             {
-                case (int)BoxType.punch:
+                case (int)StrikeMethod.punch:
                     strikeRectangle = PunchRectangle;
                     break;
-                case (int)BoxType.elbow:
+                case (int)StrikeMethod.elbow:
                     strikeRectangle = ElbowRectangle;
                     break;
-                case (int)BoxType.kick:
+                case (int)StrikeMethod.kick:
                     strikeRectangle = KickRectangle;
                     break;
-                case (int)BoxType.sweepkick:
+                case (int)StrikeMethod.legsweep:
                     strikeRectangle = KickRectangle;
                     break;
-                case (int)BoxType.swingblunt:
+                case (int)StrikeMethod.bluntobject:
                     strikeRectangle = SwingBluntRectangle;
                     // A blunt weapon adds a flat 3 on top of whatever strength was worked out
                     // above, including the dash multiplier.
                     realStrength += 3;
                     break;
-                case (int)BoxType.kickleft:
+                case 6:
                     strikeRectangle = KickRectangleFlip;
                     break;
-                case (int)BoxType.sweepkickleft:
+                case 7:
                     strikeRectangle = KickRectangleFlip;
                     break;
-                case (int)BoxType.jumpkick:
+                case (int)StrikeMethod.jumpkick:
                     strikeRectangle = JumpKickRectangle;
                     realStrength = Strength * 2;
                     break;
@@ -901,11 +901,11 @@ namespace TaskForce
                         int flashtype;
                         if (IsHurt)
                         {
-                            flashtype = (int)FlashType.Hurt;
+                            flashtype = 0;
                         }
                         else
                         {
-                            flashtype = (int)FlashType.Electric;
+                            flashtype = 1;
                         }
                         currentPersonColor = flashColors[flashtype, colorindex];
                     }

@@ -473,7 +473,7 @@ namespace TaskForce
             // bodysize must be set before the animation is built, because the constructor takes it
             // as its first argument.
             this.bodysize = 1;
-            this.name = Person.bigheadPaths[random1, 1];
+            this.name = bigheadPaths[random1, 1];
             Vector2 randomBody = Global.AnimationManager.GetRandomBody(this.Type);
             Vector2 randomFlesh = Global.AnimationManager.GetRandomFlesh(this.Type);
             this.fightAnimation = new PersonAnimation(this.bodysize, 1, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int) randomFlesh.X, (int) randomFlesh.Y, Color.White, (int) randomBody.X, (int) randomBody.Y, bodyColor, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.Gray, this.shadow, this);
@@ -521,7 +521,7 @@ namespace TaskForce
             Random random = new Random();
             int index = random.Next(18);
             this.bodysize = 1;
-            this.name = Person.bigheadPaths[index, 1];
+            this.name = bigheadPaths[index, 1];
             int random1 = this.fightscene.GetRandom();
             // The roll is brought down by tens to at most 9: 37 becomes 27, then 17, then 7. That
             // value indexes fleshColors.
@@ -672,7 +672,7 @@ namespace TaskForce
             // into the big-head table.
             for (; random1 > 18; random1 -= 18)
             {}
-            this.name = Person.bigheadPaths[random1, 1];
+            this.name = bigheadPaths[random1, 1];
             Vector2 vector2_1 = Global.AnimationManager.GetRandomBody(this.Type);
             Vector2 vector2_2 = Global.AnimationManager.GetRandomFlesh(this.Type);
             this.fightAnimation = new PersonAnimation(this.bodysize, 1, Global.AnimationManager.GetRandomHead(this.Type), color, (int) vector2_2.X, (int) vector2_2.Y, color, (int) vector2_1.X, (int) vector2_1.Y, color, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.White, this.shadow, this);

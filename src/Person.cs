@@ -1442,7 +1442,11 @@ namespace TaskForce
 		{
 		}
 
-		public Person(Level level, FightScene f, Vector2 position, int t, float progressline, bool isboss) : this(level, f, position, t, progressline, isboss, PersonState.wait, null, false)
+		public Person(Level level, FightScene f, Vector2 position, int t, float progressline, bool isboss = false) : this(level, f, position, t, progressline, isboss, PersonState.wait, null, false)
+		{
+		}
+
+		public Person(Level level, FightScene f, Vector2 position, int t, float progressline, PersonState startstate) : this(level, f, position, t, progressline, false, startstate, null, false)
 		{
 		}
 

@@ -111,7 +111,7 @@ namespace TaskForce
             }
         }
 
-        public PersonChild1(Level level, FightScene f, Vector2 position, int type, float progressline, bool isboss, PersonState startstate, Object vehicle) :
+        public PersonChild1(Level level, FightScene f, Vector2 position, int type, float progressline, bool isboss, PersonState startstate, Object vehicle = null) :
             base(level, f, position, type, progressline, isboss)
         {
 

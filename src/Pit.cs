@@ -20,6 +20,10 @@ namespace TaskForce
             HurtsPlayer = true;
         }
 
+        public Pit(Level level, FightScene fightscene, Vector2 position) : this(level, fightscene, position, TrapType.pit)
+        {
+        }
+
         public override Rectangle CollisionRectangle
         {
             get

@@ -23,7 +23,7 @@ namespace TaskForce
         /// debug and ally-boss adjustments. weight is read only by the thrown-object cases. The
         /// result can be 0, and for a negative weight or attribute it can be negative.
         /// </summary>
-        public int GetCharacterStrikeDamage(StrikeMethod striketype, int weight)
+        public int GetCharacterStrikeDamage(StrikeMethod striketype, int weight = 0)
         {
             // All three start at 1. A strike type with no case below keeps basedamage at 1, then
             // goes through the multipliers at the end.

@@ -817,7 +817,7 @@ namespace TaskForce
                 {
                     depth = Position.Y + falldepthoffset;
                 }
-                sprite.Draw(gameTime, spriteBatch, pos, flip, currentPlayerColor, fightAnimation.AnimationQualities[(int)AnimationQualityType.reflective][sprite.Playing], depth, freezeframe, replacelegs, leglevel);
+                sprite.Draw(gameTime, spriteBatch, pos, flip, currentPlayerColor, fightAnimation.AnimationQualities[1][sprite.Playing], depth, freezeframe, replacelegs, leglevel);
                 if (ShowPlayerIconTimer > 0 || showplayericon)
                 {
                     spriteBatch.Draw(Global.ScreenManager.ObjectSheet[2], pos - new Vector2(0, 50), new Rectangle(404, 896, 7, 7), PlayerIconColors[(int)logicalgamerindex], 0, new Vector2(3, 7), 1, SpriteEffects.None, depth + 9999);

@@ -160,12 +160,12 @@ namespace TaskForce
 
 		kodamagelimit += defenseattributevalue;
 
-		if (Global.DebugMode || Global.playerglobals [(int)logicalgamerindex].PerksUnlocked [(int)type, (int)SpecialPerk.fastrevive] == 1)
+		if (Global.DebugMode || Global.playerglobals [(int)logicalgamerindex].PerksUnlocked [(int)type, (int)PerksUniversal.REVIVEFAST] == 1)
 			RevivePushesNeeded = 3;
 
-		if (Global.DebugMode || Global.playerglobals [(int)logicalgamerindex].PerksUnlocked [(int)type, (int)SpecialPerk.phoenixJRhost] == 1)
+		if (Global.DebugMode || Global.playerglobals [(int)logicalgamerindex].PerksUnlocked [(int)type, (int)PerksUniversal.PHOENIXDOUBLE] == 1)
 			maxphoenix = 2;
-		else if (Global.playerglobals [(int)logicalgamerindex].PerksUnlocked [(int)type, (int)SpecialPerk.phoenixhost] == 1)
+		else if (Global.playerglobals [(int)logicalgamerindex].PerksUnlocked [(int)type, (int)PerksUniversal.PHOENIX] == 1)
 			maxphoenix = 1;
 
 
@@ -648,7 +648,7 @@ namespace TaskForce
 		ragespeedmultiplier = MaxDownTime;
 		ragekodamagelimitmultipier = 10;
 
-		if (Global.playerglobals [(int)logicalgamerindex].PerksUnlocked [(int)type, (int)SpecialPerk.permenantrage] == 1)
+		if (Global.playerglobals [(int)logicalgamerindex].PerksUnlocked [(int)type, (int)PerksUniversal.LONGRAGEMODE] == 1)
 			flashTime = 14;
 		else
 			flashTime = 8;
@@ -675,9 +675,9 @@ namespace TaskForce
 
 		canthealTime = 0.5f;
 
-		bool cansimpleheal = (Global.playerglobals [(int)logicalgamerindex].PerksUnlocked [(int)type, (int)SpecialPerk.autoheal] == 1 || Global.DebugMode || Global.HIZBOLLIAMODE);
-		bool cangimmepowerheal = ((int)type == 0 && (Global.playerglobals [(int)logicalgamerindex].PerksUnlocked [(int)type, (int)SpecialPerk.GimmePowerHeal] == 1 || Global.DebugMode));
-		bool canteamhealall = ((int)type == 0 && (Global.playerglobals [(int)logicalgamerindex].PerksUnlocked [(int)type, (int)SpecialPerk.TeamHealAll] == 1 || Global.DebugMode));
+		bool cansimpleheal = (Global.playerglobals [(int)logicalgamerindex].PerksUnlocked [(int)type, (int)PerksUniversal.TRIGGERHEAL] == 1 || Global.DebugMode || Global.HIZBOLLIAMODE);
+		bool cangimmepowerheal = ((int)type == 0 && (Global.playerglobals [(int)logicalgamerindex].PerksUnlocked [(int)type, (int)PerksUniqueDrKarate.TRIGGERHEALPARTY] == 1 || Global.DebugMode));
+		bool canteamhealall = ((int)type == 0 && (Global.playerglobals [(int)logicalgamerindex].PerksUnlocked [(int)type, (int)PerksUniqueDrKarate.TRIGGERHEALALL] == 1 || Global.DebugMode));
 
 		if (!cansimpleheal && !cangimmepowerheal && !canteamhealall)
 			return;
@@ -757,7 +757,7 @@ namespace TaskForce
 
 		if (hitchain == 25 && !fightscene.IsSurvivalLevel ())
 			{
-			if (Global.playerglobals [(int)logicalgamerindex].PerksUnlocked [(int)type, (int)SpecialPerk.add5special] == 1 || Global.DebugMode)
+			if (Global.playerglobals [(int)logicalgamerindex].PerksUnlocked [(int)type, (int)PerksUniversal.MORE_SPECIAL] == 1 || Global.DebugMode)
 				{
 				AddSkill (Global.playerglobals [(int)logicalgamerindex].CharacterMaxSpecial [(int)type]);
 				
@@ -767,7 +767,7 @@ namespace TaskForce
 
 		if (hitchain == 50 && !fightscene.IsSurvivalLevel ())
 			{
-			if (Global.playerglobals [(int)logicalgamerindex].PerksUnlocked [(int)type, (int)SpecialPerk.add5hitpoints] == 1 || Global.DebugMode)
+			if (Global.playerglobals [(int)logicalgamerindex].PerksUnlocked [(int)type, (int)PerksUniversal.MORE_HP] == 1 || Global.DebugMode)
 				{
 				health = Global.playerglobals [(int)logicalgamerindex].CharacterMaxHealth [(int)type];
 				Global.ScreenManager.PlaySound (Global.ScreenManager.oncollectsounds [3], 0.5f * Global.SoundEffectsVolume * MultiPlayerSoundSuppressionFactor (), 0, PlayerSoundPan (), false, false, false, false);
@@ -783,7 +783,7 @@ namespace TaskForce
 
 		int currentexperiencelevel = Global.playerglobals [(int)logicalgamerindex].CharacterAttributes [(int)type, 0];
 
-		if (isEnemy || IsAICharacter || Global.CurrentGameMode != ArcadeMenu.GameMode.normal || fightscene.Type == 35)
+		if (isEnemy || IsAICharacter || Global.CurrentGameMode != GameMode.CAMPAIGN || fightscene.Type == 35)
 			return;
 
 		float bonus = 1;
@@ -848,7 +848,7 @@ namespace TaskForce
 
 		int currentexperiencelevel = Global.playerglobals [(int)logicalgamerindex].CharacterAttributes [(int)type, 0];
 
-		if (isEnemy || IsAICharacter || Global.CurrentGameMode != ArcadeMenu.GameMode.normal || fightscene.Type == 35)
+		if (isEnemy || IsAICharacter || Global.CurrentGameMode != GameMode.CAMPAIGN || fightscene.Type == 35)
 			return;
 
 		float bonus = 1;

@@ -331,7 +331,7 @@ internal partial class Player
 		sprite.PlayAnimation(level, fightAnimation, idleanimation);
 	}
 
-	public void Hit(int power, bool explosion, Person hitby, Player hitbyplayer, int knockback, bool playsound, bool causesblood, bool forceknockdown)
+	public void Hit(int power, bool explosion = false, Person hitby = null, Player hitbyplayer = null, int knockback = 0, bool playsound = true, bool causesblood = false, bool forceknockdown = false)
 	{
 		if (isInvincible)
 		{
@@ -670,7 +670,7 @@ internal partial class Player
 	{
 		int soundIndex = 0;
 		float pitch = 0f;
-		if (fightscene.Type == FightSceneType.bikebridge || fightscene.Type == FightSceneType.ridebikeDLC2)
+		if (fightscene.Type == (int)FightSceneType.bikebridge || fightscene.Type == (int)FightSceneType.ridebikeDLC2)
 		{
 			pitch = fightscene.GetRandom();
 			if (pitch > 66f)
@@ -872,7 +872,7 @@ internal partial class Player
 		{
 			soundIndex = 3;
 		}
-		Global.ScreenManager.PlaySound(Global.ScreenManager.beesounds[soundIndex], 0.5f * Global.SoundEffectsVolume * MultiPlayerSoundSuppressionFactor(), pitch, PlayerSoundPan(), repitch: true);
+		Global.ScreenManager.PlaySound(Global.ScreenManager.beesounds[soundIndex], 0.5f * Global.SoundEffectsVolume * MultiPlayerSoundSuppressionFactor(), pitch, PlayerSoundPan());
 	}
 
 	public void PlayBaseballSound()

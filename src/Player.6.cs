@@ -593,7 +593,7 @@ namespace TaskForce
                 {
                     Pounce();
                 }
-                else if (type == TaskForceMember.partygirl)
+                else if (type == TaskForceMember.drkarate)
                 {
                     CraneKick();
                 }
@@ -853,7 +853,7 @@ namespace TaskForce
             bool alternate = false;
             // For these characters an engaged special turns a running kick into their kick special
             // instead of a roll.
-            if (type == TaskForceMember.partygirl || type == TaskForceMember.beekeeper || type == TaskForceMember.preston || type == TaskForceMember.robotunicorn || type == TaskForceMember.ash || type == TaskForceMember.steve || type == TaskForceMember.milkman || type == TaskForceMember.kodoshin)
+            if (type == TaskForceMember.drkarate || type == TaskForceMember.beekeeper || type == TaskForceMember.preston || type == TaskForceMember.robotunicorn || type == TaskForceMember.ash || type == TaskForceMember.steve || type == TaskForceMember.milkman || type == TaskForceMember.kodoshin)
             {
                 if (specialengaged == true)
                 {

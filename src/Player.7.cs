@@ -52,10 +52,10 @@ namespace TaskForce
                 GetInput(gameTime);
                 sprite.PlayAnimation(level, fightAnimation, idleondeathanimation);
 
-                        // Revive checks run only when canBeRevived is set. The revive button timer
+                        // Revive checks run only when CanBeRevived is set. The revive button timer
                         // counts down only in this branch, so it stays frozen while the player is
                         // alive.
-                        if (canBeRevived == true)
+                        if (CanBeRevived == true)
                         {
                             UpdateRevive(gameTime);
                         }
@@ -63,7 +63,7 @@ namespace TaskForce
 
                     //  TaskForce only has one life, however as of 1.0 we added Hizbollia mode - Used for hard bosses to tease player, 
                         //allow to try again without going to continue then main menu, less work to coding.
-                        if (Global.CurrentGameMode == GameMode.Campaign && Global.playerglobals[(int)logicalgamerindex].CampaignMode == CampaignMode.Normal || !usedonlylife && Global.HIZBOLLIAMODE == true)
+                        if (Global.CurrentGameMode == GameMode.CAMPAIGN && Global.playerglobals[(int)logicalgamerindex].CampaignMode == CampaignMode.NORMAL || !usedonlylife && Global.HIZBOLLIAMODE == true)
                         {
                             // waittocontinueTime only grows here and is never reset in this
                             // method. The 3.0 second gate stops the jump press that was held at
@@ -532,7 +532,7 @@ namespace TaskForce
                                     {
                                         //  Hold this animation.
                                     }
-                                    else if ((isHoldingPerson == false) && (sprite.Playing != holdingobjanimation) &&
+                                    else if ((isHoldingPerson == false) && (sprite.Playing != holdingobjectanimation) &&
                                      (sprite.Playing != holdingobjanimation2) &&
                                      (sprite.Playing != holdingobjanimation3) &&
                                      (sprite.Playing != backfistslowanimation) &&
@@ -871,7 +871,7 @@ namespace TaskForce
                     }
                     else if (sprite.Playing == startadsgunaimanimation)
                     {
-                        AimGun();
+                        TestAimGun();
                     }
                     else if (sprite.Playing == releasegunframeanimation)
                     {

@@ -900,7 +900,7 @@ namespace TaskForce
                         if (fightAnimation.AnimationIsDash [sprite.Playing] > 1) {
                             //dashing
                             if (!person.IsDown && person.IsEnemy && person.DashStrikeAllowed [(int)logicalgamerindex]) {
-                                strengthaddition = GetCharacterStrikeDamage(sprite.Animation.StrikeMethods [sprite.Playing], 0);
+                                strengthaddition = GetCharacterStrikeDamage((StrikeMethod)sprite.Animation.StrikeMethods [sprite.Playing], 0);
                                 person.Hit(this, null, null, strengthaddition, .1f, sprite.Animation.AnimationKnockDownFactor [sprite.Playing], false, (int)sprite.Animation.StrikeMethods [sprite.Playing]);
                                 person.DashStrikeAllowed [(int)logicalgamerindex] = false;
                             }

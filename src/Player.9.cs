@@ -129,7 +129,7 @@ namespace TaskForce
               // The perk or debug mode swaps the damage of laser, permafire and fireline for fixed
               // values; other trap types keep their own damage.
               trapplayerupgrade =
-                (Global.playerglobals[(int)logicalgamerindex].PerksUnlocked[(int)type, (int)PerkType.trapdamage1] == 1) ||
+                (Global.playerglobals[(int)logicalgamerindex].PerksUnlocked[(int)type, (int)PerksUniversal.FIRE_RESISTANCE] == 1) ||
                 Global.DebugMode;
               if (testtrap.Type == TrapType.pit)
               {

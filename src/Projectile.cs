@@ -3551,7 +3551,7 @@ namespace TaskForce
                                                 }
                                             }
                                         }
-                                        if (p.Type == (int)TaskForceMember.van)
+                                        if (p.Type == (int)PersonType.Van)
                                         {
                                             power = AdjustPowerForVan(power);
                                         }

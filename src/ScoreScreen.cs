@@ -141,7 +141,7 @@ namespace TaskForce
         {
             // Guarded so a repeated LoadContent does not create a second content manager.
             if (content == null)
-                content = new ZipContentManager(ScreenManager.ContentManager);
+                content = new ZipContentManager((ZipContentManager)ScreenManager.ContentManager);
         }
 
         public override void Update(GameTime gameTime, bool otherScreenHasFocus,
@@ -1549,7 +1549,7 @@ namespace TaskForce
 
             sb.DrawString(ScreenManager.SmallFont, s2, new Vector2(x1 + 35, y1 + 23), Color.White * alpha);
             bool canlevelup = (Global.playerglobals[(int)logicalGamerIndex].PerkPoints[(int)Character] > 0) ? true : false;
-            bool haslevelup = (Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[(int)Character, (int)CharacterAttributes.level_up] > 0) ? true : false;
+            bool haslevelup = (Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[(int)Character, (int)CharAttribs.EXPERIENCE_POINTS_TO_ASSIGN] > 0) ? true : false;
 
             if (haslevelup)
             {

@@ -567,7 +567,7 @@ namespace TaskForce
             #region OBB
             // The expansion archive is looked up in the standard Android location: <external
             // storage>/Android/obb/<package>.
-            string package = Microsoft.Xna.Framework.Game.Activity.PackageName;
+            string package = Android.App.Activity.Current.PackageName;
             string obbdir = Path.Combine(Android.OS.Environment.ExternalStorageDirectory.AbsolutePath, "Android", "obb", package);
 
             List<ExpansionDownloader.Service.DownloadInfo> infoList = new List<ExpansionDownloader.Service.DownloadInfo>();
@@ -578,7 +578,7 @@ namespace TaskForce
                 ExpansionFileType = LicenseVerificationLibrary.Policy.ApkExpansionPolicy.ExpansionFileType.MainFile
             });
 
-            Activity1 activity = (Activity1)Microsoft.Xna.Framework.Game.Activity;
+            Activity1 activity = (Activity1)Android.App.Activity.Current;
             // When the archive is missing, this thread polls every 100 ms until the activity
             // reports that the download has completed. There is no timeout, so ContentLoaded stays
             // false for as long as the download does not finish.
@@ -616,7 +616,9 @@ namespace TaskForce
                     // Redirects Song streams to the archive so MediaPlayer can open music packed
                     // in the expansion file. If mounting failed, this line is skipped and song
                     // loads later throw inside the play methods' catch blocks.
+#if ANDROID
                     Song.OnOpenStream = content.OpenJavaStream;
+#endif
                 }
                 catch(Exception e)
                 {
@@ -1115,7 +1117,7 @@ namespace TaskForce
         /// <summary>
         /// Adds a new screen to the screen manager.
         /// </summary>
-        public void AddScreen(GameScreen screen, PlayerIndex? controllingPlayer)
+        public void AddScreen(GameScreen screen, PlayerIndex? controllingPlayer = null)
         {
             Android.Util.Log.Debug("ScreenManager", "Add " + screen.GetType().Name);
             // Screen setup must come before LoadContent so the screen can reach the manager and
@@ -1285,7 +1287,7 @@ namespace TaskForce
         /// <summary>
         /// Runs cutscene screens 0 = animation 1, 1 = animation 2, 2 = animation 3, 3 = animation 4
         /// </summary>
-        public void StartCutSceneAnimation(PlayerIndex playerindex, int scenenumber, bool skippable)
+        public void StartCutSceneAnimation(PlayerIndex playerindex, int scenenumber, bool skippable = true)
         {
             AnimationScreen animation1;
             AnimationScreen2 animation2;
@@ -2564,7 +2566,7 @@ namespace TaskForce
             }
         }
 
-        public void PlaySound(SoundEffect whichsound, float vol, float pitch, float pan, bool superfluous = false, bool hit = false, bool enemyhit = false, bool swoosh = false)
+        public void PlaySound(SoundEffect whichsound, float vol, float pitch = 0, float pan = 0, bool superfluous = false, bool hit = false, bool enemyhit = false, bool swoosh = false)
         {
             // SoundEffect.Play accepts pan only in -1..1, so pan is clamped. Volume and pitch are
             // passed as given. Out-of-range values throw, and the catch leaves the sound silent.
@@ -2815,9 +2817,9 @@ namespace TaskForce
                 // Set to true whatever the file contains.
                 Global.SIMPLEKEYBOARD = true;
                 Global.Difficulty = (int)currentDifficulty;
-                // Sets the hit multiplier by difficulty: EASY 2, NORMAL and HARDCORE 1, DEBUG_EASY
+                // Sets the hit multiplier by difficulty: BABY 2, NORMAL and HARDCORE 1, DEBUG_EASY
                 // 100, anything else 1.
-                if (currentDifficulty == Difficulty.EASY)
+                if (currentDifficulty == Difficulty.BABY)
                 {
                     Global.debughitmultiplier = 2;
                 }

@@ -543,61 +543,61 @@ namespace TaskForce
 
             // Several death reasons are grouped into one displayed category here. Each += adds to
             // a field that starts at zero.
-            dashattackKills += Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)EnemyDeathReason.DASH];
-            dashattackKills += Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)EnemyDeathReason.EXECUTION];
-            dashattackKills += Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)EnemyDeathReason.KUNGFU];
-            dashattackKills += Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)EnemyDeathReason.HIDEFROMME];
-            dashattackKills += Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)EnemyDeathReason.HIDEWITHPOWERPERMIT];
-            dashattackKills += Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)EnemyDeathReason.HIT];
-            dashattackKills += Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)EnemyDeathReason.TOILET];
-            dashattackKills += Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)EnemyDeathReason.BICYCLEKICK];
+            dashattackKills += Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.flashkickclosedstance];
+            dashattackKills += Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.flashkickopenstance];
+            dashattackKills += Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.flashsweepkick];
+            dashattackKills += Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.flashdive];
+            dashattackKills += Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.flashspinkick];
+            dashattackKills += Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.supermanpunch];
+            dashattackKills += Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.motorcycledash];
+            dashattackKills += Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.bicyclekick];
             // A category with no kills gets -1, not 0. That sentinel is what Draw checks to leave
             // the row out of the list.
             if (dashattackKills > 0) totalStatsDisplayed++;
             else dashattackKills = -1;
 
-            bluntobjectKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)EnemyDeathReason.BLUNTOBJECT];
+            bluntobjectKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.bluntobject];
             if (bluntobjectKills > 0) totalStatsDisplayed++;
             else bluntobjectKills = -1;
 
             // Thrown-object and similar reasons are grouped into one projectile total.
-            projectileKills += Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)EnemyDeathReason.TRASHCAN];
-            projectileKills += Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)EnemyDeathReason.INNERTUBE];
-            projectileKills += Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)EnemyDeathReason.AXEBLADE];
-            projectileKills += Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)EnemyDeathReason.CHAINSAW];
-            projectileKills += Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)EnemyDeathReason.CROWBAR];
-            projectileKills += Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)EnemyDeathReason.PROJECTILE];
-            projectileKills += Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)EnemyDeathReason.FANGS];
-            projectileKills += Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)EnemyDeathReason.ATTACKZEN];
-            projectileKills += Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)EnemyDeathReason.BUSKER];
-            projectileKills += Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)EnemyDeathReason.FORCEFIELD];
-            projectileKills += Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)EnemyDeathReason.RADAR];
-            projectileKills += Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)EnemyDeathReason.PYRO];
-            projectileKills += Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)EnemyDeathReason.COMBATTANK];
-            projectileKills += Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)EnemyDeathReason.THROWAWAY];
-            projectileKills += Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)EnemyDeathReason.REPAIRBOT];
-            projectileKills += Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)EnemyDeathReason.ORANGECAR];
-            projectileKills += Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)EnemyDeathReason.DETRACTOR];
+            projectileKills += Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.projectiletrash];
+            projectileKills += Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.projectilesurfboard];
+            projectileKills += Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.projectileknife];
+            projectileKills += Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.projectiletree];
+            projectileKills += Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.projectilelog];
+            projectileKills += Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.projectileany];
+            projectileKills += Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.projectiledog];
+            projectileKills += Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.projectileperson];
+            projectileKills += Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.projectilesmartcar];
+            projectileKills += Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.projectilesoda];
+            projectileKills += Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.projectilenewspaper];
+            projectileKills += Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.projectilerocks];
+            projectileKills += Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.projectileammobox];
+            projectileKills += Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.projectilecrate];
+            projectileKills += Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.projectilecake];
+            projectileKills += Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.projectilebarrel];
+            projectileKills += Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.projectilecow];
             if (projectileKills > 0) totalStatsDisplayed++;
             else projectileKills = -1;
 
-            curbstompKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)EnemyDeathReason.CURBSTOMP];
+            curbstompKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.curbstomp];
             if (curbstompKills > 0) totalStatsDisplayed++;
             else curbstompKills = -1;
 
-            jumpkickKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)EnemyDeathReason.JUMPKICK];
+            jumpkickKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.jumpkick];
             if (jumpkickKills > 0) totalStatsDisplayed++;
             else jumpkickKills = -1;
 
-            craneattackKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)EnemyDeathReason.CRANEKICK];
+            craneattackKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.cranekick];
             if (craneattackKills > 0) totalStatsDisplayed++;
             else craneattackKills = -1;
 
-            backfistKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)EnemyDeathReason.BACKFIST];
+            backfistKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.spinningbackfist];
             if (backfistKills > 0) totalStatsDisplayed++;
             else backfistKills = -1;
 
-            beeattackKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)EnemyDeathReason.BEESTING];
+            beeattackKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.bees];
             if (beeattackKills > 0) totalStatsDisplayed++;
             else beeattackKills = -1;
 
@@ -607,86 +607,86 @@ namespace TaskForce
             if (conversions > 0) totalStatsDisplayed++;
             else conversions = -1;
 
-            pummelattackKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)EnemyDeathReason.PUMMEL];
+            pummelattackKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.liftandpummel];
             if (pummelattackKills > 0) totalStatsDisplayed++;
             else pummelattackKills = -1;
 
-            backbreakerattackKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)EnemyDeathReason.BACKBREAKER_KILL];
+            backbreakerattackKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.backbreaker];
             if (backbreakerattackKills > 0) totalStatsDisplayed++;
             else backbreakerattackKills = -1;
 
-            areastompKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)EnemyDeathReason.AREASTOMP];
+            areastompKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.superstomp];
             if (areastompKills > 0) totalStatsDisplayed++;
             else areastompKills = -1;
 
-            taserattackKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)EnemyDeathReason.TASER];
+            taserattackKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.stungun];
             if (taserattackKills > 0) totalStatsDisplayed++;
             else taserattackKills = -1;
 
-            headbuttKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)EnemyDeathReason.HEADBUTT];
+            headbuttKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.headbutt];
             if (headbuttKills > 0) totalStatsDisplayed++;
             else headbuttKills = -1;
 
             // Three reasons are grouped into the slingshot total.
-            slingshotattackKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)EnemyDeathReason.SLINGSHOT];
-            slingshotattackKills += Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)EnemyDeathReason.SUPERMINIGUN];
-            slingshotattackKills += Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)EnemyDeathReason.ROCKET];
+            slingshotattackKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.slingshot];
+            slingshotattackKills += Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.slingshotgrenade];
+            slingshotattackKills += Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.slingshotfireball];
             if (slingshotattackKills > 0) totalStatsDisplayed++;
             else slingshotattackKills = -1;
 
-            bicyclekickattackKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)EnemyDeathReason.BICYCLEKICK];
+            bicyclekickattackKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.bicyclekick];
             if (bicyclekickattackKills > 0) totalStatsDisplayed++;
             else bicyclekickattackKills = -1;
 
-            bombKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)EnemyDeathReason.BOMB];
+            bombKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.bomb];
             if (bombKills > 0) totalStatsDisplayed++;
             else bombKills = -1;
 
-            legsweepattackKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)EnemyDeathReason.LEGSWEEP];
+            legsweepattackKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.legsweep];
             if (legsweepattackKills > 0) totalStatsDisplayed++;
             else legsweepattackKills = -1;
 
-            slapattackKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)EnemyDeathReason.SLAP];
+            slapattackKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.slap];
             if (slapattackKills > 0) totalStatsDisplayed++;
             else slapattackKills = -1;
 
-            gunKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)EnemyDeathReason.GUN];
+            gunKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.bullet];
             if (gunKills > 0) totalStatsDisplayed++;
             else gunKills = -1;
 
-            lucitegunKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)EnemyDeathReason.LUCITEGUN];
+            lucitegunKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.lucitebullet];
             if (lucitegunKills > 0) totalStatsDisplayed++;
             else lucitegunKills = -1;
 
-            swordKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)EnemyDeathReason.SWORD];
+            swordKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.chopchopsword];
             if (swordKills > 0) totalStatsDisplayed++;
             else swordKills = -1;
 
-            psychicKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)EnemyDeathReason.MINDCONTROL];
+            psychicKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.psychicpush];
             if (psychicKills > 0) totalStatsDisplayed++;
             else psychicKills = -1;
 
-            fireballKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)EnemyDeathReason.FIREBALL];
+            fireballKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.playerfireball];
             if (fireballKills > 0) totalStatsDisplayed++;
             else fireballKills = -1;
 
-            balllightningKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)EnemyDeathReason.BOLT];
+            balllightningKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.playerballlightning];
             if (balllightningKills > 0) totalStatsDisplayed++;
             else balllightningKills = -1;
 
-            splashKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)EnemyDeathReason.SPLASH];
+            splashKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.splash];
             if (splashKills > 0) totalStatsDisplayed++;
             else splashKills = -1;
 
-            slamKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)EnemyDeathReason.SLAM];
+            slamKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.slam];
             if (slamKills > 0) totalStatsDisplayed++;
             else slamKills = -1;
 
-            heartKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)EnemyDeathReason.HEARTKICK];
+            heartKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.hearts];
             if (heartKills > 0) totalStatsDisplayed++;
             else heartKills = -1;
 
-            chairspinKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)EnemyDeathReason.CHAIROPOUNDER];
+            chairspinKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.kodoshinprojectile];
             if (chairspinKills > 0) totalStatsDisplayed++;
             else chairspinKills = -1;
         }
@@ -964,25 +964,25 @@ namespace TaskForce
                 case (0):
                     // Every character-sheet icon uses the same destination math: the centre minus
                     // 60 (half of 120). Only the sheet and source cell change from case to case.
-                    spriteBatch.Draw(ScreenManager.CharacterSpriteSheets[(int)TaskForceMember.MEAT],
+                    spriteBatch.Draw(ScreenManager.CharacterSpriteSheets[(int)TaskForceMember.steroid],
                     new Rectangle((int)(currentHighlight.X + (currentHighlight.Width * 0.5f) - 60), (int)(currentHighlight.Y + (currentHighlight.Height * 0.3f) - 60), 120, 120), new Rectangle(0, 0, 40, 40),
                     Color.White * AdjustedTransitionAlpha);
                     break;
                 //TOTAL DEATHS
                 case (1):
-                    spriteBatch.Draw(ScreenManager.CharacterSpriteSheets[(int)TaskForceMember.DRKARATE],
+                    spriteBatch.Draw(ScreenManager.CharacterSpriteSheets[(int)TaskForceMember.drkarate],
                                         new Rectangle((int)(currentHighlight.X + (currentHighlight.Width * 0.5) - 60), (int)(currentHighlight.Y + (currentHighlight.Height * 0.3) - 60), 120, 120), new Rectangle(280, 80, 40, 40),
                                         Color.White * AdjustedTransitionAlpha);
                     break;
                 //Best Combo
                 case (2):
-                    spriteBatch.Draw(ScreenManager.CharacterSpriteSheets[(int)TaskForceMember.HELLA],
+                    spriteBatch.Draw(ScreenManager.CharacterSpriteSheets[(int)TaskForceMember.hella],
                     new Rectangle((int)(currentHighlight.X + (currentHighlight.Width * 0.5) - 60), (int)(currentHighlight.Y + (currentHighlight.Height * 0.3) - 60), 120, 120), new Rectangle(320, 200, 40, 40),
                     Color.White * AdjustedTransitionAlpha);
                     break;
                 //dash attack kills
                 case (3):
-                    spriteBatch.Draw(ScreenManager.CharacterSpriteSheets[(int)TaskForceMember.WILLOW],
+                    spriteBatch.Draw(ScreenManager.CharacterSpriteSheets[(int)TaskForceMember.beekeeper],
                     new Rectangle((int)(currentHighlight.X + (currentHighlight.Width * 0.5) - 60), (int)(currentHighlight.Y + (currentHighlight.Height * 0.3) - 60), 120, 120), new Rectangle(280, 120, 40, 40),
                     Color.White * AdjustedTransitionAlpha);
                     break;
@@ -990,161 +990,161 @@ namespace TaskForce
                 case (4):
                     // Object-sheet icons use different sizes and a -50 vertical offset instead of
                     // the 40x40 character cells.
-                    spriteBatch.Draw(Global.ScreenManager.ObjectSheet[(int)MapRenderLayer.BELOWTILES],
+                    spriteBatch.Draw(Global.ScreenManager.ObjectSheet[2],
                     new Rectangle((int)(currentHighlight.X + (currentHighlight.Width * 0.5) - 60), (int)(currentHighlight.Y + (currentHighlight.Height * 0.3) - 50), 125, 100),
                     new Rectangle(512 + 24, 685, 25, 20),
                     Color.White * AdjustedTransitionAlpha);
                     break;
                 //Projectile_Kills
                 case (5):
-                    spriteBatch.Draw(Global.ScreenManager.ObjectSheet[(int)MapRenderLayer.BELOWTILES],
+                    spriteBatch.Draw(Global.ScreenManager.ObjectSheet[2],
                     new Rectangle((int)(currentHighlight.X + (currentHighlight.Width * 0.5) - 60), (int)(currentHighlight.Y + (currentHighlight.Height * 0.3) - 50), 100, 100),
                     new Rectangle(97, 74 * 16, 25, 25),
                     Color.White * AdjustedTransitionAlpha);
                     break;
                 //Curb Stomp kills
                 case (6):
-                    spriteBatch.Draw(ScreenManager.CharacterSpriteSheets[(int)TaskForceMember.OGRADY],
+                    spriteBatch.Draw(ScreenManager.CharacterSpriteSheets[(int)TaskForceMember.ogrady],
                     new Rectangle((int)(currentHighlight.X + (currentHighlight.Width * 0.5) - 60), (int)(currentHighlight.Y + (currentHighlight.Height * 0.3) - 60), 120, 120), new Rectangle(80, 80, 40, 40),
                     Color.White * AdjustedTransitionAlpha);
                     break;
                 //Jump Kick Kills
                 case (7):
-                    spriteBatch.Draw(ScreenManager.CharacterSpriteSheets[(int)TaskForceMember.KIDJUSTICE],
+                    spriteBatch.Draw(ScreenManager.CharacterSpriteSheets[(int)TaskForceMember.kid],
                     new Rectangle((int)(currentHighlight.X + (currentHighlight.Width * 0.5) - 60), (int)(currentHighlight.Y + (currentHighlight.Height * 0.3) - 60), 120, 120), new Rectangle(280, 120, 40, 40),
                     Color.White * AdjustedTransitionAlpha);
                     break;
                 //Crane Attack Kills
                 case (8):
-                    spriteBatch.Draw(ScreenManager.CharacterSpriteSheets[(int)TaskForceMember.DRKARATE],
+                    spriteBatch.Draw(ScreenManager.CharacterSpriteSheets[(int)TaskForceMember.drkarate],
                     new Rectangle((int)(currentHighlight.X + (currentHighlight.Width * 0.5) - 60), (int)(currentHighlight.Y + (currentHighlight.Height * 0.3) - 60), 120, 120), new Rectangle(0, 240, 40, 40),
                     Color.White * AdjustedTransitionAlpha);
                     break;
                 //Backfist Kills
                 case (9):
-                    spriteBatch.Draw(ScreenManager.CharacterSpriteSheets[(int)TaskForceMember.DRKARATE],
+                    spriteBatch.Draw(ScreenManager.CharacterSpriteSheets[(int)TaskForceMember.drkarate],
                     new Rectangle((int)(currentHighlight.X + (currentHighlight.Width * 0.5) - 60), (int)(currentHighlight.Y + (currentHighlight.Height * 0.3) - 60), 120, 120), new Rectangle(120, 40, 40, 40),
                     Color.White * AdjustedTransitionAlpha);
                     break;
                 //Bee Sting Kills
                 case (10):
-                    spriteBatch.Draw(ScreenManager.CharacterSpriteSheets[(int)TaskForceMember.WILLOW],
+                    spriteBatch.Draw(ScreenManager.CharacterSpriteSheets[(int)TaskForceMember.beekeeper],
                     new Rectangle((int)(currentHighlight.X + (currentHighlight.Width * 0.5) - 60), (int)(currentHighlight.Y + (currentHighlight.Height * 0.3) - 60), 120, 120), new Rectangle(160, 80, 40, 40),
                     Color.White * AdjustedTransitionAlpha);
                     break;
                 //Enemies Converted
                 case (11):
-                    spriteBatch.Draw(ScreenManager.CharacterSpriteSheets[(int)TaskForceMember.HELLA],
+                    spriteBatch.Draw(ScreenManager.CharacterSpriteSheets[(int)TaskForceMember.hella],
                     new Rectangle((int)(currentHighlight.X + (currentHighlight.Width * 0.5) - 60), (int)(currentHighlight.Y + (currentHighlight.Height * 0.3) - 60), 120, 120), new Rectangle(80, 160, 40, 40),
                     Color.White * AdjustedTransitionAlpha);
                     break;
                 //Slap Kills
                 case (12):
-                    spriteBatch.Draw(ScreenManager.CharacterSpriteSheets[(int)TaskForceMember.HELLA],
+                    spriteBatch.Draw(ScreenManager.CharacterSpriteSheets[(int)TaskForceMember.hella],
                     new Rectangle((int)(currentHighlight.X + (currentHighlight.Width * 0.5) - 60), (int)(currentHighlight.Y + (currentHighlight.Height * 0.3) - 60), 120, 120), new Rectangle(40, 240, 40, 40),
                     Color.White * AdjustedTransitionAlpha);
                     break;
                 //Pummel Kills
                 case (13):
-                    spriteBatch.Draw(ScreenManager.CharacterSpriteSheets[(int)TaskForceMember.MEAT],
+                    spriteBatch.Draw(ScreenManager.CharacterSpriteSheets[(int)TaskForceMember.steroid],
                     new Rectangle((int)(currentHighlight.X + (currentHighlight.Width * 0.5) - 60), (int)(currentHighlight.Y + (currentHighlight.Height * 0.3) - 60), 120, 120), new Rectangle(200, 240, 40, 40),
                     Color.White * AdjustedTransitionAlpha);
                     break;
                 //Backbreaker Kills
                 case (14):
-                    spriteBatch.Draw(ScreenManager.CharacterSpriteSheets[(int)TaskForceMember.MEAT],
+                    spriteBatch.Draw(ScreenManager.CharacterSpriteSheets[(int)TaskForceMember.steroid],
                     new Rectangle((int)(currentHighlight.X + (currentHighlight.Width * 0.5) - 60), (int)(currentHighlight.Y + (currentHighlight.Height * 0.3) - 60), 120, 120), new Rectangle(120, 80, 40, 40),
                     Color.White * AdjustedTransitionAlpha);
                     break;
                 //Area Stomp Kills
                 case (15):
-                    spriteBatch.Draw(ScreenManager.CharacterSpriteSheets[(int)TaskForceMember.MEAT],
+                    spriteBatch.Draw(ScreenManager.CharacterSpriteSheets[(int)TaskForceMember.steroid],
                     new Rectangle((int)(currentHighlight.X + (currentHighlight.Width * 0.5) - 60), (int)(currentHighlight.Y + (currentHighlight.Height * 0.3) - 60), 120, 120), new Rectangle(80, 80, 40, 40),
                     Color.White * AdjustedTransitionAlpha);
                     break;
                 //Taser Kills
                 case (16):
-                    spriteBatch.Draw(ScreenManager.CharacterSpriteSheets[(int)TaskForceMember.OGRADY],
+                    spriteBatch.Draw(ScreenManager.CharacterSpriteSheets[(int)TaskForceMember.ogrady],
                     new Rectangle((int)(currentHighlight.X + (currentHighlight.Width * 0.5) - 60), (int)(currentHighlight.Y + (currentHighlight.Height * 0.3) - 60), 120, 120), new Rectangle(0, 200, 40, 40),
                     Color.White * AdjustedTransitionAlpha);
                     break;
                 //Headbutt kills
                 case (17):
-                    spriteBatch.Draw(ScreenManager.CharacterSpriteSheets[(int)TaskForceMember.OGRADY],
+                    spriteBatch.Draw(ScreenManager.CharacterSpriteSheets[(int)TaskForceMember.ogrady],
                     new Rectangle((int)(currentHighlight.X + (currentHighlight.Width * 0.5) - 60), (int)(currentHighlight.Y + (currentHighlight.Height * 0.3) - 60), 120, 120), new Rectangle(40, 80, 40, 40),
                     Color.White * AdjustedTransitionAlpha);
                     break;
                 //Slingshot kills
                 case (18):
-                    spriteBatch.Draw(ScreenManager.CharacterSpriteSheets[(int)TaskForceMember.KIDJUSTICE],
+                    spriteBatch.Draw(ScreenManager.CharacterSpriteSheets[(int)TaskForceMember.kid],
                     new Rectangle((int)(currentHighlight.X + (currentHighlight.Width * 0.5) - 60), (int)(currentHighlight.Y + (currentHighlight.Height * 0.3) - 60), 120, 120), new Rectangle(40, 120, 40, 40),
                     Color.White * AdjustedTransitionAlpha);
                     break;
                 //Bicycle Kick Kills
                 case (19):
-                    spriteBatch.Draw(ScreenManager.CharacterSpriteSheets[(int)TaskForceMember.KIDJUSTICE],
+                    spriteBatch.Draw(ScreenManager.CharacterSpriteSheets[(int)TaskForceMember.kid],
                     new Rectangle((int)(currentHighlight.X + (currentHighlight.Width * 0.5) - 60), (int)(currentHighlight.Y + (currentHighlight.Height * 0.3) - 60), 120, 120), new Rectangle(240, 40, 40, 40),
                     Color.White * AdjustedTransitionAlpha);
                     break;
                 //Bomb Kills
                 case (20):
-                    spriteBatch.Draw(ScreenManager.CharacterSpriteSheets[(int)TaskForceMember.DECAP],
+                    spriteBatch.Draw(ScreenManager.CharacterSpriteSheets[(int)TaskForceMember.decapitan],
                     new Rectangle((int)(currentHighlight.X + (currentHighlight.Width * 0.5) - 60), (int)(currentHighlight.Y + (currentHighlight.Height * 0.3) - 60), 120, 120), new Rectangle(120, 80, 40, 40),
                     Color.White * AdjustedTransitionAlpha);
                     break;
                 //Legsweep Kills
                 case (21):
-                    spriteBatch.Draw(ScreenManager.CharacterSpriteSheets[(int)TaskForceMember.DECAP],
+                    spriteBatch.Draw(ScreenManager.CharacterSpriteSheets[(int)TaskForceMember.decapitan],
                     new Rectangle((int)(currentHighlight.X + (currentHighlight.Width * 0.5) - 60), (int)(currentHighlight.Y + (currentHighlight.Height * 0.3) - 60), 120, 120), new Rectangle(320, 200, 40, 40),
                     Color.White * AdjustedTransitionAlpha);
                     break;
                 case (22):
-                    spriteBatch.Draw(ScreenManager.CharacterSpriteSheets[(int)TaskForceMember.STEVEN],
+                    spriteBatch.Draw(ScreenManager.CharacterSpriteSheets[(int)TaskForceMember.steve],
                     new Rectangle((int)(currentHighlight.X + (currentHighlight.Width * 0.5) - 60), (int)(currentHighlight.Y + (currentHighlight.Height * 0.3) - 60), 120, 120), new Rectangle(0, 240, 40, 40),
                     Color.White * AdjustedTransitionAlpha);
                     break;
                 case (23):
-                    spriteBatch.Draw(ScreenManager.CharacterSpriteSheets[(int)TaskForceMember.LUCITESTEVEN],
+                    spriteBatch.Draw(ScreenManager.CharacterSpriteSheets[(int)TaskForceMember.steve],
                     new Rectangle((int)(currentHighlight.X + (currentHighlight.Width * 0.5) - 60), (int)(currentHighlight.Y + (currentHighlight.Height * 0.3) - 60), 120, 120), new Rectangle(40, 240, 40, 40),
                     Color.White * AdjustedTransitionAlpha);
                     break;
                 case (24):
-                    spriteBatch.Draw(ScreenManager.CharacterSpriteSheets[(int)TaskForceMember.LADYCHOPCHOP],
+                    spriteBatch.Draw(ScreenManager.CharacterSpriteSheets[(int)TaskForceMember.lastboss],
                     new Rectangle((int)(currentHighlight.X + (currentHighlight.Width * 0.5) - 60), (int)(currentHighlight.Y + (currentHighlight.Height * 0.3) - 60), 120, 120), new Rectangle(120, 80, 40, 40),
                     Color.White * AdjustedTransitionAlpha);
                     break;
                 case (25):
-                    spriteBatch.Draw(ScreenManager.CharacterSpriteSheets[(int)TaskForceMember.ASH],
+                    spriteBatch.Draw(ScreenManager.CharacterSpriteSheets[(int)TaskForceMember.ash],
                     new Rectangle((int)(currentHighlight.X + (currentHighlight.Width * 0.5) - 60), (int)(currentHighlight.Y + (currentHighlight.Height * 0.3) - 60), 120, 120), new Rectangle(0, 280, 40, 40),
                     Color.White * AdjustedTransitionAlpha);
                     break;
                 case (26):
-                    spriteBatch.Draw(ScreenManager.CharacterSpriteSheets[(int)TaskForceMember.DRKARATE],
+                    spriteBatch.Draw(ScreenManager.CharacterSpriteSheets[(int)TaskForceMember.drkarate],
                     new Rectangle((int)(currentHighlight.X + (currentHighlight.Width * 0.5) - 60), (int)(currentHighlight.Y + (currentHighlight.Height * 0.3) - 60), 120, 120), new Rectangle(240, 240, 40, 40),
                     Color.White * AdjustedTransitionAlpha);
                     break;
                 case (27):
-                    spriteBatch.Draw(ScreenManager.CharacterSpriteSheets[(int)TaskForceMember.ZOTMEISTER],
+                    spriteBatch.Draw(ScreenManager.CharacterSpriteSheets[(int)TaskForceMember.zotmeister],
                     new Rectangle((int)(currentHighlight.X + (currentHighlight.Width * 0.5) - 60), (int)(currentHighlight.Y + (currentHighlight.Height * 0.3) - 60), 120, 120), new Rectangle(240, 240, 40, 40),
                     Color.White * AdjustedTransitionAlpha);
                     break;
                 case (28):
-                    spriteBatch.Draw(ScreenManager.CharacterSpriteSheets[(int)TaskForceMember.DRKARATE],
+                    spriteBatch.Draw(ScreenManager.CharacterSpriteSheets[(int)TaskForceMember.drkarate],
                     new Rectangle((int)(currentHighlight.X + (currentHighlight.Width * 0.5) - 60), (int)(currentHighlight.Y + (currentHighlight.Height * 0.3) - 60), 120, 120), new Rectangle(80, 80, 40, 40),
                     Color.White * AdjustedTransitionAlpha);
                     break;
                 case (29):
-                    spriteBatch.Draw(ScreenManager.CharacterSpriteSheets[(int)TaskForceMember.WILLOW],
+                    spriteBatch.Draw(ScreenManager.CharacterSpriteSheets[(int)TaskForceMember.beekeeper],
                     new Rectangle((int)(currentHighlight.X + (currentHighlight.Width * 0.5) - 60), (int)(currentHighlight.Y + (currentHighlight.Height * 0.3) - 60), 120, 120), new Rectangle(320, 80, 40, 40),
                     Color.White * AdjustedTransitionAlpha);
                     break;
                 case (30):
-                    spriteBatch.Draw(ScreenManager.CharacterSpriteSheets[(int)TaskForceMember.HELLA],
+                    spriteBatch.Draw(ScreenManager.CharacterSpriteSheets[(int)TaskForceMember.hella],
                     new Rectangle((int)(currentHighlight.X + (currentHighlight.Width * 0.5) - 60), (int)(currentHighlight.Y + (currentHighlight.Height * 0.3) - 60), 120, 120), new Rectangle(280, 40, 40, 40),
                     Color.White * AdjustedTransitionAlpha);
                     break;
                 case (31):
-                    spriteBatch.Draw(ScreenManager.CharacterSpriteSheets[(int)TaskForceMember.KODESHIN],
+                    spriteBatch.Draw(ScreenManager.CharacterSpriteSheets[(int)TaskForceMember.kodoshin],
                     new Rectangle((int)(currentHighlight.X + (currentHighlight.Width * 0.5) - 60), (int)(currentHighlight.Y + (currentHighlight.Height * 0.3) - 60), 120, 120), new Rectangle(0, 0, 40, 40),
                     Color.White * AdjustedTransitionAlpha);
                     break;
@@ -1495,7 +1495,7 @@ namespace TaskForce
                 {
                     // Its position is fixed below the eighth row: 315 = 7 rows * 45 px.
                     y = (int)((spriteBatch.GraphicsDevice.Viewport.Height) * 0.1f) + (int)(frameheight) + padding + 20 + 315 + highlightHeight + 15;
-                    spriteBatch.Draw(Global.ScreenManager.ObjectSheet[(int)MapRenderLayer.BELOWTILES], new Rectangle(x + (xSize / 2), y, 26, 14),
+                    spriteBatch.Draw(Global.ScreenManager.ObjectSheet[2], new Rectangle(x + (xSize / 2), y, 26, 14),
                       new Rectangle(416, 896, 13, 7), Color.Lime * TransitionAlpha);
                 }                                                             
 

@@ -4,23 +4,6 @@ using Microsoft.Xna.Framework.Graphics;
 
 namespace TaskForce
 {
-    enum TrapType
-    {
-        fire,
-        fireline,
-        permafire,
-        spikes,
-        steamvent,
-        barrel,
-        friendlyfire,
-        pit,
-        mine,
-        growingfire,
-        chargebomb,
-        septile,
-        bomb
-    }
-
     class Trap
     {
         float soundvol = 0.25f;

@@ -411,7 +411,7 @@ namespace TaskForce
             // The origin (208,111) is the centre of the 416x222 source rectangle. At scale 2 the
             // picture covers 832x444 pixels, centred 450 pixels left of the right edge and halfway
             // down the screen.
-            spriteBatch.Draw(Global.ScreenManager.ObjectSheet[(int)OBJECTSHEET.T_CONTROLLERKEYBOARD], new Vector2(width - 450, height / 2), new Rectangle(2, 1823, 416, 222), Color.White, 0f, new Vector2(208, 111), 2, SpriteEffects.None, 1f);
+            spriteBatch.Draw(Global.ScreenManager.ObjectSheet[2], new Vector2(width - 450, height / 2), new Rectangle(2, 1823, 416, 222), Color.White, 0f, new Vector2(208, 111), 2, SpriteEffects.None, 1f);
 
             // The list starts 5% of the width in from the left and 10% of the height down. The two
             // hint lines are centred horizontally.
