@@ -2,9 +2,9 @@
 """Builds a blank placeholder for every asset in content/assets.txt, where the game reads it.
 
 The art and sound are not in the repository. Each texture becomes a plain one-colour texture, each sound a short
-silence, each song a short silent Ogg, the video an empty clip for the stand-in player; the SpriteFonts are built
-from Debian's DejaVu fonts with the MonoGame content builder, so text shows. Effects are left out (the game loads
-them inside try/catch).
+silence, each song a short silent Ogg, the video an empty clip for the stand-in player, each effect one that draws plainly
+(a missing effect would leave the rest of ScreenManager's texture group unloaded); the SpriteFonts are built from
+Debian's DejaVu fonts with the MonoGame content builder, so text shows.
 
 Written:
 - Content/ at the project root (copied beside the program by the build): the fonts, what loads before the
@@ -79,6 +79,15 @@ def video():
     return xnb(["Microsoft.Xna.Framework.Content.VideoReader, TaskForce"], struct.pack("<i", 1000))
 
 
+def effect():
+    # An MGFX effect (version 10, OpenGL profile) with one technique of one pass that sets no shader and no state,
+    # so whatever draws through it draws plainly.
+    body = (struct.pack("<iiii", 0, 0, 0, 1) + string7("Technique1") + struct.pack("<ii", 0, 1) + string7("P0")
+            + struct.pack("<iii", 0, -1, -1) + b"\0\0\0" + b"MGFX")
+    mgfx = b"MGFX\x0a\x00" + struct.pack("<i", 0x7A5E1F) + body
+    return xnb(["Microsoft.Xna.Framework.Content.EffectReader"], struct.pack("<i", len(mgfx)) + mgfx)
+
+
 def fonts(folder):
     """Builds the SpriteFonts with the MonoGame content builder (dotnet tool dotnet-mgcb, see dotnet-tools.json)."""
     with tempfile.TemporaryDirectory() as tmp:
@@ -116,6 +125,8 @@ def main():
             built[name] = texture(name)
         elif kind == "SoundEffect":
             built[name] = sound()
+        elif kind == "Effect":
+            built[name] = effect()
         elif kind == "Video":
             built[name] = video()
         elif kind == "Song":

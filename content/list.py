@@ -9,7 +9,7 @@ root = os.path.dirname(os.path.dirname(os.path.abspath(__file__)))
 assets = {}
 for path in glob.glob(os.path.join(root, "src", "**", "*.cs"), recursive=True):
     text = open(path, encoding="utf-8", errors="replace").read()
-    for kind, name in re.findall(r'Load<(\w+)>\(\s*@?"([^"]+)"', text):
+    for kind, name in re.findall(r'Load\s*<(\w+)>\s*\(\s*@?"([^"]+)"', text):
         assets[name] = kind
     for name in re.findall(r'"((?:Graphics|Hizbollia)/[^"]*[^"/])"', text):
         assets.setdefault(name, "Texture2D")
