@@ -266,9 +266,13 @@ namespace TaskForce
             {
                 playerglobals[i] = new PlayerGlobals(i);
             }
+            for (int i = 0; i < hinttext.Length; i++)
+                hinttext[i] = "";
             movelist = new string[characternames.Length, numberofmovesinmovelist, 7];
             for (int i = 0; i < characternames.Length; i++)
             {
+                // Two name lines per fighter: its TaskForceMember name, then an empty line.
+                characternames[i] = (i % 2 == 0) ? ((TaskForceMember)(i / 2)).ToString() : "";
                 for (int j = 0; j < numberofmovesinmovelist; j++)
                 {
                     for (int k = 0; k < 7; k++)

@@ -164,7 +164,13 @@ namespace TaskForce
             new LootType("Ticket", 1000, 0, 0),
             new LootType("Ticket", 1000, 0, 0),
             new LootType("Chemical Computer", 1000, 10, 10),
-            new LootType("Gas Mask", 1000, 10, 10)
+            new LootType("Gas Mask", 1000, 10, 10),
+            new LootType("Ryo", 0, 0, 0),
+            new LootType("Ritual Gong", 0, 0, 0),
+            new LootType("Isho", 0, 0, 0),
+            new LootType("Katana", 0, 0, 0),
+            new LootType("Illusion Beam Shard", 0, 0, 0),
+            new LootType("Gas", 0, 0, 0)
         };
         public int PointValue;
         public Color Color;

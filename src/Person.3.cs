@@ -21,8 +21,8 @@ namespace TaskForce
             bodysize = 0;
             shadow = Level.Content.Load<Texture2D>("Graphics/Overlays/Shadow");
             currentplayertarget = 0;
-            // Each type code maps to one setup method. Codes with no case leave only the defaults
-            // above. Case 146 reuses the same kidnapper setup as case 81.
+            // Each type code maps to one setup method. Case 146 reuses the same kidnapper setup as
+            // case 81.
             switch (type)
             {
                 //grunts
@@ -787,6 +787,10 @@ namespace TaskForce
                     break;
                 case 204:
                     InitiateHizbolliaMullahDoom();
+                    break;
+                default:
+                    // Kinds past Last have no setup of their own and fight as plain thugs.
+                    InitiateRandomThug();
                     break;
             }
             // Collision box derived from the animation frame, so every setup branch must create
