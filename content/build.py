@@ -51,8 +51,11 @@ def texture(name):
     white = name in ("blank", "pixelsheet")
     w = h = 64
     pixel = b"\xff\xff\xff\xff" if white else b"\x40\x40\x48\xff"
+    data = bytearray(pixel * (w * h))
+    if name == "pixelsheet":  # the screens stretch its texel (1,1) as their dark backdrop
+        data[(w + 1) * 4:(w + 2) * 4] = b"\0\0\0\xff"
     return xnb(["Microsoft.Xna.Framework.Content.Texture2DReader"],
-               struct.pack("<iIIII", 0, w, h, 1, w * h * 4) + pixel * (w * h))
+               struct.pack("<iIIII", 0, w, h, 1, w * h * 4) + bytes(data))
 
 
 def sound():

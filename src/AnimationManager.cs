@@ -5,6 +5,7 @@ namespace TaskForce
 {
     /// <summary>
     /// Strike box kinds a person's animation can strike with; 0 means the animation does not strike.
+    /// Person.TestStrikeCollision reads them as StrikeMethod numbers, so 1 to 5 follow that order.
     /// </summary>
     enum BoxType
     {
@@ -12,11 +13,11 @@ namespace TaskForce
         punch,
         elbow,
         kick,
-        sweepkick,
+        jumpkick,
         swingblunt,
         kickleft,
         sweepkickleft,
-        jumpkick
+        sweepkick
     }
 
     /// <summary>
@@ -111,6 +112,17 @@ namespace TaskForce
                 AnimationStrikeBox[a] = (int)BoxType.jumpkick;
             foreach (int a in new int[] { 24, 45 })
                 AnimationStrikeBox[a] = (int)BoxType.swingblunt;
+
+            // A person tests its strike, and releases its shots, only while the move leaves it in
+            // control; the lock keeps the AI from starting another move before then.
+            for (int a = 0; a < AnimationCount; a++)
+            {
+                if (AnimationStrikeBox[a] > 0 || a == 17 || a == 54 || a == 55 || a == 122 || a == 130 || a == 131)
+                {
+                    AnimationPlayerControl[a] = true;
+                    AnimationLock[a] = true;
+                }
+            }
         }
 
         /// <summary>

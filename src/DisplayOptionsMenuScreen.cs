@@ -24,7 +24,7 @@ namespace TaskForce
         bool KeyBoardOnly = false;
         /// <summary>
         /// These are static so the levels stay the same when the menu is reopened within a session.
-        /// They are not loaded here.
+        /// The constructor sets the two volume levels from the current volumes.
         /// </summary>
         static SoundLevel currentMusicVolume = SoundLevel.Normal;
         static SoundLevel currentSoundEffectsVolume = SoundLevel.Normal;
@@ -53,6 +53,9 @@ namespace TaskForce
             // Sets fullscreenallowed to false, so the fullscreen handler always shows the
             // resolution message.
             FullScreenAllowed();
+            // The volume levels written on closing are taken from the current volumes, as the options screen does.
+            currentMusicVolume = Global.MusicVolume == 0 ? SoundLevel.Off : Global.MusicVolume == 0.5f ? SoundLevel.Quiet : SoundLevel.Normal;
+            currentSoundEffectsVolume = Global.SoundEffectsVolume == 0 ? SoundLevel.Off : Global.SoundEffectsVolume == 0.5f ? SoundLevel.Quiet : SoundLevel.Normal;
 
             debugMenuEntry = new MenuEntry(string.Empty);
             enemyhealthbarsMenuEntry = new MenuEntry(string.Empty);

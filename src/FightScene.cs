@@ -541,7 +541,10 @@ public int TutorialTriggerNumber
 
         Texture2D background;
 
-        string background_name;
+        /// <summary>
+        /// "none" until a layout names one, so a scene with no layout renders no base texture.
+        /// </summary>
+        string background_name = "none";
 
         public string Background_Name
         {

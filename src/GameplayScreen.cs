@@ -124,6 +124,9 @@ namespace TaskForce
                 {
                     o.Update(gameTime);
                 }
+                // A locked tutorial holds the players until its overlay has gone.
+                if (level.FightScene != null && level.FightScene.LockedTutorialOn && !tutorialobjects.Exists(o => o.IsActive))
+                    level.FightScene.EndTutorial();
             }
         }
 

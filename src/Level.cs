@@ -251,11 +251,21 @@ namespace TaskForce
             fightscene = new FightScene(this, gameplayscreen.ScreenManager, gameplayscreen, fightindex);
             fightscene.EntryPoint = entrypoint;
             new Level_Populate(content, fightscene, this, ((FightSceneType)fightindex).ToString());
+            // The progress line starts at the layout's first stop, which alerts the first wave.
+            if (fightscene.ProgressList != null)
+            {
+                fightscene.PlayerProgressLine = fightscene.ProgressList[0];
+                foreach (Person p in fightscene.Persons)
+                    p.TestProgress(fightscene.PlayerProgressLine);
+            }
 
             Vector2[] starts = { fightscene.Player1Start, fightscene.Player2Start, fightscene.Player3Start, fightscene.Player4Start };
             for (int i = 0; i < 4; i++)
             {
                 fightscene.Players.Add(new Player(this, fightscene, starts[i], (TaskForceMember)Global.playercharacter[i], (LogicalGamerIndex)i));
+                // A slot nobody joined starts dead, until its player joins through Continue.
+                if (!Global.playerisactive[i])
+                    fightscene.Players[i].Deactivate();
             }
             fightscene.UpdateLivePlayerList();
             fightscene.RenderBackground();

@@ -532,7 +532,9 @@ namespace TaskForce
                                     {
                                         //  Hold this animation.
                                     }
-                                    else if ((isHoldingPerson == false) && (sprite.Playing != holdingobjectanimation) &&
+                                    // A lifted item is held until it is released, whatever pose the
+                                    // holder stands in (lifting, setting down, throwing).
+                                    else if ((isHoldingPerson == false) && (liftedobject == null || !liftedobject.IsHeldByPlayer) && (sprite.Playing != holdingobjectanimation) &&
                                      (sprite.Playing != holdingobjanimation2) &&
                                      (sprite.Playing != holdingobjanimation3) &&
                                      (sprite.Playing != backfistslowanimation) &&

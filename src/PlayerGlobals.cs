@@ -117,6 +117,9 @@ namespace TaskForce
         {
             bool newcard = false;
             LevelsBeaten[type] = 1;
+            // Slot one is never sent UnlockCharacterAfterLevelDefeated on a cleared level; it gets
+            // the level's characters here.
+            UnlockCharacterAfterLevelDefeated((FightSceneType)type);
             if (!alive)
                 return false;
 
@@ -128,6 +131,8 @@ namespace TaskForce
             }
             if (character == TaskForceMember.zotmeister)
                 newcard |= UnlockCard(92);
+            if (character == TaskForceMember.steve)
+                newcard |= UnlockCard(93);
             if (character == TaskForceMember.ash)
                 newcard |= UnlockCard(94);
             if (character == TaskForceMember.kodoshin)
@@ -136,6 +141,8 @@ namespace TaskForce
                 newcard |= UnlockCard(98);
             if (character == TaskForceMember.milkman && EnemyTypeKilled[(int)PersonType.Milkman] > 0)
                 newcard |= UnlockCard(89);
+            if (character == TaskForceMember.lastboss && LevelsBeaten[(int)FightSceneType.FinalBattle] > 0)
+                newcard |= UnlockCard(90);
 
             for (int i = 0; i < TeamCards.GetLength(0); i++)
             {
@@ -239,7 +246,8 @@ namespace TaskForce
             if (Items[(int)LootNames.Tomato] >= 2 && Items[(int)LootNames.Eggplant] >= 2 && Items[(int)LootNames.Corn] >= 2
                 && Items[(int)LootNames.Carrot] >= 2 && Items[(int)LootNames.Pepper] >= 2)
                 newcard |= UnlockCard(25);
-            if (Items[(int)LootNames.Red_Soda] >= 10 && Items[(int)LootNames.Sports_Drink] >= 5)
+            int colas = ItemCount(LootNames.Blue_Soda, LootNames.Red_Soda, LootNames.Yellow_Soda);
+            if (colas >= 10 && Items[(int)LootNames.Sports_Drink] >= 5)
                 newcard |= UnlockCard(26);
             if (Items[(int)LootNames.First_Aid_Kit] >= 2 && Items[(int)LootNames.D_Battery] >= 3 && Items[(int)LootNames.Walkie_Talkie] >= 2
                 && Items[(int)LootNames.Flashlight] >= 1 && Items[(int)LootNames.Duct_Tape] >= 1 && Items[(int)LootNames.Pocket_Knife] >= 1)
@@ -249,10 +257,10 @@ namespace TaskForce
             if (Items[(int)LootNames.Tomato] >= 3 && Items[(int)LootNames.Garlic] >= 1
                 && ItemCount(LootNames.Red_Chili_Pepper, LootNames.Green_Chili_Pepper, LootNames.Habanero_Pepper, LootNames.Chipolte_Pepper) >= 5)
                 newcard |= UnlockCard(29);
-            if (Items[(int)LootNames.Red_Soda] >= 1 && ItemCount(LootNames.Cupcake, LootNames.Chocolate_Cupcake) >= 1
+            if (colas >= 1 && Items[(int)LootNames.Cupcake] >= 1 && Items[(int)LootNames.Chocolate_Cupcake] >= 1
                 && Items[(int)LootNames.Cheesecake] >= 1 && Items[(int)LootNames.Icecream_Sandwich] >= 1)
                 newcard |= UnlockCard(30);
-            if (ItemCount(LootNames.Blue_Soda, LootNames.Yellow_Soda) >= 3 && Items[(int)LootNames.Watermelon] >= 2
+            if (colas >= 3 && Items[(int)LootNames.Watermelon] >= 2
                 && Items[(int)LootNames.Hotdog] >= 2 && Items[(int)LootNames.Hamburger] >= 2)
                 newcard |= UnlockCard(31);
             if (ItemCount(LootNames.Cherry, LootNames.Banana, LootNames.Honeoye_Strawberry, LootNames.Plantain, LootNames.Red_Apple,
@@ -324,9 +332,13 @@ namespace TaskForce
 
         // Boss, card.
         static readonly int[,] BossCards = {
+            { (int)PersonType.HugeAliAlsawaf, 81 },
+            { (int)PersonType.HugeBikerBoss, 82 },
             { (int)PersonType.HugeYachtBoss, 83 },
             { (int)PersonType.Hans, 84 },
+            { (int)PersonType.HugeCultBoss, 85 },
             { (int)PersonType.NurseKungFuBoss, 86 },
+            { (int)PersonType.HugeConstructionSiteBoss, 87 },
             { (int)PersonType.Kony, 88 } };
 
         /// <summary>

@@ -2804,6 +2804,92 @@ namespace TaskForce
                             }
                         });
                     }
+                    // Key bindings, in the order the key binding screens write them.
+                    if (Global.SaveDevice.FileExists(Global.containerName, Global.fileName_keybindings))
+                    {
+                        Global.SaveDevice.Load(Global.containerName, Global.fileName_keybindings, stream =>
+                        {
+                            using (StreamReader r = new StreamReader(stream))
+                            {
+                                Global.KeyBindings.SIMPLEPUNCH = (Keys)Int32.Parse(r.ReadLine());
+                                Global.KeyBindings.SIMPLESPECIAL = (Keys)Int32.Parse(r.ReadLine());
+                                Global.KeyBindings.SIMPLEGRAB = (Keys)Int32.Parse(r.ReadLine());
+                                Global.KeyBindings.SIMPLEJUMP = (Keys)Int32.Parse(r.ReadLine());
+                                Global.KeyBindings.MoveUp = (Keys)Int32.Parse(r.ReadLine());
+                                r.ReadLine();
+                                Global.KeyBindings.MoveDown = (Keys)Int32.Parse(r.ReadLine());
+                                Global.KeyBindings.MoveLeft = (Keys)Int32.Parse(r.ReadLine());
+                                Global.KeyBindings.MoveRight = (Keys)Int32.Parse(r.ReadLine());
+                                Global.KeyBindings.ROLL = (Keys)Int32.Parse(r.ReadLine());
+                                Global.KeyBindings.SIMPLESPECIAL2 = (Keys)Int32.Parse(r.ReadLine());
+                                Global.KeyBindings.SIMPLESPECIAL3 = (Keys)Int32.Parse(r.ReadLine());
+                                Global.KeyBindings.HEAL = (Keys)Int32.Parse(r.ReadLine());
+                                Global.KeyBindings.DEFEND = (Keys)Int32.Parse(r.ReadLine());
+                                Global.KeyBindings.IconButton = (Keys)Int32.Parse(r.ReadLine());
+                                Global.KeyBindings.SIMPLEKICK = (Keys)Int32.Parse(r.ReadLine());
+                                Global.KeyBindings.MoveUpP1FULL = (Keys)Int32.Parse(r.ReadLine());
+                                Global.KeyBindings.MoveDownP1FULL = (Keys)Int32.Parse(r.ReadLine());
+                                Global.KeyBindings.MoveLeftP1FULL = (Keys)Int32.Parse(r.ReadLine());
+                                Global.KeyBindings.MoveRightP1FULL = (Keys)Int32.Parse(r.ReadLine());
+                                Global.KeyBindings.PunchP1FULL = (Keys)Int32.Parse(r.ReadLine());
+                                Global.KeyBindings.KickP1FULL = (Keys)Int32.Parse(r.ReadLine());
+                                Global.KeyBindings.JumpP1FULL = (Keys)Int32.Parse(r.ReadLine());
+                                Global.KeyBindings.GrabP1FULL = (Keys)Int32.Parse(r.ReadLine());
+                                Global.KeyBindings.ROLLLP1FULL = (Keys)Int32.Parse(r.ReadLine());
+                                Global.KeyBindings.ROLLRP1FULL = (Keys)Int32.Parse(r.ReadLine());
+                                Global.KeyBindings.RTP1FULL = (Keys)Int32.Parse(r.ReadLine());
+                                Global.KeyBindings.LTP1FULL = (Keys)Int32.Parse(r.ReadLine());
+                                Global.KeyBindings.LBP1FULL = (Keys)Int32.Parse(r.ReadLine());
+                                Global.KeyBindings.RBP1FULL = (Keys)Int32.Parse(r.ReadLine());
+                                Global.KeyBindings.STICKBUTTONP1FULL = (Keys)Int32.Parse(r.ReadLine());
+                                Global.KeyBindings.MoveUpP2FULL = (Keys)Int32.Parse(r.ReadLine());
+                                Global.KeyBindings.MoveDownP2FULL = (Keys)Int32.Parse(r.ReadLine());
+                                Global.KeyBindings.MoveLeftP2FULL = (Keys)Int32.Parse(r.ReadLine());
+                                Global.KeyBindings.MoveRightP2FULL = (Keys)Int32.Parse(r.ReadLine());
+                                Global.KeyBindings.PunchP2FULL = (Keys)Int32.Parse(r.ReadLine());
+                                Global.KeyBindings.KickP2FULL = (Keys)Int32.Parse(r.ReadLine());
+                                Global.KeyBindings.JumpP2FULL = (Keys)Int32.Parse(r.ReadLine());
+                                Global.KeyBindings.GrabP2FULL = (Keys)Int32.Parse(r.ReadLine());
+                                Global.KeyBindings.ROLLLP2FULL = (Keys)Int32.Parse(r.ReadLine());
+                                Global.KeyBindings.ROLLRP2FULL = (Keys)Int32.Parse(r.ReadLine());
+                                Global.KeyBindings.RTP2FULL = (Keys)Int32.Parse(r.ReadLine());
+                                Global.KeyBindings.LTP2FULL = (Keys)Int32.Parse(r.ReadLine());
+                                Global.KeyBindings.LBP2FULL = (Keys)Int32.Parse(r.ReadLine());
+                                Global.KeyBindings.RBP2FULL = (Keys)Int32.Parse(r.ReadLine());
+                                Global.KeyBindings.STICKBUTTONP2FULL = (Keys)Int32.Parse(r.ReadLine());
+                                Global.KeyBindings.MoveUpP3FULL = (Keys)Int32.Parse(r.ReadLine());
+                                Global.KeyBindings.MoveDownP3FULL = (Keys)Int32.Parse(r.ReadLine());
+                                Global.KeyBindings.MoveLeftP3FULL = (Keys)Int32.Parse(r.ReadLine());
+                                Global.KeyBindings.MoveRightP3FULL = (Keys)Int32.Parse(r.ReadLine());
+                                Global.KeyBindings.PunchP3FULL = (Keys)Int32.Parse(r.ReadLine());
+                                Global.KeyBindings.KickP3FULL = (Keys)Int32.Parse(r.ReadLine());
+                                Global.KeyBindings.JumpP3FULL = (Keys)Int32.Parse(r.ReadLine());
+                                Global.KeyBindings.GrabP3FULL = (Keys)Int32.Parse(r.ReadLine());
+                                Global.KeyBindings.ROLLLP3FULL = (Keys)Int32.Parse(r.ReadLine());
+                                Global.KeyBindings.ROLLRP3FULL = (Keys)Int32.Parse(r.ReadLine());
+                                Global.KeyBindings.RTP3FULL = (Keys)Int32.Parse(r.ReadLine());
+                                Global.KeyBindings.LTP3FULL = (Keys)Int32.Parse(r.ReadLine());
+                                Global.KeyBindings.LBP3FULL = (Keys)Int32.Parse(r.ReadLine());
+                                Global.KeyBindings.RBP3FULL = (Keys)Int32.Parse(r.ReadLine());
+                                Global.KeyBindings.STICKBUTTONP3FULL = (Keys)Int32.Parse(r.ReadLine());
+                                Global.KeyBindings.MoveUpP4FULL = (Keys)Int32.Parse(r.ReadLine());
+                                Global.KeyBindings.MoveDownP4FULL = (Keys)Int32.Parse(r.ReadLine());
+                                Global.KeyBindings.MoveLeftP4FULL = (Keys)Int32.Parse(r.ReadLine());
+                                Global.KeyBindings.MoveRightP4FULL = (Keys)Int32.Parse(r.ReadLine());
+                                Global.KeyBindings.PunchP4FULL = (Keys)Int32.Parse(r.ReadLine());
+                                Global.KeyBindings.KickP4FULL = (Keys)Int32.Parse(r.ReadLine());
+                                Global.KeyBindings.JumpP4FULL = (Keys)Int32.Parse(r.ReadLine());
+                                Global.KeyBindings.GrabP4FULL = (Keys)Int32.Parse(r.ReadLine());
+                                Global.KeyBindings.ROLLLP4FULL = (Keys)Int32.Parse(r.ReadLine());
+                                Global.KeyBindings.ROLLRP4FULL = (Keys)Int32.Parse(r.ReadLine());
+                                Global.KeyBindings.RTP4FULL = (Keys)Int32.Parse(r.ReadLine());
+                                Global.KeyBindings.LTP4FULL = (Keys)Int32.Parse(r.ReadLine());
+                                Global.KeyBindings.LBP4FULL = (Keys)Int32.Parse(r.ReadLine());
+                                Global.KeyBindings.RBP4FULL = (Keys)Int32.Parse(r.ReadLine());
+                                Global.KeyBindings.STICKBUTTONP4FULL = (Keys)Int32.Parse(r.ReadLine());
+                            }
+                        });
+                    }
                 }
 
                 catch(Exception e)

@@ -1,0 +1,145 @@
+using System;
+using System.Linq;
+using Microsoft.Xna.Framework;
+using Xunit;
+using Xunit.Abstractions;
+
+namespace TaskForce.Tests
+{
+    [Collection("Game")]
+    public class FightSceneTests : IDisposable
+    {
+        readonly GameFixture game;
+        readonly ITestOutputHelper output;
+
+        public FightSceneTests(GameFixture game, ITestOutputHelper output)
+        {
+            this.game = game;
+            this.output = output;
+        }
+
+        public void Dispose()
+        {
+            game.Run(() =>
+            {
+                foreach (GameScreen s in game.ScreenManager.GetScreens())
+                    game.ScreenManager.RemoveScreen(s);
+                Global.ResetProgress();
+            });
+        }
+
+        /// <summary>
+        /// A campaign fight as a new game starts it: the first players joined, the level clock at 0.
+        /// </summary>
+        FightScene StartFight(FightSceneType type, int joined)
+        {
+            foreach (GameScreen s in game.ScreenManager.GetScreens())
+                game.ScreenManager.RemoveScreen(s);
+            Global.CurrentGameMode = GameMode.CAMPAIGN;
+            Global.playerglobals[0].CampaignMode = CampaignMode.NORMAL;
+            for (int i = 0; i < 4; i++)
+                Global.playerisactive[i] = i < joined;
+            Global.TotalLevelTime = 0;
+            Global.LastWholeSecondLevelTime = 0;
+            GameplayScreen gameplay = new GameplayScreen(true, type);
+            game.ScreenManager.AddScreen(gameplay, PlayerIndex.One);
+            return gameplay.Level.FightScene;
+        }
+
+        void Frames(int count, double seconds)
+        {
+            for (int i = 0; i < count; i++)
+            {
+                GameTime time = new GameTime(TimeSpan.Zero, TimeSpan.FromSeconds(seconds));
+                game.ScreenManager.Update(time);
+                // Draw moves the camera, which the players' walkable area follows.
+                game.ScreenManager.Draw(time);
+            }
+        }
+
+        static void Kill(Player player)
+        {
+            player.BlockPhoenix();
+            player.Death();
+        }
+
+        [Fact]
+        public void FightIsWonByKillsPastItsGoalOrByItsBoss()
+        {
+            game.Run(() =>
+            {
+                // A layout sets the goal, as Kony's does with 2.
+                FightScene fight = StartFight(FightSceneType.Cemetery, 1);
+                fight.KillsToComplete = 2;
+                Frames(130, 1 / 60.0);
+                Assert.True(Global.TotalLevelTime > 0);
+                Person[] enemies = fight.Persons.Where(p => p.IsEnemy).ToArray();
+                enemies[0].Killed();
+                enemies[1].Killed();
+                Assert.False(fight.IsComplete);
+                enemies[2].Killed();
+                Assert.True(fight.IsComplete);
+                Assert.Equal(1, Global.playerglobals[0].LevelsBeaten[(int)FightSceneType.Cemetery]);
+
+                // Textile District ends with its boss, whatever the kills.
+                fight = StartFight(FightSceneType.TextileDistrict, 1);
+                fight.Persons.First(p => p.IsBoss).Killed();
+                Assert.True(fight.IsComplete);
+            });
+        }
+
+        [Fact]
+        public void FightIsLostWhenTheLastJoinedPlayerDiesUnlessWon()
+        {
+            game.Run(() =>
+            {
+                FightScene fight = StartFight(FightSceneType.Cemetery, 2);
+                Kill(fight.Players[0]);
+                Assert.False(fight.IsFailed);
+                Kill(fight.Players[1]);
+                Assert.True(fight.IsFailed);
+
+                fight = StartFight(FightSceneType.Cemetery, 1);
+                fight.LevelComplete(6);
+                Kill(fight.Players[0]);
+                Assert.False(fight.IsFailed);
+            });
+        }
+
+        [Fact]
+        public void CountdownRunningOutFailsTheGasAttackAndCompletesAChase()
+        {
+            game.Run(() =>
+            {
+                // The gas attack's opening cutscene starts its clock; the players skip its lines.
+                FightScene fight = StartFight(FightSceneType.SubwayGasAttack, 1);
+                Frames(128, 1 / 60.0);
+                for (int i = 0; i < 600 && fight.CutSceneOn; i++)
+                {
+                    Frames(1, 0.1);
+                    fight.SkipDialog();
+                }
+                Assert.Equal(90, fight.CountdownTimer);
+                fight.StartCountdownTimer(2);
+                Frames(25, 0.1);
+                Assert.True(fight.IsFailed);
+                Assert.True(fight.CantContinue);
+
+                fight = StartFight(FightSceneType.OstrichChase, 1);
+                Frames(128, 1 / 60.0);
+                fight.StartCountdownTimer(2);
+                Frames(25, 0.1);
+                Assert.True(fight.IsComplete);
+                Assert.False(fight.IsFailed);
+
+                // Elsewhere the clock just stops at 0.
+                fight = StartFight(FightSceneType.Cemetery, 1);
+                Frames(128, 1 / 60.0);
+                fight.StartCountdownTimer(2);
+                Frames(25, 0.1);
+                Assert.Equal(0, fight.CountdownTimer);
+                Assert.False(fight.IsComplete || fight.IsFailed);
+            });
+        }
+    }
+}

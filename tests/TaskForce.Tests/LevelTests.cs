@@ -1,0 +1,147 @@
+using System;
+using System.Linq;
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Input;
+using Xunit;
+
+namespace TaskForce.Tests
+{
+    [Collection("Game")]
+    public class LevelTests : IDisposable
+    {
+        readonly GameFixture game;
+
+        public LevelTests(GameFixture game)
+        {
+            this.game = game;
+        }
+
+        public void Dispose()
+        {
+            game.Run(() =>
+            {
+                foreach (GameScreen s in game.ScreenManager.GetScreens())
+                    game.ScreenManager.RemoveScreen(s);
+                Global.ResetProgress();
+            });
+        }
+
+        /// <summary>
+        /// A new single player campaign's gameplay screen, as character select hands it to the
+        /// loading screen.
+        /// </summary>
+        GameplayScreen StartCampaign(FightSceneType type)
+        {
+            foreach (GameScreen s in game.ScreenManager.GetScreens())
+                game.ScreenManager.RemoveScreen(s);
+            Global.CurrentGameMode = GameMode.CAMPAIGN;
+            Global.playerglobals[0].CampaignMode = CampaignMode.NORMAL;
+            for (int i = 0; i < 4; i++)
+                Global.playerisactive[i] = i == 0;
+            GameplayScreen gameplay = new GameplayScreen(true, type);
+            game.ScreenManager.AddScreen(gameplay, PlayerIndex.One);
+            return gameplay;
+        }
+
+        void Frames(int count)
+        {
+            for (int i = 0; i < count; i++)
+            {
+                GameTime time = new GameTime(TimeSpan.Zero, TimeSpan.FromSeconds(0.1));
+                game.ScreenManager.Update(time);
+                game.ScreenManager.Draw(time);
+            }
+        }
+
+        [Fact]
+        public void EachFightBuildsTheRoomItsTypeNames()
+        {
+            game.Run(() =>
+            {
+                // The first fight of a new campaign is laid out by MeditationIntro.
+                Level level = StartCampaign(FightSceneType.MediationIntro).Level;
+                Assert.Equal((int)FightSceneType.MediationIntro, level.FightScene.Type);
+                Assert.NotEmpty(level.FightScene.Boundaries);
+                Assert.NotEmpty(level.FightScene.BackgroundImages);
+                Assert.NotEmpty(level.FightScene.Persons);
+
+                foreach (MapPoint point in level.MapPoints)
+                {
+                    level.LoadFight(point.FightIndex, 0);
+                    Assert.True(level.FightScene.Boundaries.Count > 0, point.Name);
+                }
+
+                // A type no layout stands for leaves the scene empty.
+                level.LoadFight((int)FightSceneType.CultHeadquarters, 0);
+                Assert.Empty(level.FightScene.Boundaries);
+            });
+        }
+
+        [Fact]
+        public void WinningTheIntroLeadsToTheWharfAndWinningTheWharfOpensTheMap()
+        {
+            game.Run(() =>
+            {
+                Level level = StartCampaign(FightSceneType.MediationIntro).Level;
+                level.FightScene.LevelComplete(6);
+                Frames(200);
+                Assert.Equal((int)FightSceneType.Wharf, level.FightScene.Type);
+                Assert.False(level.MapOn);
+
+                level.FightScene.LevelComplete(6);
+                Frames(200);
+                Assert.True(level.MapOn);
+                Assert.Equal(1, Global.playerglobals[0].LevelsBeaten[(int)FightSceneType.Wharf]);
+                Assert.Contains(game.ScreenManager.GetScreens(), s => s is CutsceneGoToTheCity);
+                // The map opens the Wharf's neighbour, not the fights beyond it.
+                Assert.Equal(1, Global.playerglobals[0].LevelsUnlocked[(int)FightSceneType.Playground]);
+                Assert.Equal(0, Global.playerglobals[0].LevelsUnlocked[(int)FightSceneType.Cemetery]);
+            });
+        }
+
+        [Fact]
+        public void LosingAFightOffersToContinueWhichRetriesItOrGoesToTheMap()
+        {
+            game.Run(() =>
+            {
+                Level level = StartCampaign(FightSceneType.Cemetery).Level;
+                for (int choice = 0; choice < 2; choice++)
+                {
+                    FightScene lost = level.FightScene;
+                    lost.Players[0].BlockPhoenix();
+                    lost.Players[0].Death();
+                    Frames(200);
+                    GameScreen continuescreen = game.ScreenManager.GetScreens().Last();
+                    Assert.IsType<ContinueScreen>(continuescreen);
+
+                    // The player's choice, as the continue screen hands it over when it closes.
+                    game.ScreenManager.RemoveScreen(continuescreen);
+                    Global.ContinueScreenSelection = choice;
+                    Global.ContinueScreenFinished = true;
+                    Frames(3);
+                    if (choice == 0)
+                    {
+                        Assert.NotSame(lost, level.FightScene);
+                        Assert.Equal((int)FightSceneType.Cemetery, level.FightScene.Type);
+                        Assert.False(level.FightScene.IsFailed);
+                    }
+                    else
+                        Assert.True(level.MapOn);
+                }
+            });
+        }
+
+        [Fact]
+        public void EscapeDuringPlayOpensThePauseMenu()
+        {
+            game.Run(() =>
+            {
+                GameplayScreen gameplay = StartCampaign(FightSceneType.Cemetery);
+                InputState input = new InputState();
+                input.CurrentKeyboardStates[0] = new KeyboardState(Keys.Escape);
+                gameplay.HandleInput(input);
+                Assert.IsType<PauseMenuScreen>(game.ScreenManager.GetScreens().Last());
+            });
+        }
+    }
+}
