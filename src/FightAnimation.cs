@@ -90,9 +90,16 @@ namespace TaskForce
                 AnimationPlayerMovement[a] = true;
                 AnimationPlayerMovement2[a] = true;
             }
-            // Hurt, knocked down and getting back up don't strike.
-            foreach (int a in new int[] { 6, 7, 10, 20, 58, 102, 103, 105, 149 })
+            // Hurt and knocked down don't strike.
+            foreach (int a in new int[] { 6, 7, 8, 20, 58, 102, 103, 105, 149 })
                 AnimationStrikeFrames[a] = -1;
+            // Knocked down (8) falls to lying (7) for about a second, then gets up (10), whose
+            // strike frame stands the player up. Down and dead can't be hit.
+            AnimationPlayNext[8] = 7;
+            AnimationPlayNext[7] = 10;
+            AnimationQualities[(int)AnimationQualityType.frametime][7] = 0.3f;
+            foreach (int a in new int[] { 7, 8, 9, 10 })
+                AnimationPlayerCanBeHit[a] = false;
             // Dying holds its last frame.
             AnimationPlayNext[die] = die;
             AnimationStrikeFrames[die] = -1;
@@ -107,10 +114,11 @@ namespace TaskForce
                 AnimationStrikeBox[a] = 5;
                 StrikeMethods[a] = (int)StrikeMethod.bluntobject;
             }
-            // The curb stomps are told apart by their strike box.
-            foreach (int a in new int[] { 8, 106 })
+            // The curb stomps are told apart by their strike box: 8 for stomping down and up, 106
+            // for the jumping stomp.
+            foreach (int a in new int[] { 29, 55, 106 })
             {
-                AnimationStrikeBox[a] = a;
+                AnimationStrikeBox[a] = a == 106 ? 106 : 8;
                 StrikeMethods[a] = (int)StrikeMethod.curbstomp;
             }
         }

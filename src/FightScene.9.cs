@@ -93,7 +93,11 @@ namespace TaskForce
         /// -1 matches no progress line, so doors stay shut until a layout names a wave.
         /// </summary>
         int unlockAfterWave = -1;
-        public float backgroundzoom = 1f;
+        /// <summary>
+        /// Layouts that leave it alone are drawn at three quarters: the Wharf's last progress stop,
+        /// 1536, is its right wall at 2048 scaled by it.
+        /// </summary>
+        public float backgroundzoom = 0.75f;
         Color backgroundcolor = Color.White;
         Color playertint = Color.White;
         string dialogtodisplay = "";

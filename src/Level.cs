@@ -246,6 +246,7 @@ namespace TaskForce
             Global.ContinueEntryPoint = entrypoint;
             Global.ContinueScreenFinished = false;
             mapon = false;
+            Global.mapModeOn = false;
             freezoom = 2f;
 
             fightscene = new FightScene(this, gameplayscreen.ScreenManager, gameplayscreen, fightindex);
@@ -318,6 +319,7 @@ namespace TaskForce
                 fightscene = null;
             }
             mapon = true;
+            Global.mapModeOn = true;
             characterselecton = false;
             Global.StartFightScene = false;
             UpdateMapPoints();
@@ -372,6 +374,9 @@ namespace TaskForce
         /// </summary>
         public void EnterDoorToLevel(int nextlevel, int entrypoint)
         {
+            // The intro has no win of its own: its beam door to the Wharf finishes it.
+            if (activefightindex == (int)FightSceneType.MediationIntro && nextlevel == (int)FightSceneType.Wharf)
+                FightSceneComplete(activefightindex);
             selectedfightindex = nextlevel;
             this.entrypoint = entrypoint;
             PrepareToShowLoadScreen();

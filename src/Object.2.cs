@@ -287,14 +287,14 @@ namespace TaskForce
         }
 
         /// <summary>
-        /// Sends the item flying as a thrown-object projectile, which does the hitting. A
-        /// throwheight above 0 (the knife's 20) launches it from that height instead of from
-        /// where it was held.
+        /// Sends the item flying as a thrown-object projectile, which does the hitting. It flies
+        /// over the thrower's floor line at body height, 17 up as the fighters' own shots leave
+        /// or throwheight (the knife's 20), the way the thrower faces: unflipped sheets face left.
         /// </summary>
         public void ThrownByPlayer(Player player, SpriteEffects flip, float throwheight)
         {
-            Vector2 start = position + new Vector2(0f, throwheight > 0f ? -throwheight : positionz);
-            Vector2 throwdirection = new Vector2(flip == SpriteEffects.None ? 250f : -250f, 0f);
+            Vector2 start = position - new Vector2(0f, throwheight > 0f ? throwheight : 17f);
+            Vector2 throwdirection = new Vector2(flip == SpriteEffects.None ? -250f : 250f, 0f);
             if (player == null)
             {
                 fightscene.AddProjectile(start, throwdirection, 1f, ProjectileType.thrownobject, "", objectAnimation.Bounds, objectAnimation.Source, objectAnimation.ObjectSheetNumber, weight);
@@ -312,8 +312,8 @@ namespace TaskForce
 
         public void ThrownByPerson(SpriteEffects flip)
         {
-            Vector2 start = position + new Vector2(0f, positionz);
-            Vector2 throwdirection = new Vector2(flip == SpriteEffects.None ? 200f : -200f, 0f);
+            Vector2 start = position - new Vector2(0f, 17f);
+            Vector2 throwdirection = new Vector2(flip == SpriteEffects.None ? -200f : 200f, 0f);
             if (luciteblockimage != null)
             {
                 fightscene.AddProjectile(start, throwdirection, 1f, ProjectileType.thrownenemyobject, "", objectAnimation.Bounds, weight, luciteblockimage);

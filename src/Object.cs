@@ -782,6 +782,7 @@ namespace TaskForce
                     isLiftable = false;
                     isJumpable = false;
                     break;
+                case (int)ObjectType.meditationentrancebeam:
                 case 249:
                     objectAnimation = new ObjectAnimation(2, new Rectangle(434, 387, 32, 48), new Rectangle(0, 0, 32, 48), 0.25f, true);
                     neversolid = false;

@@ -804,7 +804,7 @@ namespace TaskForce
         int sweephighanimation = -1;
         int dashhammeranimation = -1;
         int navysealhammeranimation = -1;
-        int getupfromfrontranimation = -1;
+        int getupfromfrontranimation = 10;
 
         int skillflashcolors = 4;
         private int flashkickcolor = 120;

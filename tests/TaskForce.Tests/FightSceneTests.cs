@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using Microsoft.Xna.Framework;
 using Xunit;
-using Xunit.Abstractions;
 
 namespace TaskForce.Tests
 {
@@ -10,12 +9,10 @@ namespace TaskForce.Tests
     public class FightSceneTests : IDisposable
     {
         readonly GameFixture game;
-        readonly ITestOutputHelper output;
 
-        public FightSceneTests(GameFixture game, ITestOutputHelper output)
+        public FightSceneTests(GameFixture game)
         {
             this.game = game;
-            this.output = output;
         }
 
         public void Dispose()

@@ -15,7 +15,7 @@ namespace TaskForce.Tests
         }
 
         /// <summary>
-        /// A trash can at player one's feet, as the layouts place items.
+        /// A trash can, placed as the layouts place items.
         /// </summary>
         static Object TrashCan(GameplayScreen screen, Vector2 position)
         {
