@@ -21,9 +21,13 @@ namespace TaskForce
         public bool isBoss = false;
         public string Name;
 
+        /// <summary>
+        /// The layouts' cutscene actors: they stand still until a cutscene wakes them.
+        /// </summary>
         public AICharacter(Level level, FightScene f, Vector2 position, TaskForceMember t, LogicalGamerIndex logicalgamerindex)
             : this(level, f, position, t, logicalgamerindex, false, 1)
         {
+            state = PersonState.wait;
         }
 
         public AICharacter(Level level, FightScene f, Vector2 position, TaskForceMember t, LogicalGamerIndex logicalgamerindex, bool friendly, int aistrength)

@@ -90,9 +90,12 @@ namespace TaskForce
                 AnimationPlayerMovement[a] = true;
                 AnimationPlayerMovement2[a] = true;
             }
-            // Hurt and knocked down don't strike.
-            foreach (int a in new int[] { 6, 7, 8, 20, 58, 102, 103, 105, 149 })
+            // Hurt, knocked down, blocking, ducking, lifting, rolling and landing don't strike.
+            foreach (int a in new int[] { 6, 7, 8, 11, 15, 18, 20, 35, 58, 69, 84, 85, 102, 103, 105, 149 })
                 AnimationStrikeFrames[a] = -1;
+            // Punches and kicks read the buttons while they play, so a press chains the combo.
+            foreach (int a in new int[] { 2, 3, 5, 123 })
+                AnimationPlayerControl[a] = true;
             // Knocked down (8) falls to lying (7) for about a second, then gets up (10), whose
             // strike frame stands the player up. Down and dead can't be hit.
             AnimationPlayNext[8] = 7;
@@ -109,6 +112,9 @@ namespace TaskForce
                 AnimationStrikeBox[a] = 1;
                 StrikeMethods[a] = (int)StrikeMethod.punch;
             }
+            // The jump kick is a dash that strikes whom it passes and can't be kicked out of.
+            AnimationStrikeBox[130] = 4;
+            AnimationIsDash[130] = 2;
             foreach (int a in new int[] { 24, 153, 195, 196 })
             {
                 AnimationStrikeBox[a] = 5;

@@ -109,10 +109,10 @@ namespace TaskForce
         float cameraOffsetY;
         float zoom = 1f;
         /// <summary>
-        /// Kills plus conversions must pass this to win, so the default is out of reach until a
-        /// layout sets a goal.
+        /// Kills plus conversions must pass this to win, 0 until a layout sets a goal; else
+        /// Level.LoadFight counts the room's enemies.
         /// </summary>
-        int killstocomplete = 9999;
+        int killstocomplete;
         Vector2 player2movetooffset;
         Vector2 player3movetooffset;
         Vector2 player4movetooffset;

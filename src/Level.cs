@@ -252,6 +252,15 @@ namespace TaskForce
             fightscene = new FightScene(this, gameplayscreen.ScreenManager, gameplayscreen, fightindex);
             fightscene.EntryPoint = entrypoint;
             new Level_Populate(content, fightscene, this, ((FightSceneType)fightindex).ToString());
+            // A layout that names no kill goal is won by beating every enemy standing in its room
+            // (over its first boundary, the top edge): kills must pass one less than their number.
+            if (fightscene.KillsToComplete == 0 && fightscene.Boundaries.Count > 0)
+            {
+                foreach (Person p in fightscene.Persons)
+                    if (p.IsEnemy && p.Position.X > fightscene.Boundaries[0].x && p.Position.X < fightscene.Boundaries[0].x + fightscene.Boundaries[0].width)
+                        fightscene.KillsToComplete++;
+                fightscene.KillsToComplete--;
+            }
             // The progress line starts at the layout's first stop, which alerts the first wave.
             if (fightscene.ProgressList != null)
             {

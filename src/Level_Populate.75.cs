@@ -244,9 +244,9 @@ namespace TaskForce
             fightscene.TutorialDisplayTimeList = new float[] { 5f,5f };
 
             // MOTORCYCLES
-            Person bikestate1 = new Person(level, fightscene, new Vector2(7500, fightscene.Boundaries[0].y+25), (int)PersonType.Motorcyclist, 399, false, PersonState.ridingmotorcycle);
-            Person bikestate2 = new Person(level, fightscene, new Vector2(7020, fightscene.Boundaries[0].y+30), (int)PersonType.Motorcyclist, 399, false, PersonState.ridingmotorcycle);
-            Person bikestate3 = new Person(level, fightscene, new Vector2(6450, fightscene.Boundaries[0].y+45), (int)PersonType.Motorcyclist, 399, false, PersonState.ridingmotorcycle);
+            Person bikestate1 = new Person(level, fightscene, new Vector2(7500, fightscene.Boundaries[0].y+25), (int)PersonType.BikerOnMotorcycle, 399, false, PersonState.ridingmotorcycle);
+            Person bikestate2 = new Person(level, fightscene, new Vector2(7020, fightscene.Boundaries[0].y+30), (int)PersonType.BikerOnMotorcycle, 399, false, PersonState.ridingmotorcycle);
+            Person bikestate3 = new Person(level, fightscene, new Vector2(6450, fightscene.Boundaries[0].y+45), (int)PersonType.BikerOnMotorcycle, 399, false, PersonState.ridingmotorcycle);
             fightscene.Persons.Add(bikestate1);
 
             fightscene.Persons.Add(bikestate2);
@@ -256,9 +256,9 @@ namespace TaskForce
             // Each block reuses the three variables. A Person is added to Persons before its
             // variable is overwritten, so reordering the Add calls after the next assignment would
             // lose riders.
-            bikestate1 = new Person(level, fightscene, new Vector2(2500, fightscene.Boundaries[0].y+15), (int)PersonType.Motorcyclist, 399, false, PersonState.waitforrange);
-            bikestate2 = new Person(level, fightscene, new Vector2(2020, fightscene.Boundaries[0].y + 25), (int)PersonType.Motorcyclist, 399, false, PersonState.waitforrange);
-            bikestate3 = new Person(level, fightscene, new Vector2(2450, fightscene.Boundaries[0].y + 60), (int)PersonType.Motorcyclist, 399, false, PersonState.waitforrange);
+            bikestate1 = new Person(level, fightscene, new Vector2(2500, fightscene.Boundaries[0].y+15), (int)PersonType.BikerOnMotorcycle, 399, false, PersonState.waitforrange);
+            bikestate2 = new Person(level, fightscene, new Vector2(2020, fightscene.Boundaries[0].y + 25), (int)PersonType.BikerOnMotorcycle, 399, false, PersonState.waitforrange);
+            bikestate3 = new Person(level, fightscene, new Vector2(2450, fightscene.Boundaries[0].y + 60), (int)PersonType.BikerOnMotorcycle, 399, false, PersonState.waitforrange);
             fightscene.Persons.Add(bikestate1);
 
             fightscene.Persons.Add(bikestate2);
@@ -266,9 +266,9 @@ namespace TaskForce
             fightscene.Persons.Add(bikestate3);
 
 
-            bikestate1 = new Person(level, fightscene, new Vector2(1500, fightscene.Boundaries[0].y+15), (int)PersonType.Motorcyclist, 399, false, PersonState.waitforrange);
-            bikestate2 = new Person(level, fightscene, new Vector2(1020, fightscene.Boundaries[0].y + 75), (int)PersonType.Motorcyclist, 399, false, PersonState.waitforrange);
-            bikestate3 = new Person(level, fightscene, new Vector2(1450, fightscene.Boundaries[0].y + 40), (int)PersonType.Motorcyclist, 399, false, PersonState.waitforrange);
+            bikestate1 = new Person(level, fightscene, new Vector2(1500, fightscene.Boundaries[0].y+15), (int)PersonType.BikerOnMotorcycle, 399, false, PersonState.waitforrange);
+            bikestate2 = new Person(level, fightscene, new Vector2(1020, fightscene.Boundaries[0].y + 75), (int)PersonType.BikerOnMotorcycle, 399, false, PersonState.waitforrange);
+            bikestate3 = new Person(level, fightscene, new Vector2(1450, fightscene.Boundaries[0].y + 40), (int)PersonType.BikerOnMotorcycle, 399, false, PersonState.waitforrange);
             fightscene.Persons.Add(bikestate1);
 
             fightscene.Persons.Add(bikestate2);
@@ -276,9 +276,9 @@ namespace TaskForce
             fightscene.Persons.Add(bikestate3);
 
 
-            bikestate1 = new Person(level, fightscene, new Vector2(3500, fightscene.Boundaries[0].y+20), (int)PersonType.Motorcyclist, 399, false, PersonState.waitforrange);
-            bikestate2 = new Person(level, fightscene, new Vector2(3020, fightscene.Boundaries[0].y + 50), (int)PersonType.Motorcyclist, 399, false, PersonState.waitforrange);
-            bikestate3 = new Person(level, fightscene, new Vector2(3450, fightscene.Boundaries[0].y + 75), (int)PersonType.Motorcyclist, 399, false, PersonState.waitforrange);
+            bikestate1 = new Person(level, fightscene, new Vector2(3500, fightscene.Boundaries[0].y+20), (int)PersonType.BikerOnMotorcycle, 399, false, PersonState.waitforrange);
+            bikestate2 = new Person(level, fightscene, new Vector2(3020, fightscene.Boundaries[0].y + 50), (int)PersonType.BikerOnMotorcycle, 399, false, PersonState.waitforrange);
+            bikestate3 = new Person(level, fightscene, new Vector2(3450, fightscene.Boundaries[0].y + 75), (int)PersonType.BikerOnMotorcycle, 399, false, PersonState.waitforrange);
             fightscene.Persons.Add(bikestate1);
 
             fightscene.Persons.Add(bikestate2);
@@ -286,9 +286,9 @@ namespace TaskForce
             fightscene.Persons.Add(bikestate3);
 
 
-            bikestate1 = new Person(level, fightscene, new Vector2(2500, fightscene.Boundaries[0].y+15), (int)PersonType.Motorcyclist, 399, false, PersonState.waitforrange);
-            bikestate2 = new Person(level, fightscene, new Vector2(2020, fightscene.Boundaries[0].y + 25), (int)PersonType.Motorcyclist, 399, false, PersonState.waitforrange);
-            bikestate3 = new Person(level, fightscene, new Vector2(2450, fightscene.Boundaries[0].y + 40), (int)PersonType.Motorcyclist, 399, false, PersonState.waitforrange);
+            bikestate1 = new Person(level, fightscene, new Vector2(2500, fightscene.Boundaries[0].y+15), (int)PersonType.BikerOnMotorcycle, 399, false, PersonState.waitforrange);
+            bikestate2 = new Person(level, fightscene, new Vector2(2020, fightscene.Boundaries[0].y + 25), (int)PersonType.BikerOnMotorcycle, 399, false, PersonState.waitforrange);
+            bikestate3 = new Person(level, fightscene, new Vector2(2450, fightscene.Boundaries[0].y + 40), (int)PersonType.BikerOnMotorcycle, 399, false, PersonState.waitforrange);
             fightscene.Persons.Add(bikestate1);
 
             fightscene.Persons.Add(bikestate2);
@@ -296,9 +296,9 @@ namespace TaskForce
             fightscene.Persons.Add(bikestate3);
 
 
-            bikestate1 = new Person(level, fightscene, new Vector2(2700, fightscene.Boundaries[0].y+15), (int)PersonType.Motorcyclist, 399, false, PersonState.waitforrange);
-            bikestate2 = new Person(level, fightscene, new Vector2(2320, fightscene.Boundaries[0].y + 55), (int)PersonType.Motorcyclist, 399, false, PersonState.waitforrange);
-            bikestate3 = new Person(level, fightscene, new Vector2(2850, fightscene.Boundaries[0].y + 60), (int)PersonType.Motorcyclist, 399, false, PersonState.waitforrange);
+            bikestate1 = new Person(level, fightscene, new Vector2(2700, fightscene.Boundaries[0].y+15), (int)PersonType.BikerOnMotorcycle, 399, false, PersonState.waitforrange);
+            bikestate2 = new Person(level, fightscene, new Vector2(2320, fightscene.Boundaries[0].y + 55), (int)PersonType.BikerOnMotorcycle, 399, false, PersonState.waitforrange);
+            bikestate3 = new Person(level, fightscene, new Vector2(2850, fightscene.Boundaries[0].y + 60), (int)PersonType.BikerOnMotorcycle, 399, false, PersonState.waitforrange);
             fightscene.Persons.Add(bikestate1);
 
             fightscene.Persons.Add(bikestate2);
@@ -306,9 +306,9 @@ namespace TaskForce
             fightscene.Persons.Add(bikestate3);
 
 
-            bikestate1 = new Person(level, fightscene, new Vector2(3200, fightscene.Boundaries[0].y+20), (int)PersonType.Motorcyclist, 399, false, PersonState.waitforrange);
-            bikestate2 = new Person(level, fightscene, new Vector2(3020, fightscene.Boundaries[0].y + 50), (int)PersonType.Motorcyclist, 399, false, PersonState.waitforrange);
-            bikestate3 = new Person(level, fightscene, new Vector2(3150, fightscene.Boundaries[0].y + 75), (int)PersonType.Motorcyclist, 399, false, PersonState.waitforrange);
+            bikestate1 = new Person(level, fightscene, new Vector2(3200, fightscene.Boundaries[0].y+20), (int)PersonType.BikerOnMotorcycle, 399, false, PersonState.waitforrange);
+            bikestate2 = new Person(level, fightscene, new Vector2(3020, fightscene.Boundaries[0].y + 50), (int)PersonType.BikerOnMotorcycle, 399, false, PersonState.waitforrange);
+            bikestate3 = new Person(level, fightscene, new Vector2(3150, fightscene.Boundaries[0].y + 75), (int)PersonType.BikerOnMotorcycle, 399, false, PersonState.waitforrange);
             fightscene.Persons.Add(bikestate1);
 
             fightscene.Persons.Add(bikestate2);
@@ -316,25 +316,25 @@ namespace TaskForce
             fightscene.Persons.Add(bikestate3);
 
 
-            bikestate1 = new Person(level, fightscene, new Vector2(1900, fightscene.Boundaries[0].y + 15), (int)PersonType.Motorcyclist, 399, false, PersonState.waitforrange);
-            bikestate2 = new Person(level, fightscene, new Vector2(2020, fightscene.Boundaries[0].y + 75), (int)PersonType.Motorcyclist, 399, false, PersonState.waitforrange);
-            bikestate3 = new Person(level, fightscene, new Vector2(1750, fightscene.Boundaries[0].y + 40), (int)PersonType.Motorcyclist, 399, false, PersonState.waitforrange);
+            bikestate1 = new Person(level, fightscene, new Vector2(1900, fightscene.Boundaries[0].y + 15), (int)PersonType.BikerOnMotorcycle, 399, false, PersonState.waitforrange);
+            bikestate2 = new Person(level, fightscene, new Vector2(2020, fightscene.Boundaries[0].y + 75), (int)PersonType.BikerOnMotorcycle, 399, false, PersonState.waitforrange);
+            bikestate3 = new Person(level, fightscene, new Vector2(1750, fightscene.Boundaries[0].y + 40), (int)PersonType.BikerOnMotorcycle, 399, false, PersonState.waitforrange);
             fightscene.Persons.Add(bikestate1);
 
             fightscene.Persons.Add(bikestate2);
 
             fightscene.Persons.Add(bikestate3);
 
-            bikestate1 = new Person(level, fightscene, new Vector2(1300, fightscene.Boundaries[0].y + 10), (int)PersonType.Motorcyclist, 399, false, PersonState.waitforrange);
-            bikestate2 = new Person(level, fightscene, new Vector2(1300, fightscene.Boundaries[0].y + 40), (int)PersonType.Motorcyclist, 399, false, PersonState.waitforrange);
-            bikestate3 = new Person(level, fightscene, new Vector2(1300, fightscene.Boundaries[0].y + 70), (int)PersonType.Motorcyclist, 399, false, PersonState.waitforrange);
+            bikestate1 = new Person(level, fightscene, new Vector2(1300, fightscene.Boundaries[0].y + 10), (int)PersonType.BikerOnMotorcycle, 399, false, PersonState.waitforrange);
+            bikestate2 = new Person(level, fightscene, new Vector2(1300, fightscene.Boundaries[0].y + 40), (int)PersonType.BikerOnMotorcycle, 399, false, PersonState.waitforrange);
+            bikestate3 = new Person(level, fightscene, new Vector2(1300, fightscene.Boundaries[0].y + 70), (int)PersonType.BikerOnMotorcycle, 399, false, PersonState.waitforrange);
             fightscene.Persons.Add(bikestate1);
 
             fightscene.Persons.Add(bikestate2);
 
             fightscene.Persons.Add(bikestate3);
 
-            bikestate1 = new Person(level, fightscene, new Vector2(91300, fightscene.Boundaries[0].y + 10), (int)PersonType.Motorcyclist, 399, false, PersonState.waitforrange);
+            bikestate1 = new Person(level, fightscene, new Vector2(91300, fightscene.Boundaries[0].y + 10), (int)PersonType.BikerOnMotorcycle, 399, false, PersonState.waitforrange);
             fightscene.Persons.Add(bikestate1);
 
             // Progress points are listed in ascending x order.

@@ -625,7 +625,6 @@ namespace TaskForce
         Junky,
         MaleClown,
         Mine,
-        Motorcyclist,
         Muscleman2,
         bikergang1,
         bikergang2,

@@ -30,11 +30,11 @@ namespace TaskForce.Tests
                 int punch = player.Sprite.Playing;
                 int strikeframe = player.Sprite.Animation.AnimationStrikeFrames[punch];
                 Assert.True(strikeframe > 0);
-                while (player.Sprite.FrameIndex < strikeframe)
+                Fight.PlayWhile(screen, () =>
                 {
                     Assert.Equal(health, thug.Health);
-                    Fight.Play(screen, 1);
-                }
+                    return player.Sprite.FrameIndex < strikeframe;
+                });
                 Assert.Equal(punch, player.Sprite.Playing);
                 Assert.Equal(health, thug.Health);
                 Fight.Play(screen, 1);
@@ -63,11 +63,11 @@ namespace TaskForce.Tests
                 thug.JumpKick();
                 int kick = thug.Sprite.Playing;
                 int strikeframe = Global.AnimationManager.AnimationStrikeFrames[kick];
-                while (thug.Sprite.FrameIndex < strikeframe)
+                Fight.PlayWhile(screen, () =>
                 {
                     Assert.Equal(health, player.Health);
-                    Fight.Play(screen, 1);
-                }
+                    return thug.Sprite.FrameIndex < strikeframe;
+                });
                 Fight.Play(screen, 1);
                 Assert.True(player.Health < health);
                 Fight.PlayWhile(screen, () => thug.Sprite.Playing == kick);

@@ -21,6 +21,7 @@ namespace TaskForce.Tests
             {
                 foreach (GameScreen s in game.ScreenManager.GetScreens())
                     game.ScreenManager.RemoveScreen(s);
+                game.ScreenManager.StopMediaPlayerMusic();
                 Global.ResetProgress();
             });
         }

@@ -22,6 +22,9 @@ namespace TaskForce.Tests
             {
                 foreach (GameScreen s in game.ScreenManager.GetScreens())
                     game.ScreenManager.RemoveScreen(s);
+                game.ScreenManager.StopMediaPlayerMusic();
+                // A pause menu taken away by RemoveScreen leaves the game marked paused.
+                game.ScreenManager.PauseMenuShowing = false;
                 Global.ResetProgress();
             });
         }

@@ -26,6 +26,8 @@ namespace TaskForce.Tests
         {
             foreach (GameScreen s in game.ScreenManager.GetScreens())
                 game.ScreenManager.RemoveScreen(s);
+            // A pause menu taken away by RemoveScreen leaves the game marked paused.
+            game.ScreenManager.PauseMenuShowing = false;
         }
 
         void Frames(int count)
