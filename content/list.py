@@ -13,6 +13,8 @@ for path in glob.glob(os.path.join(root, "src", "**", "*.cs"), recursive=True):
         assets[name] = kind
     for name in re.findall(r'"((?:Graphics|Hizbollia)/[^"]*[^"/])"', text):
         assets.setdefault(name, "Texture2D")
+    for name in re.findall(r'new (?:BackgroundImage|Layer|CloudLayer)\(\s*\w+,\s*"([^"]+)"', text):
+        assets.setdefault(name, "Texture2D")
 with open(os.path.join(root, "content", "assets.txt"), "w") as out:
     for name in sorted(assets, key=lambda n: (assets[n], n)):
         out.write(f"{assets[name]}\t{name}\n")

@@ -790,7 +790,7 @@ namespace TaskForce
         int hammernormalanimation = -1;
         int lasernormalanimation = -1;
         int sniperfireanimation = -1;
-        int picklockanimation = -1;
+        int picklockanimation = 26;
         int extinguishfireanimation = -1;
         int throwatpersonanimation = -1;
         int throwpersonfrontanimation = -1;
