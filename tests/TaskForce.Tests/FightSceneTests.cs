@@ -19,9 +19,7 @@ namespace TaskForce.Tests
         {
             game.Run(() =>
             {
-                foreach (GameScreen s in game.ScreenManager.GetScreens())
-                    game.ScreenManager.RemoveScreen(s);
-                game.ScreenManager.StopMediaPlayerMusic();
+                game.ClearScreens();
                 Global.ResetProgress();
             });
         }

@@ -109,6 +109,19 @@ namespace TaskForce.Tests
             Run(() => Game.RunOneFrame());
         }
 
+        /// <summary>
+        /// Takes every screen away and stops the music, as a test leaves the game. Call it on the
+        /// game's thread.
+        /// </summary>
+        public void ClearScreens()
+        {
+            foreach (GameScreen s in ScreenManager.GetScreens())
+                ScreenManager.RemoveScreen(s);
+            ScreenManager.StopMediaPlayerMusic();
+            // A pause menu taken away by RemoveScreen leaves the game marked paused.
+            ScreenManager.PauseMenuShowing = false;
+        }
+
         public void Dispose()
         {
             Run(() => Game.Dispose());

@@ -20,11 +20,7 @@ namespace TaskForce.Tests
         {
             game.Run(() =>
             {
-                foreach (GameScreen s in game.ScreenManager.GetScreens())
-                    game.ScreenManager.RemoveScreen(s);
-                game.ScreenManager.StopMediaPlayerMusic();
-                // A pause menu taken away by RemoveScreen leaves the game marked paused.
-                game.ScreenManager.PauseMenuShowing = false;
+                game.ClearScreens();
                 Global.ResetProgress();
             });
         }

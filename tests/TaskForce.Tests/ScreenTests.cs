@@ -14,21 +14,14 @@ namespace TaskForce.Tests
         public ScreenTests(GameFixture game)
         {
             this.game = game;
-            game.Run(Clear);
+            game.Run(game.ClearScreens);
         }
 
         public void Dispose()
         {
-            game.Run(Clear);
+            game.Run(game.ClearScreens);
         }
 
-        void Clear()
-        {
-            foreach (GameScreen s in game.ScreenManager.GetScreens())
-                game.ScreenManager.RemoveScreen(s);
-            // A pause menu taken away by RemoveScreen leaves the game marked paused.
-            game.ScreenManager.PauseMenuShowing = false;
-        }
 
         void Frames(int count)
         {
