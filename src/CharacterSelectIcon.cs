@@ -137,8 +137,7 @@ namespace TaskForce
             else
             {
                 // Skips locked fighters unless DebugMode is on. This needs at least one unlocked
-                // fighter in the wrap range, or the loop never exits. The wrap target is drkarate
-                // here, while CharacterBack wraps to decapitan.
+                // fighter in the wrap range, or the loop never exits.
                 do
                 {
                     if (type == TaskForceMember.alhazardous)
@@ -166,7 +165,7 @@ namespace TaskForce
         }
 
         /// <summary>
-        /// Mirror of CharacterAdvance going backwards: decapitan wraps to alhazardous, and
+        /// Mirror of CharacterAdvance going backwards: drkarate wraps to alhazardous, and
         /// greenmohamed is the low end in the alternate mode.
         /// </summary>
         public void CharacterBack()
@@ -188,7 +187,7 @@ namespace TaskForce
             {
                 do
                 {
-                    if (type == TaskForceMember.decapitan)
+                    if (type == TaskForceMember.drkarate)
                     {
                         type = TaskForceMember.alhazardous;
                     }

@@ -116,5 +116,26 @@ namespace TaskForce.Tests
                 Assert.True(menu.IsExiting);
             });
         }
+
+        [Fact]
+        public void CharacterSelectWrapsFromTheFirstFighterToTheLastUnlockedAndBack()
+        {
+            game.Run(() =>
+            {
+                // A new campaign: no save, so only the always-allowed fighters are unlocked.
+                Global.ResetProgress();
+                Global.LoadProgress();
+                Global.playercharacter[0] = (int)TaskForceMember.drkarate;
+                CharacterSelectScreen select = new CharacterSelectScreen();
+                game.ScreenManager.AddScreen(select, PlayerIndex.One);
+                CharacterSelectIcon icon = select.PlayerIcons[0];
+
+                icon.CharacterBack();
+                Assert.Equal(TaskForceMember.hella, icon.Type);
+                Assert.Equal((int)TaskForceMember.hella, Global.playercharacter[0]);
+                icon.CharacterAdvance();
+                Assert.Equal(TaskForceMember.drkarate, icon.Type);
+            });
+        }
     }
 }
