@@ -196,7 +196,7 @@ namespace TaskForce
             // uses an identity transform so they stay fixed on screen.
             Matrix transform = Matrix.CreateScale(new Vector3(screenzoom, screenzoom, 0))
                 * Matrix.CreateTranslation(-cameraPosition.X,-cameraPosition.Y,0);
-            spriteBatch.Begin(SpriteSortMode.BackToFront, BlendState.AlphaBlend, SamplerState.PointClamp, null, null, null, transform);
+            spriteBatch.Begin(SpriteSortMode.FrontToBack, BlendState.AlphaBlend, SamplerState.PointClamp, null, null, null, transform);
             // The bar height is twice the forced title-safe offset, falling back to 144 when that
             // offset is zero.
             int imageadjust = Global.ForcedTitleSafeAreaY * 2;
@@ -221,7 +221,7 @@ namespace TaskForce
 
             transform = Matrix.CreateScale(new Vector3(1, 1, 0))
                 * Matrix.CreateTranslation(0, 0, 0);
-            spriteBatch.Begin(SpriteSortMode.BackToFront, BlendState.AlphaBlend, SamplerState.PointClamp, null, null, null, transform);
+            spriteBatch.Begin(SpriteSortMode.FrontToBack, BlendState.AlphaBlend, SamplerState.PointClamp, null, null, null, transform);
 
 
             // A 1x1 source pixel stretched and tinted black forms each letterbox bar; layer depth

@@ -90,6 +90,7 @@ namespace TaskForce
         void ConfirmResetAllMessageBoxAccepted(object sender, PlayerIndexEventArgs e)
         {
             Global.ResetProgress();
+            Global.ProgressWasReset = true;
 
             Global.ScreenManager.PlaySound(Global.ScreenManager.savecomplete, .33f * Global.SoundEffectsVolume, 0, 0, false, false, false, false);
         }

@@ -201,8 +201,9 @@ namespace TaskForce
         public static int numberofmovesinmovelist = 21;
 
         /// <summary>
-        /// One row per character and move; columns 0 to 6 hold the move's text lines. Created
-        /// empty by the static constructor.
+        /// One row per character and move. Columns 0 and 1 hold the move's name, 2 to 4 its
+        /// game-pad tokens and 5 and 6 what it does. The static constructor fills the rows;
+        /// InitMoveListForKeyboard swaps the tokens for keys.
         /// </summary>
         public static string[,,] movelist;
 
@@ -279,6 +280,120 @@ namespace TaskForce
                     {
                         movelist[i, j, k] = "";
                     }
+                }
+            }
+            // Fighter|move|two name lines|three game-pad tokens|two lines of what it does.
+            string[] moves = {
+                "0|0|FLASH|KICK|RT|+|Y|Dash forward with a|flying kick.",
+                "0|1|FIREBALL||RT|+|X|Throw a fireball|(with perk).",
+                "0|2|SPINNING|BACKFIST|RT|+|B|A spinning backfist|strike.",
+                "0|6|LIFT AND|THROW|B|,|Y|Grab, then lift an|enemy or throw it.",
+                "0|12|FIRST|AID|RT|+|LT|Spend special meter|to heal (with perk).",
+                "0|13|GRAB|||B||Grab an enemy or|lift an object.",
+                "1|0|GROUND|STOMP|RT|+|Y|Stomp the ground to|hit nearby enemies.",
+                "1|1|SUPERMAN|PUNCH|RT|+|X|Fly forward|fist first.",
+                "1|4|LIFT AND|THROW|B|,|Y|Grab, then lift an|enemy or throw it.",
+                "1|10|FIRST|AID|RT|+|LT|Spend special meter|to heal (with perk).",
+                "1|11|GRAB|||B||Grab an enemy or|lift an object.",
+                "2|0|THROW|BEE|RT|+|X|Send a bee|at the enemy.",
+                "2|1|SPINNING|FLASH KICK|RT|+|Y|Dash forward in a|spinning kick.",
+                "2|2|BEE SPIN|KICK|RT|+|B|A spin kick that|releases bees.",
+                "2|3|CALL|BEES||LT||Hold to call your|bees back (perk).",
+                "2|6|LIFT AND|THROW|B|,|Y|Grab, then lift an|enemy or throw it.",
+                "2|12|FIRST|AID|RT|+|LT|Spend special meter|to heal (with perk).",
+                "2|13|GRAB|||B||Grab an enemy or|lift an object.",
+                "3|1|SWEEP|DASH|RT|+|Y|Dash forward and|sweep enemies.",
+                "3|2|HEART|KICK|RT|+|X|A spin kick that|throws hearts (perk).",
+                "3|3|CALL|FOLLOWERS||LT||Hold to call converted|enemies back (perk).",
+                "3|5|LIFT AND|THROW|B|,|Y|Grab, then lift an|enemy or throw it.",
+                "3|11|FIRST|AID|RT|+|LT|Spend special meter|to heal (with perk).",
+                "3|12|GRAB|||B||Grab an enemy or|lift an object.",
+                "4|0|STUN|GUN|RT|+|X|Shock the enemy|in front of you.",
+                "4|1|RIOT|KICK|RT|+|Y|Charge forward|with a kick.",
+                "4|4|LIFT AND|THROW|B|,|Y|Grab, then lift an|enemy or throw it.",
+                "4|10|FIRST|AID|RT|+|LT|Spend special meter|to heal (with perk).",
+                "4|11|GRAB|||B||Grab an enemy or|lift an object.",
+                "5|0|SLINGSHOT||RT|+|X|Fire a stone from|the slingshot.",
+                "5|1|SLIDE|KICK|RT|+|Y|Slide along the|ground feet first.",
+                "5|2|SLINGSHOT|GRENADE|RT|+|B|Launch a grenade|(with perk).",
+                "5|9|FIRST|AID|RT|+|LT|Spend special meter|to heal (with perk).",
+                "5|10|GRAB|||B||Grab an enemy or|lift an object.",
+                "6|0|FIRE|PISTOL|RT|+|X|Shoot the pistol|at the enemy.",
+                "6|1|SPINNING|FLASH KICK|RT|+|Y|Dash forward in a|spinning kick.",
+                "6|4|LIFT AND|THROW|B|,|Y|Grab, then lift an|enemy or throw it.",
+                "6|10|FIRST|AID|RT|+|LT|Spend special meter|to heal (with perk).",
+                "6|11|GRAB|||B||Grab an enemy or|lift an object.",
+                "7|0|PLANT|BOMB|RT|+|B|Plant a bomb that|blows up enemies.",
+                "7|1|SUPERMAN|PUNCH|RT|+|X|Fly forward|fist first.",
+                "7|2|LEG|SWEEP|RT|+|Y|Sweep the enemy|off his feet.",
+                "7|5|LIFT AND|THROW|B|,|Y|Grab, then lift an|enemy or throw it.",
+                "7|11|FIRST|AID|RT|+|LT|Spend special meter|to heal (with perk).",
+                "7|12|GRAB|||B||Grab an enemy or|lift an object.",
+                "8|0|FIRE|PISTOL|RT|+|X|Shoot the pistol|at the enemy.",
+                "8|1|FLASH|KICK|RT|+|Y|Dash forward with a|flying kick.",
+                "8|4|LIFT AND|THROW|B|,|Y|Grab, then lift an|enemy or throw it.",
+                "8|10|FIRST|AID|RT|+|LT|Spend special meter|to heal (with perk).",
+                "8|11|GRAB|||B||Grab an enemy or|lift an object.",
+                "9|0|PSYCHIC|PUSH|RT|+|X|A psychic blast that|hits nearby enemies.",
+                "9|1|SPINNING|FLASH KICK|RT|+|Y|Dash forward in a|spinning kick.",
+                "9|4|LIFT AND|THROW|B|,|Y|Grab, then lift an|enemy or throw it.",
+                "9|10|FIRST|AID|RT|+|LT|Spend special meter|to heal (with perk).",
+                "9|11|GRAB|||B||Grab an enemy or|lift an object.",
+                "10|0|SWEEP|DASH|RT|+|Y|Dash forward and|sweep enemies.",
+                "10|1|FIREBALL||RT|+|X|Throw a fireball|at the enemy.",
+                "10|4|LIFT AND|THROW|B|,|Y|Grab, then lift an|enemy or throw it.",
+                "10|10|FIRST|AID|RT|+|LT|Spend special meter|to heal (with perk).",
+                "10|11|GRAB|||B||Grab an enemy or|lift an object.",
+                "11|0|FLASH|KICK|RT|+|Y|Dash forward with a|flying kick.",
+                "11|1|SPIN|KICK|RT|+|X|A spin kick; with 50|meter it shoots too.",
+                "11|4|LIFT AND|THROW|B|,|Y|Grab, then lift an|enemy or throw it.",
+                "11|10|FIRST|AID|RT|+|LT|Spend special meter|to heal (with perk).",
+                "11|11|GRAB|||B||Grab an enemy or|lift an object.",
+                "12|0|WOLF|ROLL|RT|+|Y|Roll forward|into the enemies.",
+                "12|3|LIFT AND|THROW|B|,|Y|Grab, then lift an|enemy or throw it.",
+                "12|9|FIRST|AID|RT|+|LT|Spend special meter|to heal (with perk).",
+                "12|10|GRAB|||B||Grab an enemy or|lift an object.",
+                "13|0|FIRE|PISTOL|RT|+|X|Shoot the pistol|at the enemy.",
+                "13|1|FLASH|KICK|RT|+|Y|Dash forward with a|flying kick.",
+                "13|4|LIFT AND|THROW|B|,|Y|Grab, then lift an|enemy or throw it.",
+                "13|10|FIRST|AID|RT|+|LT|Spend special meter|to heal (with perk).",
+                "13|11|GRAB|||B||Grab an enemy or|lift an object.",
+                "14|2|SWORD|DASH|RT|+|X|Dash forward with|a sword slash.",
+                "14|3|FLASH|KICK|RT|+|Y|Dash forward with a|flying kick.",
+                "14|6|FIRST|AID|RT|+|LT|Spend special meter|to heal (with perk).",
+                "14|7|LIFT|||B||Lift an enemy or|an object overhead.",
+                "15|0|UNICORN|DASH|RT|+|Y|Dash forward at|top speed.",
+                "15|1|THROW|PIXIE|RT|+|X|Send a pixie|at the enemy.",
+                "15|2|PIXIE SPIN|KICK|RT|+|B|A spin kick that|releases pixies.",
+                "15|5|LIFT AND|THROW|B|,|Y|Grab, then lift an|enemy or throw it.",
+                "15|11|FIRST|AID|RT|+|LT|Spend special meter|to heal (with perk).",
+                "15|12|GRAB|||B||Grab an enemy or|lift an object.",
+                "16|0|FLASH|KICK|RT|+|Y|Dash forward with a|flying kick.",
+                "16|1|FIREBALL||RT|+|X|Throw a fireball|at the enemy.",
+                "16|4|LIFT AND|THROW|B|,|Y|Grab, then lift an|enemy or throw it.",
+                "16|10|FIRST|AID|RT|+|LT|Spend special meter|to heal (with perk).",
+                "16|11|GRAB|||B||Grab an enemy or|lift an object.",
+                "17|0|GROUND|STOMP|RT|+|Y|Stomp the ground to|hit nearby enemies.",
+                "17|1|SUPERMAN|PUNCH|RT|+|X|Fly forward|fist first.",
+                "17|4|LIFT AND|THROW|B|,|Y|Grab, then lift an|enemy or throw it.",
+                "17|10|FIRST|AID|RT|+|LT|Spend special meter|to heal (with perk).",
+                "17|11|GRAB|||B||Grab an enemy or|lift an object.",
+                "18|0|FIREBALL||RT|+|X|Throw a fireball|at the enemy.",
+                "18|1|GROUND|STOMP|RT|+|Y|Stomp the ground to|hit nearby enemies.",
+                "18|4|LIFT AND|THROW|B|,|Y|Grab, then lift an|enemy or throw it.",
+                "18|10|FIRST|AID|RT|+|LT|Spend special meter|to heal (with perk).",
+                "18|11|GRAB|||B||Grab an enemy or|lift an object.",
+                "19|0|FIREBALL||RT|+|X|Throw a fireball|at the enemy.",
+                "19|1|SPINNING|FLASH KICK|RT|+|Y|Dash forward in a|spinning kick.",
+                "19|4|LIFT AND|THROW|B|,|Y|Grab, then lift an|enemy or throw it.",
+                "19|10|FIRST|AID|RT|+|LT|Spend special meter|to heal (with perk).",
+                "19|11|GRAB|||B||Grab an enemy or|lift an object." };
+            foreach (string move in moves)
+            {
+                string[] parts = move.Split('|');
+                for (int k = 0; k < 7; k++)
+                {
+                    movelist[int.Parse(parts[0]), int.Parse(parts[1]), k] = parts[k + 2];
                 }
             }
         }

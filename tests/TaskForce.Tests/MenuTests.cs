@@ -1,0 +1,111 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Graphics;
+using Microsoft.Xna.Framework.Input;
+using Xunit;
+
+namespace TaskForce.Tests
+{
+    [Collection("Game")]
+    public class MenuTests : IDisposable
+    {
+        readonly GameFixture game;
+
+        public MenuTests(GameFixture game)
+        {
+            this.game = game;
+            game.Run(game.ClearScreens);
+        }
+
+        public void Dispose()
+        {
+            game.Run(() =>
+            {
+                game.ClearScreens();
+                Global.ResetProgress();
+                Global.ProgressWasReset = false;
+            });
+        }
+
+        void Frames(int count)
+        {
+            for (int i = 0; i < count; i++)
+            {
+                GameTime time = new GameTime(TimeSpan.Zero, TimeSpan.FromSeconds(0.1));
+                game.ScreenManager.Update(time);
+                game.ScreenManager.Draw(time);
+            }
+        }
+
+        static void Press(GameScreen screen, Keys key)
+        {
+            InputState input = new InputState();
+            input.CurrentKeyboardStates[0] = new KeyboardState(key);
+            screen.HandleInput(input);
+        }
+
+        [Fact]
+        public void EveryFighterListsMovesWithTheirInputsNamesAndWhatTheyDo()
+        {
+            game.Run(() =>
+            {
+                for (int fighter = 0; fighter < 20; fighter++)
+                {
+                    int[] moves = Enumerable.Range(0, Global.numberofmovesinmovelist)
+                        .Where(move => Global.movelist[fighter, move, 3] != "").ToArray();
+                    Assert.NotEmpty(moves);
+                    foreach (int move in moves)
+                    {
+                        Assert.NotEqual("", Global.movelist[fighter, move, 0]);
+                        Assert.NotEqual("", Global.movelist[fighter, move, 5]);
+                    }
+                }
+            });
+        }
+
+        [Fact]
+        public void ResettingAllProgressTurnsContinueCampaignIntoStartNewCampaign()
+        {
+            game.Run(() =>
+            {
+                MainMenuScreen main = new MainMenuScreen();
+                game.ScreenManager.AddScreen(main, PlayerIndex.One);
+                GameProgressMenuScreen progress = new GameProgressMenuScreen(PlayerIndex.One);
+                game.ScreenManager.AddScreen(progress, PlayerIndex.One);
+                Frames(6);
+
+                Press(progress, Keys.Down);
+                Press(progress, Keys.Down);
+                Press(progress, Keys.Enter);
+                Press(game.ScreenManager.GetScreens().Last(), Keys.Enter);
+                Frames(1);
+
+                MenuEntry entry = (MenuEntry)typeof(MainMenuScreen).GetField("continueGameMenuEntry",
+                    BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
+                Assert.Equal("START NEW CAMPAIGN", entry.Text);
+            });
+        }
+
+        [Fact]
+        public void TheAttractSceneShowsItsLineOverTheBlackBar()
+        {
+            game.Run(() =>
+            {
+                AnimationScreen2 scene = new AnimationScreen2();
+                game.ScreenManager.AddScreen(scene, PlayerIndex.One);
+                // The first line comes after five seconds.
+                Frames(55);
+
+                // The line is drawn 50 pixels above the menu's first entry, inside the bottom bar.
+                GraphicsDevice device = game.ScreenManager.GraphicsDevice;
+                Rectangle band = new Rectangle(0, (int)scene.TitleStartY - 50, device.PresentationParameters.BackBufferWidth,
+                    game.ScreenManager.Font.LineSpacing);
+                Color[] pixels = new Color[band.Width * band.Height];
+                device.GetBackBufferData(band, pixels, 0, pixels.Length);
+                Assert.Contains(pixels, p => p.R > 200 && p.G > 200 && p.B > 200);
+            });
+        }
+    }
+}
