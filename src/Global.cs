@@ -281,6 +281,60 @@ namespace TaskForce
                     }
                 }
             }
+            // Every perk is named by its EnumPerks member. Slots 0 to 20 do the same for every
+            // fighter; the fighters' own perks are set after the loop.
+            string[] perkDescriptions = {
+                "A punch early in a kick turns it into a spin kick.",
+                "Add the ability to heal. Special meter points can be exchanged for HP by pressing RTRT + LTLT.",
+                "Adds 20 to max health, and a 50 hit combo restores full health.",
+                "Adds 20 to max special, and a 25 hit combo fills the special meter.",
+                "No effect.",
+                "No effect.",
+                "Knocked out enemies drop loot half the time instead of a third.",
+                "No effect.",
+                "No effect.",
+                "Come back once at half health when knocked out.",
+                "Pressing BBB with an enemy held overhead slams it in a back breaker.",
+                "No effect.",
+                "Earn 10% more experience.",
+                "Gives 2 attribute points to assign.",
+                "Lasers and fire burn for 5 damage, fire lines for 13.",
+                "Health slowly comes back, except in survival.",
+                "Rage mode lasts 14 seconds instead of 8.",
+                "Come back twice at half health when knocked out.",
+                "Reviving a teammate takes 3 presses instead of 6.",
+                "Blocking stops bullets whatever your defense.",
+                "Enemies block your projectiles less often." };
+            for (int i = 0; i < PerkNames.GetLength(0); i++)
+            {
+                for (int j = 0; j < PerkNames.GetLength(1); j++)
+                {
+                    PerkNames[i, j] = ((EnumPerks)j).ToString();
+                    PerkDescriptions[i, j] = (j < perkDescriptions.Length) ? perkDescriptions[j] : "No effect.";
+                }
+            }
+            PerkDescriptions[(int)TaskForceMember.drkarate, 21] = "Healing also heals the other players by half as much.";
+            PerkDescriptions[(int)TaskForceMember.drkarate, 22] = "Healing also heals the people you protect by half as much.";
+            PerkDescriptions[(int)TaskForceMember.drkarate, 23] = "Perform a projectile fireball attack by pressing RTRT + XXX.";
+            PerkDescriptions[(int)TaskForceMember.beekeeper, 20] = "Add the ability to call bees back to The Beekeeper by holding the Left Trigger.";
+            PerkDescriptions[(int)TaskForceMember.beekeeper, 21] = "Release two bees at a time.";
+            PerkDescriptions[(int)TaskForceMember.beekeeper, 22] = "Release three bees at a time.";
+            PerkDescriptions[(int)TaskForceMember.hella, 20] = "Perform a spinning Heart Kick area attack by using RTRT + XXX.";
+            PerkDescriptions[(int)TaskForceMember.hella, 21] = "Perform a spinning Mega Heart Kick area attack by using RTRT + XXX.";
+            PerkDescriptions[(int)TaskForceMember.hella, 22] = "Add the ability to call converted enemies back to Hella by holding the Left Trigger.";
+            PerkDescriptions[(int)TaskForceMember.kid, 21] = "The slingshot fires fireballs.";
+            PerkDescriptions[(int)TaskForceMember.kid, 22] = "Upgrade The Kid's slingshot to launch grenades using RTRT + BBB.";
+            PerkDescriptions[(int)TaskForceMember.steroid, 21] = "A wider ground stomp that keeps enemies down longer.";
+            PerkDescriptions[(int)TaskForceMember.steroid, 22] = "The widest ground stomp, keeping enemies down longest.";
+            PerkDescriptions[(int)TaskForceMember.redmohamed, 21] = PerkDescriptions[(int)TaskForceMember.steroid, 21];
+            PerkDescriptions[(int)TaskForceMember.redmohamed, 22] = PerkDescriptions[(int)TaskForceMember.steroid, 22];
+            PerkDescriptions[(int)TaskForceMember.goldmohamed, 21] = PerkDescriptions[(int)TaskForceMember.steroid, 21];
+            PerkDescriptions[(int)TaskForceMember.goldmohamed, 22] = PerkDescriptions[(int)TaskForceMember.steroid, 22];
+            for (int i = 0; i < Enum.GetNames(typeof(LootNames)).Length; i++)
+            {
+                LootNamesAsStrings[i] = ((LootNames)i).ToString().Replace('_', ' ');
+                LootNameDescriptionsAsStrings[i] = "";
+            }
         }
 
         /// <summary>

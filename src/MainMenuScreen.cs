@@ -104,11 +104,13 @@ namespace TaskForce
             {
                 Global.playerissignedin[0] = false;
                 Global.playergamertag[0] = "Player 1";
+                Global.playergamertagshort[0] = "Player 1";
             }
             else
             {
                 Global.playerissignedin[0] = true;
                 Global.playergamertag[0] = playergamer.Gamertag;
+                Global.playergamertagshort[0] = playergamer.Gamertag.Substring(0, Math.Min(10, playergamer.Gamertag.Length));
             }
 
             playergamer = Gamer.SignedInGamers[LogicalGamer.GetPlayerIndex(LogicalGamerIndex.Two)];
@@ -116,11 +118,13 @@ namespace TaskForce
             {
                 Global.playerissignedin[1] = false;
                 Global.playergamertag[1] = "Player 2";
+                Global.playergamertagshort[1] = "Player 2";
             }
             else
             {
                 Global.playerissignedin[1] = true;
                 Global.playergamertag[1] = playergamer.Gamertag;
+                Global.playergamertagshort[1] = playergamer.Gamertag.Substring(0, Math.Min(10, playergamer.Gamertag.Length));
             }
         }
         void PlayGameMenuEntrySelected(object sender, PlayerIndexEventArgs e)

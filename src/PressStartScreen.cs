@@ -59,6 +59,10 @@ namespace TaskForce
             Global.playergamertag[1] = "PLAYER 2";
             Global.playergamertag[2] = "PLAYER 3";
             Global.playergamertag[3] = "PLAYER 4";
+            Global.playergamertagshort[0] = "PLAYER 1";
+            Global.playergamertagshort[1] = "PLAYER 2";
+            Global.playergamertagshort[2] = "PLAYER 3";
+            Global.playergamertagshort[3] = "PLAYER 4";
             
             Global.playerissignedin[0] = false;
             Global.playerissignedin[1] = false;
@@ -136,10 +140,14 @@ namespace TaskForce
             }
 
             Global.playergamertag[0] =gamer.Gamertag;
+            Global.playergamertagshort[0] = gamer.Gamertag.Substring(0, Math.Min(10, gamer.Gamertag.Length));
             Global.playerissignedin[0] = true;
             Global.playergamertag[1] = "Player 2";
             Global.playergamertag[2] = "Player 3";
             Global.playergamertag[3] = "Player 4";
+            Global.playergamertagshort[1] = "Player 2";
+            Global.playergamertagshort[2] = "Player 3";
+            Global.playergamertagshort[3] = "Player 4";
         }
         
         void ConfirmExitMessageBoxAccepted(object sender, PlayerIndexEventArgs e)

@@ -79,6 +79,7 @@ namespace TaskForce
             }
 
             Global.playergamertag[0] = gamer.Gamertag;
+            Global.playergamertagshort[0] = gamer.Gamertag.Substring(0, System.Math.Min(10, gamer.Gamertag.Length));
             Global.playerissignedin[0] = true;
         }
 
