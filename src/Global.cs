@@ -290,7 +290,7 @@ namespace TaskForce
                 "Adds 20 to max special, and a 25 hit combo fills the special meter.",
                 "No effect.",
                 "No effect.",
-                "Knocked out enemies drop loot half the time instead of a third.",
+                "Enemies you knock out drop loot half the time instead of a third.",
                 "No effect.",
                 "No effect.",
                 "Come back once at half health when knocked out.",
@@ -302,7 +302,7 @@ namespace TaskForce
                 "Health slowly comes back, except in survival.",
                 "Rage mode lasts 14 seconds instead of 8.",
                 "Come back twice at half health when knocked out.",
-                "Reviving a teammate takes 3 presses instead of 6.",
+                "Reviving a teammate takes 4 presses instead of 7.",
                 "Blocking stops bullets whatever your defense.",
                 "Enemies block your projectiles less often." };
             for (int i = 0; i < PerkNames.GetLength(0); i++)
