@@ -116,6 +116,19 @@ namespace TaskForce
             }
         }
 
+        /// <summary>
+        /// As a boss Person does, the fight's boss wins the fight when it dies.
+        /// </summary>
+        public override void Death()
+        {
+            base.Death();
+            if (!IsAlive && scene.WhoIsBossAICharacter == this)
+            {
+                scene.LevelComplete(6);
+                scene.IsBossActive = false;
+            }
+        }
+
         public void StartFlee()
         {
             state = PersonState.flee;

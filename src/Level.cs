@@ -137,17 +137,26 @@ namespace TaskForce
         /// <summary>
         /// One point per fight reached from the map. Index 0 is the intro, 1 the Wharf where the
         /// cursor starts; the intro and the dojo are reached by boat. The city fights follow the
-        /// Wharf in a chain laid out in rows of six, each linked to the one before and after it.
+        /// Wharf in a chain laid out in rows of nine, each linked to the one before and after it,
+        /// and end with the final battle. Rooms entered through a door of these fights have no point.
         /// </summary>
         private void AddMapPoints()
         {
             int[] fights = { 43, 4, 1,
-                11, 10, 23, 16, 41, 12, 57, 17, 20, 19, 18, 36, 44, 55, 32, 31, 37, 58, 42, 30, 22, 6, 48, 38, 50, 29 };
+                11, 10, 23, 16, 41, 12, 57, 17, 20, 19, 18, 36, 44, 55, 32, 31, 37, 58, 42, 30, 22, 6, 48, 38, 50,
+                2, 5, 7, 9, 13, 24, 25, 28, 33, 35, 39, 40, 47, 49, 51, 52, 53, 54, 56, 60, 64, 65, 71, 94, 95, 96,
+                116, 117, 119, 120, 139, 146, 147, 159, 160, 161, 162, 29, 82 };
             string[] names = { "Meditation", "Wharf", "Fist Puncher Dojo",
                 "Playground", "Cemetery", "King Street", "Anarchy Way", "Nude Beach", "Hospital", "Biker Bar", "Orchard",
                 "Sixth Street Overpass", "Dry Viaduct", "Bill's Storage", "Warehouse", "Slaughterhouse", "Subway", "Lab",
                 "Chemical Plant", "Wrestling Ring", "Anarchy Mall", "Hitler's Birthday", "Prison", "Cult Tunnel",
-                "Pleasure Point", "Yacht", "Helicopters", "Helicopter", "Airport" };
+                "Pleasure Point", "Yacht", "Helicopters", "Helicopter",
+                "Pacific Avenue", "Bike Chase", "Peace Parade", "Cliffs", "Hospital Rooftop", "Stripper Town", "Lost Pier",
+                "Mason Lodge", "Ray's Gas", "Training Gym", "Kony", "Eyewear District", "Hoentown", "Blue Line Subway",
+                "Orange Line", "Red Line Subway", "Yellow Line Subway", "Green Line Subway", "Construction Site", "House",
+                "Cult Room 2", "Cult Room 3", "Miss Fist Puncher Room", "Hangar", "Colt Tower", "Wrestling Street",
+                "Bike Chase 2", "Ninja Golf Course", "Sky Tram", "Boy Band", "Ostrich Chase", "Popcorn Truck", "Train Roof",
+                "Soda Truck", "Dracogen Truck", "Burger Truck", "Hall of Doors", "Airport", "Final Battle" };
             Vector2[] positions = new Vector2[fights.Length];
             int[] left = new int[fights.Length];
             int[] right = new int[fights.Length];
@@ -163,9 +172,9 @@ namespace TaskForce
                     continue;
                 // k counts along the chain: 0 is the Wharf, then 1.. for the city fights.
                 int k = (i == 1) ? 0 : i - 2;
-                int row = k / 6;
-                int col = (row % 2 == 0) ? k % 6 : 5 - k % 6;
-                positions[i] = new Vector2(240 + 70 * col, 300 - 50 * row);
+                int row = k / 9;
+                int col = (row % 2 == 0) ? k % 9 : 8 - k % 9;
+                positions[i] = new Vector2(240 + 45 * col, 300 - 34 * row);
             }
             Link(positions, fights, left, right, up, down, 0, 1);
             Link(positions, fights, left, right, up, down, 1, 3);
@@ -300,14 +309,18 @@ namespace TaskForce
         }
 
         /// <summary>
-        /// The fight's completion fade has ended. The intro leads straight into the Wharf; every
-        /// other fight returns to the map.
+        /// The fight's completion fade has ended. The intro leads straight into the Wharf and the
+        /// final battle into the ending, which cannot be skipped; every other fight returns to the map.
         /// </summary>
         public void StopFight()
         {
             if (activefightindex == (int)FightSceneType.MediationIntro && Global.playerglobals[0].LevelsBeaten[(int)FightSceneType.Wharf] == 0)
             {
                 EnterDoorToLevel((int)FightSceneType.Wharf, 0);
+            }
+            else if (activefightindex == (int)FightSceneType.FinalBattle)
+            {
+                Global.ScreenManager.StartCutSceneAnimation(LogicalGamer.GetPlayerIndex(LogicalGamerIndex.One), 28, false);
             }
             else
             {
@@ -443,7 +456,7 @@ namespace TaskForce
         /// </summary>
         public void DrawMap(GameTime gameTime, SpriteBatch spriteBatch)
         {
-            spriteBatch.Begin(SpriteSortMode.FrontToBack, BlendState.AlphaBlend, SamplerState.PointClamp, null, null);
+            spriteBatch.Begin(SpriteSortMode.FrontToBack, BlendState.AlphaBlend, SamplerState.PointClamp, null, null, null, Matrix.CreateScale(1, 1, 0));
             spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(0, 0, spriteBatch.GraphicsDevice.Viewport.Width, spriteBatch.GraphicsDevice.Viewport.Height),
                 new Rectangle(1, 1, 1, 1), Color.DarkSlateBlue, 0f, Vector2.Zero, SpriteEffects.None, 0f);
             foreach (MapPoint mp in mappoints)

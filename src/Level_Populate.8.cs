@@ -185,16 +185,16 @@ namespace TaskForce
                 fightscene.CutSceneEvents.Add(cutsceneevent);
                 cutsceneevent = new CutSceneEvent(fightscene, CutSceneEventType.endcutscene, new Vector2(1000, 105), true);
                 fightscene.CutSceneEvents.Add(cutsceneevent);
-
-                // The other three start spots are offset from player 1 by 20 units down, 20 units
-                // left, or both, forming a 2x2 block.
-                fightscene.Player1Start = new Vector2(815, fightscene.Boundaries[0].y + 10);
-                fightscene.Player2Start = new Vector2(fightscene.Player1Start.X, fightscene.Player1Start.Y + 20);
-                fightscene.Player3Start = new Vector2(fightscene.Player1Start.X - 20, fightscene.Player1Start.Y);
-                fightscene.Player4Start = new Vector2(fightscene.Player1Start.X - 20, fightscene.Player1Start.Y + 20);
             }
 
-            // The save line at 815 matches the resume start X below. Both sit just after the
+            // Every entry starts here. The other three start spots are offset from player 1 by 20
+            // units down, 20 units left, or both, forming a 2x2 block.
+            fightscene.Player1Start = new Vector2(815, fightscene.Boundaries[0].y + 10);
+            fightscene.Player2Start = new Vector2(fightscene.Player1Start.X, fightscene.Player1Start.Y + 20);
+            fightscene.Player3Start = new Vector2(fightscene.Player1Start.X - 20, fightscene.Player1Start.Y);
+            fightscene.Player4Start = new Vector2(fightscene.Player1Start.X - 20, fightscene.Player1Start.Y + 20);
+
+            // The save line at 815 matches the start X above. Both sit just after the
             // cutscene trigger at 810.
             fightscene.SaveLine = 815;
             // This records which fight scene type to reopen on continue. It is set last, after the

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Input;
@@ -127,6 +128,58 @@ namespace TaskForce.Tests
                     else
                         Assert.True(level.MapOn);
                 }
+            });
+        }
+
+        [Fact]
+        public void EveryCampaignLayoutIsReachedFromTheMapThroughPointsOrDoors()
+        {
+            game.Run(() =>
+            {
+                // Some layouts draw from the game's random list, as a fire filling it does.
+                Global.FillRandom();
+                Level level = StartCampaign(FightSceneType.MediationIntro).Level;
+                // Each fight and entry point loaded from a map point or through a door of a room
+                // loaded before it.
+                HashSet<Tuple<int, int>> loaded = new HashSet<Tuple<int, int>>();
+                Queue<Tuple<int, int>> next = new Queue<Tuple<int, int>>(level.MapPoints.Select(p => Tuple.Create(p.FightIndex, 0)));
+                while (next.Count > 0)
+                {
+                    Tuple<int, int> fight = next.Dequeue();
+                    if (!loaded.Add(fight))
+                        continue;
+                    level.LoadFight(fight.Item1, fight.Item2);
+                    foreach (Object o in level.FightScene.Objects.Where(o => o.IsDoor && o.PointsToLevel >= 0))
+                        next.Enqueue(Tuple.Create(o.PointsToLevel, o.PointsToLevelEntryPoint));
+                }
+
+                foreach (FightSceneType type in Enum.GetValues(typeof(FightSceneType)))
+                {
+                    // The modes kept switched off, and an empty copy of CryptBossRoom1 that no code
+                    // leads to, stay off the map.
+                    string name = type.ToString();
+                    if (name.StartsWith("Arcade") && type != FightSceneType.Arcade || name.StartsWith("Survival") || name.StartsWith("Hizbollia")
+                        || type == FightSceneType.Test || type == FightSceneType.CryptEmptyHostageRoom)
+                        continue;
+                    // A type with a layout builds a room.
+                    level.LoadFight((int)type, 0);
+                    if (level.FightScene.Boundaries.Count > 0)
+                        Assert.True(loaded.Any(f => f.Item1 == (int)type), name);
+                }
+            });
+        }
+
+        [Fact]
+        public void TheFinalBossDyingWinsTheFinalBattleAndStartsTheEnding()
+        {
+            game.Run(() =>
+            {
+                Level level = StartCampaign(FightSceneType.FinalBattle).Level;
+                level.FightScene.WhoIsBossAICharacter.Death();
+                Frames(200);
+                Assert.Equal(1, Global.playerglobals[0].LevelsBeaten[(int)FightSceneType.FinalBattle]);
+                Assert.Contains(game.ScreenManager.GetScreens(), s => s is CutSceneChopChopDefeated);
+                Assert.False(level.MapOn);
             });
         }
 
