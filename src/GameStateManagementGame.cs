@@ -36,6 +36,7 @@ namespace TaskForce
             IsMouseVisible = false;
 
             Global.CreateAnimationManager();
+            Global.FillRandom();
             screenManager = new ScreenManager(this);
             Components.Add(screenManager);
 

@@ -263,10 +263,6 @@ namespace TaskForce
 
         static Global()
         {
-            for (int i = 0; i < playerglobals.Length; i++)
-            {
-                playerglobals[i] = new PlayerGlobals(i);
-            }
             for (int i = 0; i < hinttext.Length; i++)
                 hinttext[i] = "";
             movelist = new string[characternames.Length, numberofmovesinmovelist, 7];
@@ -395,6 +391,11 @@ namespace TaskForce
                 {
                     movelist[int.Parse(parts[0]), int.Parse(parts[1]), k] = parts[k + 2];
                 }
+            }
+            // The players' move list visibility follows the table, so it is filled first.
+            for (int i = 0; i < playerglobals.Length; i++)
+            {
+                playerglobals[i] = new PlayerGlobals(i);
             }
             // Every perk is named by its EnumPerks member. Slots 0 to 20 do the same for every
             // fighter; the fighters' own perks are set after the loop.

@@ -213,15 +213,21 @@ namespace TaskForce
         }
 
         /// <summary>
-        /// Every move of every character shows in the move list.
+        /// The moves Global.movelist names show in the move list. A character with no named move
+        /// shows every row, so the list's pagers always find one.
         /// </summary>
         public void InitMoveListVisibility()
         {
             for (int i = 0; i < movesvisible.GetLength(0); i++)
             {
+                bool named = false;
                 for (int j = 0; j < movesvisible.GetLength(1); j++)
                 {
-                    movesvisible[i, j] = 1;
+                    named |= Global.movelist[i, j, 0] != "";
+                }
+                for (int j = 0; j < movesvisible.GetLength(1); j++)
+                {
+                    movesvisible[i, j] = (!named || Global.movelist[i, j, 0] != "") ? 1 : 0;
                 }
             }
         }

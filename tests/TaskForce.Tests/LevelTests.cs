@@ -136,8 +136,6 @@ namespace TaskForce.Tests
         {
             game.Run(() =>
             {
-                // Some layouts draw from the game's random list, as a fire filling it does.
-                Global.FillRandom();
                 Level level = StartCampaign(FightSceneType.MediationIntro).Level;
                 // Each fight and entry point loaded from a map point or through a door of a room
                 // loaded before it.
