@@ -10,8 +10,8 @@ namespace TaskForce
 {
     /// <summary>
     /// The screen play happens on. It owns the Level, which holds the map and the running
-    /// FightScene, updates and draws it, draws the dynamic text and tutorial overlays over the
-    /// fight, and opens the pause menu on Start or Escape.
+    /// FightScene, updates and draws it, draws the HUD, the dynamic text and tutorial overlays over
+    /// the fight, and opens the pause menu on Start or Escape.
     /// </summary>
     class GameplayScreen : GameScreen
     {
@@ -151,6 +151,48 @@ namespace TaskForce
             }
 
             level.FightScene.Draw(gameTime, spriteBatch);
+
+            // The HUD: a panel for each joined player in its slot along the top (name, health and
+            // special bars, phoenixes left), the countdown while it runs, the boss's name and bar
+            // while the boss is active, and the conversation line while one is showing. A bar is
+            // PixelSheet's white texel stretched over its dark one.
+            FightScene fightscene = level.FightScene;
+            int width = ScreenManager.GraphicsDevice.Viewport.Width;
+            int height = ScreenManager.GraphicsDevice.Viewport.Height;
+            int x = Global.ForcedTitleSafeAreaX + 20;
+            int y = Global.ForcedTitleSafeAreaY + 20;
+            spriteBatch.Begin(SpriteSortMode.Deferred, BlendState.AlphaBlend, SamplerState.PointClamp, null, null);
+            for (int i = 0; i < fightscene.Players.Count; i++)
+            {
+                Player p = fightscene.Players[i];
+                if (!p.IsActive || !p.DrawHud)
+                    continue;
+                int px = x + i * (width - 2 * x) / 4;
+                spriteBatch.DrawString(ScreenManager.SmallFont, Global.characternames[(int)p.Type * 2].ToUpper(), new Vector2(px, y), Color.White);
+                spriteBatch.Draw(ScreenManager.PixelSheet, new Rectangle(px, y + 26, 200, 10), new Rectangle(1, 1, 1, 1), Color.White);
+                spriteBatch.Draw(ScreenManager.PixelSheet, new Rectangle(px, y + 26, (int)(200 * MathHelper.Clamp(p.Health / p.MaxHealth, 0, 1)), 10), new Rectangle(1, 0, 1, 1), Color.Red);
+                spriteBatch.Draw(ScreenManager.PixelSheet, new Rectangle(px, y + 40, 200, 10), new Rectangle(1, 1, 1, 1), Color.White);
+                spriteBatch.Draw(ScreenManager.PixelSheet, new Rectangle(px, y + 40, (int)(200 * MathHelper.Clamp(p.Special / p.MaxSpecial, 0, 1)), 10), new Rectangle(1, 0, 1, 1), Color.Yellow);
+                if (p.MaxPhoenix > 0)
+                    spriteBatch.DrawString(ScreenManager.SmallFont, "PHOENIX x" + (p.MaxPhoenix - p.PhoenixNumUsed), new Vector2(px, y + 54), Color.White);
+            }
+            if (fightscene.CountdownTimerOn)
+            {
+                string countdown = fightscene.CountdownTimer.ToString();
+                spriteBatch.DrawString(ScreenManager.Font, countdown, new Vector2(width / 2 - ScreenManager.Font.MeasureString(countdown).X / 2, y + 80), Color.White);
+            }
+            if (fightscene.IsBossActive)
+            {
+                spriteBatch.DrawString(ScreenManager.SmallFont, fightscene.BossName.ToUpper(), new Vector2(width / 2 - 200, height - 130), Color.White);
+                spriteBatch.Draw(ScreenManager.PixelSheet, new Rectangle(width / 2 - 200, height - 104, 400, 14), new Rectangle(1, 1, 1, 1), Color.White);
+                spriteBatch.Draw(ScreenManager.PixelSheet, new Rectangle(width / 2 - 200, height - 104, (int)(4 * MathHelper.Clamp(fightscene.BossHealthPercentage, 0, 100)), 14), new Rectangle(1, 0, 1, 1), Color.Orange);
+            }
+            if (fightscene.DialogOn)
+            {
+                spriteBatch.Draw(ScreenManager.PixelSheet, new Rectangle(0, height - 70, width, 40), new Rectangle(1, 1, 1, 1), Color.White * 0.7f);
+                spriteBatch.DrawString(ScreenManager.SmallFont, fightscene.DialogToDisplay, new Vector2(width / 2 - ScreenManager.SmallFont.MeasureString(fightscene.DialogToDisplay).X / 2, height - 62), Color.Yellow);
+            }
+            spriteBatch.End();
 
             spriteBatch.Begin(SpriteSortMode.FrontToBack, BlendState.AlphaBlend, SamplerState.PointClamp, null, null);
             foreach (DynamicTextObject o in dynamictextobjects)
