@@ -253,11 +253,13 @@ namespace TaskForce
             fightscene.EntryPoint = entrypoint;
             new Level_Populate(content, fightscene, this, ((FightSceneType)fightindex).ToString());
             // A layout that names no kill goal is won by beating every enemy standing in its room
-            // (over its first boundary, the top edge): kills must pass one less than their number.
+            // (over its first boundary, the top edge), save those its cutscene sends off
+            // kidnapping out of the room: kills must pass one less than their number.
             if (fightscene.KillsToComplete == 0 && fightscene.Boundaries.Count > 0)
             {
                 foreach (Person p in fightscene.Persons)
-                    if (p.IsEnemy && p.Position.X > fightscene.Boundaries[0].x && p.Position.X < fightscene.Boundaries[0].x + fightscene.Boundaries[0].width)
+                    if (p.IsEnemy && p.Position.X > fightscene.Boundaries[0].x && p.Position.X < fightscene.Boundaries[0].x + fightscene.Boundaries[0].width
+                        && !fightscene.CutSceneEvents.Exists(e => e.OtherPerson == p && e.NewState == PersonState.kidnapping))
                         fightscene.KillsToComplete++;
                 fightscene.KillsToComplete--;
             }

@@ -274,11 +274,18 @@ namespace TaskForce
 
         /// <summary>
         /// Lets go. dropped is 1 when the holder drops the item, which then falls from where it was
-        /// held to its floor line; 0 (knife) and 2 (throw) are followed by a throw call.
+        /// held to its floor line; 0 (knife) and 2 (throw) are followed by a throw call. A solid
+        /// item a player sets down, not throws, lands just in front of the player, the way it faces
+        /// (unflipped sheets face left), clear of the player's feet as a thrown one leaves them.
         /// </summary>
         public void Release(int dropped)
         {
             positionz = HeldDrawOffset().Y;
+            if (isHeldByPlayer && dropped != 2 && !neversolid)
+            {
+                Rectangle feet = heldbyplayer.CollisionRectangle;
+                position.X = heldbyplayer.Flip == SpriteEffects.None ? feet.Left - CollisionRectangle.Width / 2f - 1 : feet.Right + CollisionRectangle.Width / 2f + 1;
+            }
             isHeldByPlayer = false;
             isHeldByPerson = false;
             timesswung = 0;

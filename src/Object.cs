@@ -3193,6 +3193,14 @@ namespace TaskForce
                     drawshadowy = 0f;
                     isLiftable = false;
                     break;
+                case (int)ObjectType.meditationbeam:
+                    // The light beam over the dojo's beam door is scenery only, so D at the door
+                    // reaches the door behind it.
+                    objectAnimation = new ObjectAnimation(2, new Rectangle(1049, 2, 25, 25), new Rectangle(0, 0, 25, 25), 0.25f, true);
+                    neversolid = true;
+                    solid = false;
+                    isLiftable = false;
+                    break;
                 default:
                     objectAnimation = new ObjectAnimation(2, new Rectangle(1049, 2, 25, 25), new Rectangle(0, 0, 25, 25), 0.25f, true);
                     break;

@@ -85,6 +85,25 @@ namespace TaskForce.Tests
         }
 
         [Fact]
+        public void DojoIsWonByBeatingTheEnemiesItsCutsceneDoesNotSendAway()
+        {
+            game.Run(() =>
+            {
+                // The dojo's cutscene wakes three of the enemies in its room to kidnap and run off;
+                // the ones outside the room are kidnapping from the start.
+                FightScene fight = StartFight(FightSceneType.MediationIntro, 1);
+                Person[] sentaway = fight.CutSceneEvents.Where(e => e.NewState == PersonState.kidnapping).Select(e => e.OtherPerson).ToArray();
+                Person[] foes = fight.Persons.Where(p => p.IsEnemy && p.CurrentState != PersonState.kidnapping && !sentaway.Contains(p)).ToArray();
+                Assert.Equal(9, foes.Length);
+                foreach (Person p in foes.Skip(1))
+                    p.Killed();
+                Assert.False(fight.IsComplete);
+                foes[0].Killed();
+                Assert.True(fight.IsComplete);
+            });
+        }
+
+        [Fact]
         public void FightIsLostWhenTheLastJoinedPlayerDiesUnlessWon()
         {
             game.Run(() =>
