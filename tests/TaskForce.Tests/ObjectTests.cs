@@ -25,7 +25,7 @@ namespace TaskForce.Tests
         }
 
         [Fact]
-        public void LiftedItemFollowsItsHolderAndIsSetDownWhereTheHolderStands()
+        public void LiftedItemFollowsItsHolderAndIsSetDownInFrontOfIt()
         {
             Fight.In(game, FightSceneType.FistPuncherDojo, screen =>
             {
@@ -46,7 +46,10 @@ namespace TaskForce.Tests
                 Fight.Play(screen, 60);
                 Assert.False(can.IsHeldByPlayer);
                 Assert.True(can.IsActive);
-                Assert.Equal(player.Position, can.Position);
+                // It lands on the holder's floor line in front of it, clear of the holder's feet.
+                Assert.Equal(player.Position.Y, can.Position.Y);
+                Assert.True(can.Position.X > player.Position.X);
+                Assert.False(can.CollisionRectangle.Intersects(player.CollisionRectangle));
             });
         }
 
