@@ -42,17 +42,6 @@ namespace TaskForce.Tests
             return gameplay.Level.FightScene;
         }
 
-        void Frames(int count, double seconds)
-        {
-            for (int i = 0; i < count; i++)
-            {
-                GameTime time = new GameTime(TimeSpan.Zero, TimeSpan.FromSeconds(seconds));
-                game.ScreenManager.Update(time);
-                // Draw moves the camera, which the players' walkable area follows.
-                game.ScreenManager.Draw(time);
-            }
-        }
-
         static void Kill(Player player)
         {
             player.BlockPhoenix();
@@ -67,7 +56,7 @@ namespace TaskForce.Tests
                 // A layout sets the goal, as Kony's does with 2.
                 FightScene fight = StartFight(FightSceneType.Cemetery, 1);
                 fight.KillsToComplete = 2;
-                Frames(130, 1 / 60.0);
+                game.Frames(130, 1 / 60.0);
                 Assert.True(Global.TotalLevelTime > 0);
                 Person[] enemies = fight.Persons.Where(p => p.IsEnemy).ToArray();
                 enemies[0].Killed();
@@ -128,30 +117,30 @@ namespace TaskForce.Tests
             {
                 // The gas attack's opening cutscene starts its clock; the players skip its lines.
                 FightScene fight = StartFight(FightSceneType.SubwayGasAttack, 1);
-                Frames(128, 1 / 60.0);
+                game.Frames(128, 1 / 60.0);
                 for (int i = 0; i < 600 && fight.CutSceneOn; i++)
                 {
-                    Frames(1, 0.1);
+                    game.Frames(1, 0.1);
                     fight.SkipDialog();
                 }
                 Assert.Equal(90, fight.CountdownTimer);
                 fight.StartCountdownTimer(2);
-                Frames(25, 0.1);
+                game.Frames(25, 0.1);
                 Assert.True(fight.IsFailed);
                 Assert.True(fight.CantContinue);
 
                 fight = StartFight(FightSceneType.OstrichChase, 1);
-                Frames(128, 1 / 60.0);
+                game.Frames(128, 1 / 60.0);
                 fight.StartCountdownTimer(2);
-                Frames(25, 0.1);
+                game.Frames(25, 0.1);
                 Assert.True(fight.IsComplete);
                 Assert.False(fight.IsFailed);
 
                 // Elsewhere the clock just stops at 0.
                 fight = StartFight(FightSceneType.Cemetery, 1);
-                Frames(128, 1 / 60.0);
+                game.Frames(128, 1 / 60.0);
                 fight.StartCountdownTimer(2);
-                Frames(25, 0.1);
+                game.Frames(25, 0.1);
                 Assert.Equal(0, fight.CountdownTimer);
                 Assert.False(fight.IsComplete || fight.IsFailed);
             });

@@ -4,6 +4,8 @@ using System.Diagnostics;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Threading;
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Input;
 using Xunit;
 
 // The game keeps its state in statics (Global), so no two tests run at once.
@@ -107,6 +109,30 @@ namespace TaskForce.Tests
         public void Frame()
         {
             Run(() => Game.RunOneFrame());
+        }
+
+        /// <summary>
+        /// Updates and draws every screen count times, each a frame of the given length. Draw moves
+        /// the camera, which the players' walkable area follows. Call it on the game's thread.
+        /// </summary>
+        public void Frames(int count, double seconds = 0.1)
+        {
+            for (int i = 0; i < count; i++)
+            {
+                GameTime time = new GameTime(TimeSpan.Zero, TimeSpan.FromSeconds(seconds));
+                ScreenManager.Update(time);
+                ScreenManager.Draw(time);
+            }
+        }
+
+        /// <summary>
+        /// Hands the screen one new press of the key, as player one's keyboard.
+        /// </summary>
+        public static void Press(GameScreen screen, Keys key)
+        {
+            InputState input = new InputState();
+            input.CurrentKeyboardStates[0] = new KeyboardState(key);
+            screen.HandleInput(input);
         }
 
         /// <summary>

@@ -43,16 +43,6 @@ namespace TaskForce.Tests
             return gameplay;
         }
 
-        void Frames(int count)
-        {
-            for (int i = 0; i < count; i++)
-            {
-                GameTime time = new GameTime(TimeSpan.Zero, TimeSpan.FromSeconds(0.1));
-                game.ScreenManager.Update(time);
-                game.ScreenManager.Draw(time);
-            }
-        }
-
         [Fact]
         public void EachFightBuildsTheRoomItsTypeNames()
         {
@@ -84,12 +74,12 @@ namespace TaskForce.Tests
             {
                 Level level = StartCampaign(FightSceneType.MediationIntro).Level;
                 level.FightScene.LevelComplete(6);
-                Frames(200);
+                game.Frames(200);
                 Assert.Equal((int)FightSceneType.Wharf, level.FightScene.Type);
                 Assert.False(level.MapOn);
 
                 level.FightScene.LevelComplete(6);
-                Frames(200);
+                game.Frames(200);
                 Assert.True(level.MapOn);
                 Assert.Equal(1, Global.playerglobals[0].LevelsBeaten[(int)FightSceneType.Wharf]);
                 Assert.Contains(game.ScreenManager.GetScreens(), s => s is CutsceneGoToTheCity);
@@ -110,7 +100,7 @@ namespace TaskForce.Tests
                     FightScene lost = level.FightScene;
                     lost.Players[0].BlockPhoenix();
                     lost.Players[0].Death();
-                    Frames(200);
+                    game.Frames(200);
                     GameScreen continuescreen = game.ScreenManager.GetScreens().Last();
                     Assert.IsType<ContinueScreen>(continuescreen);
 
@@ -118,7 +108,7 @@ namespace TaskForce.Tests
                     game.ScreenManager.RemoveScreen(continuescreen);
                     Global.ContinueScreenSelection = choice;
                     Global.ContinueScreenFinished = true;
-                    Frames(3);
+                    game.Frames(3);
                     if (choice == 0)
                     {
                         Assert.NotSame(lost, level.FightScene);
@@ -174,7 +164,7 @@ namespace TaskForce.Tests
             {
                 Level level = StartCampaign(FightSceneType.FinalBattle).Level;
                 level.FightScene.WhoIsBossAICharacter.Death();
-                Frames(200);
+                game.Frames(200);
                 Assert.Equal(1, Global.playerglobals[0].LevelsBeaten[(int)FightSceneType.FinalBattle]);
                 Assert.Contains(game.ScreenManager.GetScreens(), s => s is CutSceneChopChopDefeated);
                 Assert.False(level.MapOn);

@@ -29,23 +29,6 @@ namespace TaskForce.Tests
             });
         }
 
-        void Frames(int count)
-        {
-            for (int i = 0; i < count; i++)
-            {
-                GameTime time = new GameTime(TimeSpan.Zero, TimeSpan.FromSeconds(0.1));
-                game.ScreenManager.Update(time);
-                game.ScreenManager.Draw(time);
-            }
-        }
-
-        static void Press(GameScreen screen, Keys key)
-        {
-            InputState input = new InputState();
-            input.CurrentKeyboardStates[0] = new KeyboardState(key);
-            screen.HandleInput(input);
-        }
-
         [Fact]
         public void EveryFighterListsMovesWithTheirInputsNamesAndWhatTheyDo()
         {
@@ -74,13 +57,13 @@ namespace TaskForce.Tests
                 game.ScreenManager.AddScreen(main, PlayerIndex.One);
                 GameProgressMenuScreen progress = new GameProgressMenuScreen(PlayerIndex.One);
                 game.ScreenManager.AddScreen(progress, PlayerIndex.One);
-                Frames(6);
+                game.Frames(6);
 
-                Press(progress, Keys.Down);
-                Press(progress, Keys.Down);
-                Press(progress, Keys.Enter);
-                Press(game.ScreenManager.GetScreens().Last(), Keys.Enter);
-                Frames(1);
+                GameFixture.Press(progress, Keys.Down);
+                GameFixture.Press(progress, Keys.Down);
+                GameFixture.Press(progress, Keys.Enter);
+                GameFixture.Press(game.ScreenManager.GetScreens().Last(), Keys.Enter);
+                game.Frames(1);
 
                 MenuEntry entry = (MenuEntry)typeof(MainMenuScreen).GetField("continueGameMenuEntry",
                     BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
@@ -96,7 +79,7 @@ namespace TaskForce.Tests
                 AnimationScreen2 scene = new AnimationScreen2();
                 game.ScreenManager.AddScreen(scene, PlayerIndex.One);
                 // The first line comes after five seconds.
-                Frames(55);
+                game.Frames(55);
 
                 // The line is drawn 50 pixels above the menu's first entry, inside the bottom bar.
                 GraphicsDevice device = game.ScreenManager.GraphicsDevice;

@@ -26,23 +26,6 @@ namespace TaskForce.Tests
             });
         }
 
-        void Frames(int count)
-        {
-            for (int i = 0; i < count; i++)
-            {
-                GameTime time = new GameTime(TimeSpan.Zero, TimeSpan.FromSeconds(0.1));
-                game.ScreenManager.Update(time);
-                game.ScreenManager.Draw(time);
-            }
-        }
-
-        static void Press(GameScreen screen, Keys key)
-        {
-            InputState input = new InputState();
-            input.CurrentKeyboardStates[0] = new KeyboardState(key);
-            screen.HandleInput(input);
-        }
-
         [Fact]
         public void EveryPageOfTheRingShowsPlayerOneAndAPerkBoughtSpendsItsPoint()
         {
@@ -56,26 +39,26 @@ namespace TaskForce.Tests
                 Global.playerglobals[0].PerkPoints[(int)TaskForceMember.drkarate] = 1;
 
                 game.ScreenManager.AddScreen(new LevelUpScreen(PlayerIndex.One, true, false), PlayerIndex.One);
-                Frames(4);
+                game.Frames(4);
                 game.ClearScreens();
 
                 // The perk listed first for Dr. Karate is bought and saved through its prompt.
                 PerksScreen perks = new PerksScreen(PlayerIndex.One);
                 game.ScreenManager.AddScreen(perks, PlayerIndex.One);
-                Frames(4);
-                Press(perks, Keys.Enter);
+                game.Frames(4);
+                GameFixture.Press(perks, Keys.Enter);
                 GameScreen prompt = game.ScreenManager.GetScreens().Last();
                 Assert.IsType<MessageBoxScreen>(prompt);
-                Press(prompt, Keys.Enter);
+                GameFixture.Press(prompt, Keys.Enter);
                 Assert.Equal(0, Global.playerglobals[0].PerkPoints[(int)TaskForceMember.drkarate]);
                 Assert.Equal(1, Global.playerglobals[0].PerksUnlocked[(int)TaskForceMember.drkarate, Global.PerkOrder[0, 0]]);
-                Frames(4);
+                game.Frames(4);
                 game.ClearScreens();
 
                 foreach (GameScreen page in new GameScreen[] { new ItemsCollectedScreen(PlayerIndex.One), new StatsScreen(PlayerIndex.One), new ScoreScreen(PlayerIndex.One) })
                 {
                     game.ScreenManager.AddScreen(page, PlayerIndex.One);
-                    Frames(4);
+                    game.Frames(4);
                     game.ClearScreens();
                 }
             });

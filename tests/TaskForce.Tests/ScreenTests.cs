@@ -22,24 +22,6 @@ namespace TaskForce.Tests
             game.Run(game.ClearScreens);
         }
 
-
-        void Frames(int count)
-        {
-            for (int i = 0; i < count; i++)
-            {
-                GameTime time = new GameTime(TimeSpan.Zero, TimeSpan.FromSeconds(0.1));
-                game.ScreenManager.Update(time);
-                game.ScreenManager.Draw(time);
-            }
-        }
-
-        static void Press(GameScreen screen, Keys key)
-        {
-            InputState input = new InputState();
-            input.CurrentKeyboardStates[0] = new KeyboardState(key);
-            screen.HandleInput(input);
-        }
-
         [Fact]
         public void AddedScreenTransitionsOnAndAnExitedOneTransitionsOffAndGoes()
         {
@@ -47,17 +29,17 @@ namespace TaskForce.Tests
             {
                 PauseMenuScreen menu = new PauseMenuScreen();
                 game.ScreenManager.AddScreen(menu, PlayerIndex.One);
-                Frames(1);
+                game.Frames(1);
                 Assert.Equal(ScreenState.TransitionOn, menu.ScreenState);
-                Frames(5);
+                game.Frames(5);
                 Assert.Equal(ScreenState.Active, menu.ScreenState);
                 Assert.True(menu.IsActive);
 
                 menu.ExitScreen();
-                Frames(1);
+                game.Frames(1);
                 Assert.Equal(ScreenState.TransitionOff, menu.ScreenState);
                 Assert.Contains(menu, game.ScreenManager.GetScreens());
-                Frames(5);
+                game.Frames(5);
                 Assert.DoesNotContain(menu, game.ScreenManager.GetScreens());
             });
         }
@@ -69,18 +51,18 @@ namespace TaskForce.Tests
             {
                 PauseMenuScreen menu = new PauseMenuScreen();
                 game.ScreenManager.AddScreen(menu, PlayerIndex.One);
-                Frames(6);
+                game.Frames(6);
 
                 MessageBoxScreen popup = new MessageBoxScreen("?");
                 game.ScreenManager.AddScreen(popup, PlayerIndex.One);
-                Frames(6);
+                game.Frames(6);
                 Assert.Equal(ScreenState.Active, menu.ScreenState);
                 Assert.False(menu.IsActive);
                 Assert.True(popup.IsActive);
 
                 game.ScreenManager.RemoveScreen(popup);
                 game.ScreenManager.AddScreen(new OptionsMenuScreen(false), PlayerIndex.One);
-                Frames(6);
+                game.Frames(6);
                 Assert.Equal(ScreenState.Hidden, menu.ScreenState);
             });
         }
@@ -92,17 +74,17 @@ namespace TaskForce.Tests
             {
                 PauseMenuScreen menu = new PauseMenuScreen();
                 game.ScreenManager.AddScreen(menu, PlayerIndex.One);
-                Frames(6);
+                game.Frames(6);
 
                 // Up from the first entry wraps to the last, QUIT TO TITLE SCREEN, which asks first.
-                Press(menu, Keys.Up);
-                Press(menu, Keys.Enter);
+                GameFixture.Press(menu, Keys.Up);
+                GameFixture.Press(menu, Keys.Enter);
                 Assert.IsType<MessageBoxScreen>(game.ScreenManager.GetScreens().Last());
                 game.ScreenManager.RemoveScreen(game.ScreenManager.GetScreens().Last());
 
                 // Down from the last wraps to the first, RESUME GAME, which closes the menu.
-                Press(menu, Keys.Down);
-                Press(menu, Keys.Enter);
+                GameFixture.Press(menu, Keys.Down);
+                GameFixture.Press(menu, Keys.Enter);
                 Assert.True(menu.IsExiting);
 
                 menu = new PauseMenuScreen();
@@ -112,7 +94,7 @@ namespace TaskForce.Tests
                 held.LastKeyboardStates[0] = held.CurrentKeyboardStates[0] = new KeyboardState(Keys.Escape);
                 menu.HandleInput(held);
                 Assert.False(menu.IsExiting);
-                Press(menu, Keys.Escape);
+                GameFixture.Press(menu, Keys.Escape);
                 Assert.True(menu.IsExiting);
             });
         }
