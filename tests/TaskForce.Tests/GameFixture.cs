@@ -148,6 +148,19 @@ namespace TaskForce.Tests
             ScreenManager.PauseMenuShowing = false;
         }
 
+        /// <summary>
+        /// Leaves the game as a test found it: no screens, and the progress of a new game.
+        /// </summary>
+        public void ClearScreensAndProgress()
+        {
+            Run(() =>
+            {
+                ClearScreens();
+                Global.ResetProgress();
+                Global.ProgressWasReset = false;
+            });
+        }
+
         public void Dispose()
         {
             Run(() => Game.Dispose());

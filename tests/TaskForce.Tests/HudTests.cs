@@ -18,11 +18,7 @@ namespace TaskForce.Tests
 
         public void Dispose()
         {
-            game.Run(() =>
-            {
-                game.ClearScreens();
-                Global.ResetProgress();
-            });
+            game.ClearScreensAndProgress();
         }
 
         [Fact]

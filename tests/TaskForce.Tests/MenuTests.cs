@@ -21,12 +21,7 @@ namespace TaskForce.Tests
 
         public void Dispose()
         {
-            game.Run(() =>
-            {
-                game.ClearScreens();
-                Global.ResetProgress();
-                Global.ProgressWasReset = false;
-            });
+            game.ClearScreensAndProgress();
         }
 
         [Fact]
