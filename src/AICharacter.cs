@@ -37,7 +37,7 @@ namespace TaskForce
             IsAICharacter = true;
             IsEnemy = !friendly;
             AIStrength = aistrength;
-            Name = t.ToString();
+            Name = CutSceneEvent.playerlabels[(int)t].TrimEnd(':', ' ');
         }
 
         public void FaceLeft()
@@ -134,10 +134,51 @@ namespace TaskForce
             state = PersonState.flee;
         }
 
+        /// <summary>
+        /// As a boss Person does, the fight's boss shows its bar once it wakes.
+        /// </summary>
         public void WakeUp(PersonState newstate, int time)
         {
             state = newstate;
             statetime = time;
+            if (scene.WhoIsBossAICharacter == this)
+            {
+                scene.IsBossActive = true;
+            }
+        }
+
+        /// <summary>
+        /// The camera's edges and the progress line keep the players in view. An AI character
+        /// walks in from off screen, as the persons do, so only the room's boundaries, the vans
+        /// and the pits stop it.
+        /// </summary>
+        public override bool TestUnwalkableAreas()
+        {
+            foreach (Boundary boundary in scene.Boundaries)
+            {
+                if (boundary.Intersects(CollisionRectangle))
+                {
+                    return true;
+                }
+            }
+            foreach (PersonChild1 person in scene.UnwalkablePersons)
+            {
+                if (person.UnwalkableCollisionRectangle.Intersects(CollisionRectangle))
+                {
+                    return true;
+                }
+            }
+            if (balance && IsOnGround && !IsKnockedBack)
+            {
+                foreach (Trap pit in scene.Pits)
+                {
+                    if (CollisionRectangle.Intersects(pit.CollisionRectangle))
+                    {
+                        return true;
+                    }
+                }
+            }
+            return false;
         }
 
         public override void GetInput(GameTime gameTime)
@@ -194,7 +235,8 @@ namespace TaskForce
             {
                 FacingLeft = dx < 0;
             }
-            if (Math.Abs(dx) > 40)
+            // A punch or kick reaches about 20 units in front of the striker.
+            if (Math.Abs(dx) > 20)
             {
                 movement = (dx > 0) ? 1 : -1;
             }
@@ -204,7 +246,7 @@ namespace TaskForce
             }
 
             attacktimer = Math.Max(0, attacktimer - elapsed);
-            if (Math.Abs(dx) <= 40 && Math.Abs(dy) <= 8 && attacktimer == 0)
+            if (Math.Abs(dx) <= 20 && Math.Abs(dy) <= 8 && attacktimer == 0)
             {
                 // Punches mostly, a kick about one time in three.
                 if (scene.GetRandom() > 66)

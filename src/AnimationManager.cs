@@ -86,8 +86,9 @@ namespace TaskForce
             }
 
             // Standing, walking and running moves (with and without held objects), jumps, taunts,
-            // talking, riding and being held: they loop, never strike and leave the AI in control.
-            foreach (int a in new int[] { 0, 1, 12, 13, 14, 15, 18, 19, 22, 23, 40, 41, 42, 57, 58, 61, 64, 78, 79, 81, 87, 88, 98, 102, 105, 108, 109, 112, 113, 114, 117, 120,
+            // talking, riding, being held and dazed: they loop, never strike and leave the AI in
+            // control.
+            foreach (int a in new int[] { 0, 1, 12, 13, 14, 15, 18, 19, 22, 23, 40, 41, 42, 43, 57, 58, 61, 64, 78, 79, 81, 87, 88, 98, 102, 105, 108, 109, 112, 113, 114, 117, 120,
                 PersonAnimation.IdlePipe, PersonAnimation.WalkPipe, PersonAnimation.IdleGun1, PersonAnimation.WalkGun1 })
             {
                 AnimationLooping[a] = true;

@@ -34,7 +34,7 @@ namespace TaskForce
         /// indexes this array with the player's Type cast to int, so the order must match the
         /// TaskForceMember values. A Type that is outside these twenty entries would throw.
         /// </summary>
-        public string[] playerlabels = new string[]{"Dr. Karate: ", "Steroid: ", "Beekeeper: ", "Hella: ", "O'Grady: ", "Kid: ", "Preston: ", "De Capitan: ", "Steven: ", "Ash: ", "Zotmeister: ", "Kodoshin: ", "Quentin: ", "Milkman: ", "Lady Chop Chop: ", "Robot Unicorn: ", "Farooq: ", "Omar The Red: ", "Golden Falcon: ", "Al Hazardous: "};
+        public static string[] playerlabels = new string[]{"Dr. Karate: ", "Steroid: ", "Beekeeper: ", "Hella: ", "O'Grady: ", "Kid: ", "Preston: ", "De Capitan: ", "Steven: ", "Ash: ", "Zotmeister: ", "Kodoshin: ", "Quentin: ", "Milkman: ", "Lady Chop Chop: ", "Robot Unicorn: ", "Farooq: ", "Omar The Red: ", "Golden Falcon: ", "Al Hazardous: "};
         /// <summary>
         /// Index of the line now on screen. It starts at -1 so that the first SayNextLine call
         /// moves it to 0.

@@ -93,8 +93,10 @@ namespace TaskForce
             // Hurt, knocked down, blocking, ducking, lifting, rolling and landing don't strike.
             foreach (int a in new int[] { 6, 7, 8, 11, 15, 18, 20, 35, 58, 69, 84, 85, 102, 103, 105, 149 })
                 AnimationStrikeFrames[a] = -1;
-            // Punches and kicks read the buttons while they play, so a press chains the combo.
-            foreach (int a in new int[] { 2, 3, 5, 123 })
+            // Punches and kicks read the buttons while they play, so a press chains the combo:
+            // the first punches and kicks, the chained punches 49 and 50, the finishers a long
+            // chain turns a punch into, and the spin kicks it turns a kick into.
+            foreach (int a in new int[] { 2, 3, 5, 123, 49, 50, 40, 137, 138, 142, 41, 71 })
                 AnimationPlayerControl[a] = true;
             // Knocked down (8) falls to lying (7) for about a second, then gets up (10), whose
             // strike frame stands the player up. Down and dead can't be hit.

@@ -263,8 +263,11 @@ namespace TaskForce
             new Level_Populate(content, fightscene, this, ((FightSceneType)fightindex).ToString());
             // A layout that names no kill goal is won by beating every enemy standing in its room
             // (over its first boundary, the top edge), save those its cutscene sends off
-            // kidnapping out of the room: kills must pass one less than their number.
-            if (fightscene.KillsToComplete == 0 && fightscene.Boundaries.Count > 0)
+            // kidnapping out of the room: kills must pass one less than their number. One whose
+            // boss is an AI character is won by that boss's death alone, so kills never reach it.
+            if (fightscene.KillsToComplete == 0 && fightscene.WhoIsBossAICharacter != null)
+                fightscene.KillsToComplete = int.MaxValue;
+            else if (fightscene.KillsToComplete == 0 && fightscene.Boundaries.Count > 0)
             {
                 foreach (Person p in fightscene.Persons)
                     if (p.IsEnemy && p.Position.X > fightscene.Boundaries[0].x && p.Position.X < fightscene.Boundaries[0].x + fightscene.Boundaries[0].width

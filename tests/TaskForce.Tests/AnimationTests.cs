@@ -1,7 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
+using Microsoft.Xna.Framework.Input;
 using Xunit;
 
 namespace TaskForce.Tests
@@ -85,6 +88,72 @@ namespace TaskForce.Tests
                     return thug.Sprite.Playing != thug.IdleAnimation;
                 });
                 Assert.Equal(new[] { 8, 9, 10, thug.IdleAnimation }, moves);
+            });
+        }
+
+        [Fact]
+        public void DazedPersonComesRoundAfterItsDaze()
+        {
+            Fight.In(game, FightSceneType.FistPuncherDojo, screen =>
+            {
+                Player player = screen.Level.FightScene.Players[0];
+                // Clear of the fighter: a person that walks into one stops to wait.
+                Person thug = Fight.Thug(screen, player.Position + new Vector2(30, 0));
+                // As the crane kick dazes the person it is done with.
+                thug.StartConfused(3);
+                Assert.Equal(PersonState.confused, thug.CurrentState);
+                int frames = 0;
+                Fight.PlayWhile(screen, () =>
+                {
+                    frames++;
+                    return thug.CurrentState == PersonState.confused;
+                });
+                Assert.InRange(frames / 60f, 2.5f, 3.5f);
+            });
+        }
+
+        [Fact]
+        public void PunchPressedDuringAChainedPunchStrikesAgain()
+        {
+            Fight.In(game, FightSceneType.FistPuncherDojo, screen =>
+            {
+                Player player = screen.Level.FightScene.Players[0];
+                Keys punch = Global.KeyBindings.SIMPLEPUNCH;
+                try
+                {
+                    // A first punch is 2 or 3 at random; 2 is the one a press chains into 49.
+                    for (int i = 0; i < 30 && player.Sprite.Playing != 2; i++)
+                    {
+                        Fight.PlayWhile(screen, () => player.Sprite.Playing != player.IdleAnimation);
+                        Fight.Hold(punch);
+                        Fight.Play(screen, 1);
+                        Fight.Hold();
+                        Fight.Play(screen, 1);
+                    }
+                    // Each strike knocks the thug back a few pixels, so it starts close.
+                    Person thug = Fight.Thug(screen, player.Position + new Vector2(6, 0));
+                    List<int> moves = new List<int> { 2 };
+                    List<int> health = new List<int> { thug.Health };
+                    // Two more taps a fifth of a second apart: the first chains 2 into 49, the
+                    // second comes while 49 plays.
+                    for (int f = 0; f < 60; f++)
+                    {
+                        Fight.Hold(f % 12 < 3 && f < 24 ? new[] { punch } : new Keys[0]);
+                        Fight.Play(screen, 1);
+                        if (player.Sprite.Playing != moves[moves.Count - 1])
+                            moves.Add(player.Sprite.Playing);
+                        if (thug.Health != health[health.Count - 1])
+                            health.Add(thug.Health);
+                    }
+                    Assert.Equal(new[] { 2, 49 }, moves.Take(2));
+                    Assert.Contains(moves[2], new[] { 2, 3 });
+                    // 49 and the punch after it both land.
+                    Assert.Equal(3, health.Count);
+                }
+                finally
+                {
+                    Fight.Hold();
+                }
             });
         }
 
@@ -201,6 +270,14 @@ namespace TaskForce.Tests
                 Assert.True(i < 600, "still waiting after ten seconds");
                 Play(screen, 1);
             }
+        }
+
+        /// <summary>
+        /// Holds down these keys, and no others, on the keyboard the game reads.
+        /// </summary>
+        public static void Hold(params Keys[] keys)
+        {
+            typeof(Keyboard).GetMethod("SetKeys", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { new List<Keys>(keys) });
         }
 
         /// <summary>

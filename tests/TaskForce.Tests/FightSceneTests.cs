@@ -89,6 +89,38 @@ namespace TaskForce.Tests
         }
 
         [Fact]
+        public void FinalBossWokenByItsCutsceneShowsItsBarClosesOnThePlayerAndOutlastsItsHelpers()
+        {
+            game.Run(() =>
+            {
+                FightScene fight = StartFight(FightSceneType.FinalBattle, 1);
+                Player boss = fight.WhoIsBossAICharacter;
+                game.Frames(128, 1 / 60.0);
+                Assert.False(fight.IsBossActive);
+                bool named = false;
+                for (int i = 0; i < 900 && fight.CutSceneOn; i++)
+                {
+                    game.Frames(1, 1 / 30.0);
+                    fight.SkipDialog();
+                    named |= fight.DialogToDisplay.StartsWith("Lady Chop Chop: ");
+                }
+                Assert.True(named);
+                Assert.True(fight.IsBossActive);
+
+                // She starts off screen, right of the players, and walks into reach of a strike.
+                Player player = fight.Players[0];
+                Assert.True(boss.Position.X - player.Position.X > 20);
+                for (int i = 0; i < 300 && Math.Abs(boss.Position.X - player.Position.X) > 20; i++)
+                    game.Frames(1, 1 / 30.0);
+                Assert.True(Math.Abs(boss.Position.X - player.Position.X) <= 20);
+
+                foreach (Person helper in fight.Persons.Where(p => p.IsEnemy && p.IsAlive).ToArray())
+                    helper.Killed();
+                Assert.False(fight.IsComplete);
+            });
+        }
+
+        [Fact]
         public void FightIsLostWhenTheLastJoinedPlayerDiesUnlessWon()
         {
             game.Run(() =>
