@@ -224,6 +224,7 @@ namespace TaskForce
 
             // Starts the slide out. UpdateSlide calls ExitScreen once the overlay reaches -720.
             viewmoveon = false;
+            everyoneready = false;
 
             // Restores each player's character from the snapshot taken in the constructor, so
             // picks changed on this screen are discarded.
