@@ -31,11 +31,11 @@ namespace TaskForce
 
             // The distance from the centre to the nearest point on the rectangle is compared
             // squared, avoiding a square root. A centre inside or on the rectangle gives zero, and
-            // this returns false for it.
+            // this counts as an overlap.
             var normal = Center - closestPoint;
             var distanceSquared = normal.LengthSquared();
 
-            return distanceSquared > 0 &&
+            return distanceSquared == 0 ||
                 distanceSquared < Radius * Radius;
         }
     }
