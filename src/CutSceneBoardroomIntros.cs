@@ -166,7 +166,7 @@ namespace TaskForce
 
             storyitems.Add(new StoryItem(8, "ANARCHY INTRO", 0));
             // Numeric image Text is turned into a cell index on the cutscene sprite sheet in Draw.
-            // A value that is not numeric, like a content path, makes Convert.ToInt32 throw there.
+            // A value that is not numeric, like a content path, is skipped there like a null image.
             storyitems.Add(new StoryItem(3, "36", 11000));
             storyitems.Add(new StoryItem(1, "Weeks of rioting have pushed our city to the brink of anarchy.    ", 5000));
             storyitems.Add(new StoryItem(1, "Legitimate street protests have been co-opted by a violent criminal element.   ", 6000));
@@ -553,7 +553,7 @@ namespace TaskForce
                 texttypingtimer = 0;
                 // The count is capped at the caption length, because Draw and ParseText cut the
                 // text to characterstodisplay characters.
-                if (characterstodisplay < storyitems[currentstoryitemnumber].Text.Length)
+                if (storyitems[currentstoryitemnumber].Text != null && characterstodisplay < storyitems[currentstoryitemnumber].Text.Length)
                 {
                     characterstodisplay++;
 
@@ -726,12 +726,12 @@ namespace TaskForce
             
             // This Substring throws if characterstodisplay is larger than the Text length. The
             // typing cap in Update keeps it within range.
-            string doom = storyitems[currentstoryitemnumber].Text.Substring(0, characterstodisplay);
+            string doom = storyitems[currentstoryitemnumber].Text == null ? null : storyitems[currentstoryitemnumber].Text.Substring(0, characterstodisplay);
             
                 if (storyitems[currentstoryitemnumber].Type == 1 || storyitems[currentstoryitemnumber].Type == 6)
                     spriteBatch.DrawString(Global.ScreenManager.StoryFont, ParseText(storyitems[currentstoryitemnumber].Text, storytextbox, Global.ScreenManager.StoryFont, 2), new Vector2(storytextbox.X, storytextbox.Y), Color.White, 0.0f, new Vector2(0, 0), 2, SpriteEffects.None, .5f);
-            if (storyimagenum != null) {
-                int storyimage = Convert.ToInt32(storyimagenum);
+            int storyimage;
+            if (storyimagenum != null && int.TryParse(storyimagenum, out storyimage)) {
                 // The sheet holds 16 cells per row, each 122x92, which is the 120x90 image plus a
                 // border. For example, image 36 maps to row 2 and column 4, which is X 488 and Y
                 // 184.
