@@ -184,7 +184,7 @@ namespace TaskForce
                        Matrix.CreateTranslation(new Vector3(-cameraPosition.X, -cameraPosition.Y, 0f));
 
 
-            spriteBatch.Begin(SpriteSortMode.BackToFront, BlendState.AlphaBlend, SamplerState.PointClamp, null, null, null, wst);
+            spriteBatch.Begin(SpriteSortMode.FrontToBack, BlendState.AlphaBlend, SamplerState.PointClamp, null, null, null, wst);
             // If there is no forced title-safe value, bars 144 px high are used. The bottom bar is
             // drawn 200 px tall from Height minus the offset, so it runs past the screen edge.
             int titleSafeXOffset = Global.ForcedTitleSafeAreaY * 2;
@@ -192,7 +192,7 @@ namespace TaskForce
                 titleSafeXOffset = 144;
 
             // Sky fill stretches a 1×40 strip across the top half of the screen. Layer depth 99
-            // and up puts these behind the towers at 100 to 102 under BackToFront sorting.
+            // and up puts these behind the towers at 100 to 102 under FrontToBack sorting.
             spriteBatch.Draw(Global.ScreenManager.CutSceneSheet, new Rectangle(0, 0, spriteBatch.GraphicsDevice.Viewport.Width, spriteBatch.GraphicsDevice.Viewport.Height / 2),
     new Rectangle(1952, 0, 1, 40), backgroundbuildingcolor * TransitionAlpha, 0, new Vector2(0f, 0f), SpriteEffects.None, 99);
 
@@ -224,8 +224,8 @@ namespace TaskForce
 
 
 
-			// The second tower's two pieces use depths 101 and 102, so under BackToFront they sort
-			// behind the first tower at 100.
+			// The second tower's two pieces use depths 101 and 102, so under FrontToBack they sort
+			// in front of the first tower at 100.
 			spriteBatch.Draw(Global.ScreenManager.CutSceneSheet, buildingPosition2 + new Vector2(0, 800), new Rectangle(1834, 574, 170, 110),
     buildingcolor * TransitionAlpha, 0, new Vector2(45f, 64), 3f, SpriteEffects.None, 101);
 
@@ -240,7 +240,7 @@ namespace TaskForce
             wst = Matrix.CreateScale(new Vector3(1f, 1f, 0)) *
            Matrix.CreateTranslation(new Vector3(0, 0, 0));
 
-            spriteBatch.Begin(SpriteSortMode.BackToFront, BlendState.AlphaBlend, SamplerState.PointClamp, null, null, null, wst);
+            spriteBatch.Begin(SpriteSortMode.FrontToBack, BlendState.AlphaBlend, SamplerState.PointClamp, null, null, null, wst);
 
             spriteBatch.Draw(Global.ScreenManager.CutSceneSheet, new Rectangle(0, 0, spriteBatch.GraphicsDevice.Viewport.Width, titleSafeXOffset),
                 new Rectangle(1952, 0, 1, 1), Color.Black, 0, new Vector2(0f, 0f), SpriteEffects.None, 1009);
