@@ -257,7 +257,7 @@ namespace TaskForce
 
 
             Matrix matrix = Matrix.CreateScale(new Vector3(screenzoom, screenzoom, 0)) * Matrix.CreateTranslation(-cameraPosition.X, -cameraPosition.Y, 0);
-            spriteBatch.Begin(SpriteSortMode.BackToFront, BlendState.AlphaBlend, SamplerState.PointClamp, null, null, null, matrix);
+            spriteBatch.Begin(SpriteSortMode.FrontToBack, BlendState.AlphaBlend, SamplerState.PointClamp, null, null, null, matrix);
 
             // The letterbox bars use twice the forced title-safe offset, falling back to 144
             // pixels when no offset is set.
@@ -266,7 +266,7 @@ namespace TaskForce
                 spacerBarThickness = 144;
 
             // A black sheet region stretched over the whole viewport clears the background behind
-            // the page; with BackToFront sorting, its depth of 99 draws it behind the newspaper at
+            // the page; with FrontToBack sorting, its depth of 99 draws it behind the newspaper at
             // 9999.5.
             spriteBatch.Draw(Global.ScreenManager.CutSceneSheet, new Rectangle(0, 0, spriteBatch.GraphicsDevice.Viewport.Width, spriteBatch.GraphicsDevice.Viewport.Height), new Rectangle(838, 706, 50, 40), Color.Black, 0, new Vector2(0, 0), SpriteEffects.None, 99f);
             Vector2 position = new Vector2(spriteBatch.GraphicsDevice.Viewport.Width / 2, spriteBatch.GraphicsDevice.Viewport.Height / 2);
