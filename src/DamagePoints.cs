@@ -337,10 +337,8 @@ namespace TaskForce
                 // word gaps.
                 if (textlist[i] == alphabet.space)
                     xadjust += 11f;
-                // This division runs on every glyph, not only after a space, so the running offset
-                // is divided again each time when zoom is not 1.
-                xadjust /= zoomfactor;
-                float newx = position.X + i * 22.0f / zoomfactor - xadjust;
+                // The running offset is scaled by zoom only where the glyph is placed.
+                float newx = position.X + i * 22.0f / zoomfactor - xadjust / zoomfactor;
                 float newy = position.Y - ymotion;
                 int alphabetnumber = (int)textlist[i];
                 // The sheet is tinted white because the colour is already chosen by the sheet row;
