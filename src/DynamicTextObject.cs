@@ -617,7 +617,7 @@ namespace TaskForce
                             textxpos = DynamicTextSubXPos + (k * 11 * subtextzoom) - subspacesum;
                             subconvertedletter = (int)DynamicTextSub[k];
                             spriteBatch.Draw(level.GamePlayScreen.ScreenManager.DynamicTextAlphabet, new Rectangle(
-                            textxpos, DynamicTextYPos[0] + (22 * maintextzoom),
+                            textxpos, (DynamicTextYPos.Count > 0 ? DynamicTextYPos[0] : DynamicTextYPeak) + (22 * maintextzoom),
                             11 * subtextzoom, 10 * subtextzoom),
                             new Rectangle(22 * subconvertedletter, spritesheetYpos, 22, 20), Color.White);
 
