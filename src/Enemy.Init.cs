@@ -999,9 +999,9 @@ namespace TaskForce
             Vector2 Torso = Global.AnimationManager.GetRandomBody(this.Type);
             Vector2 Flesh = Global.AnimationManager.GetRandomFlesh(this.Type);
 
-            // The torso pair is passed in the flesh slots as well, so his flesh and torso share a
-            // variant.
-            fightAnimation = new PersonAnimation(bodysize, /*head type*/2, /*headtype*/Global.AnimationManager.GetRandomHead(Type), Color.White, (int)Torso.X, (int)Torso.Y, Color.White, (int)Torso.X, (int)Torso.Y, Color.White, /*legtype*/1, Global.AnimationManager.GetRandomLegs(this.Type), new Color(25, 25, 25), shadow, this);
+            // The flesh pair and the torso pair each go into their own slots, as with the other
+            // giants.
+            fightAnimation = new PersonAnimation(bodysize, /*head type*/2, /*headtype*/Global.AnimationManager.GetRandomHead(Type), Color.White, (int)Flesh.X, (int)Flesh.Y, Color.White, (int)Torso.X, (int)Torso.Y, Color.White, /*legtype*/1, Global.AnimationManager.GetRandomLegs(this.Type), new Color(25, 25, 25), shadow, this);
 
             //loottype: 0 none
             //1 tomatoes etc
