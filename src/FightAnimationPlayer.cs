@@ -172,7 +172,7 @@ namespace TaskForce
             this.level = level;
             this.animation = animation;
             this.playing = newanimation;
-            this.zoom = 1;
+            this.zoom = level.Zoom;
             this.framecount = Animation.AnimationFrameArray[playing].Length;
             this.isLooping = Animation.AnimationLooping[playing];
             this.rotatestep = 0;
