@@ -779,14 +779,20 @@ namespace TaskForce
 
 
             // objects of type 189 need to stay in the same place
-            foreach (Object o in objects)
+            for (int i = 0; i < objects.Count; i++)
             {
+                Object o = objects[i];
                 // Type 189 objects still get updated but are not moved.
                 if (o.Type != 189)
                 {
                     o.Position = o.Position + new Vector2(0, speedupdown);
                 }
                 o.Update(gameTime);
+                if (objects[i].Destroy == true)
+                {
+                    objects.RemoveAt(i);
+                    i--;
+                }
             }
 
             // to make the screen appear to move in the same direction but to honor original layer
