@@ -665,7 +665,7 @@ namespace TaskForce
                     castX = 1400 - GetRandom();
                 }
 
-                p = new Person(level, this, new Vector2(castX, 150), 9, true);
+                p = new Person(level, this, new Vector2(castX, 150), (int)minionType, true);
                 Persons.Add(p);
                 p.RainDown();
             }
