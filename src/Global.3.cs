@@ -96,15 +96,15 @@ namespace TaskForce
             }
             for (i = 0; i < 200; i++)
             {
-                playerglobals[0].LevelsUnlocked[i] = 0;
+                playerglobals[player].LevelsUnlocked[i] = 0;
             }
             for (i = 0; i < 200; i++)
             {
-                playerglobals[0].LevelsBeaten[i] = 0;
+                playerglobals[player].LevelsBeaten[i] = 0;
             }
             // Index 1 is set only after the clearing loops above, so it stays marked as beaten
             // once the reset finishes.
-            playerglobals[0].LevelsBeaten[1] = 1;
+            playerglobals[player].LevelsBeaten[1] = 1;
             // Saving happens only after every restore step. An exception in any loop above skips
             // the save.
             SaveProgress();
