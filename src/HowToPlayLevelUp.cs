@@ -40,7 +40,7 @@ namespace TaskForce
 
             // PointClamp keeps the pixel-art sprites sharp when they are scaled. All drawing
             // belongs between this Begin and the End below.
-            spriteBatch.Begin(SpriteSortMode.BackToFront, BlendState.AlphaBlend, SamplerState.PointClamp, null, null, null, ViewPortMatrix);
+            spriteBatch.Begin(SpriteSortMode.Deferred, BlendState.AlphaBlend, SamplerState.PointClamp, null, null, null, ViewPortMatrix);
 
             int Width = 0;
             float Y = 0;
@@ -163,7 +163,7 @@ namespace TaskForce
                 Y += 30f;
                 // The origin (0,20) at scale 2 puts the button's bottom-left corner at this point,
                 // 10 pixels below Y.
-                spriteBatch.Draw(this.ScreenManager.BButtonImage, new Vector2(Width - 20, Y + 10), new Rectangle(0, 0, 20, 20), Color.White * transitionAlpha, 0f, new Vector2(0, 20), 2f, SpriteEffects.None, 2000);
+                spriteBatch.Draw(this.ScreenManager.BButtonImage, new Vector2(Width - 20, Y + 10), new Rectangle(0, 0, 20, 20), Color.White * transitionAlpha, 0f, new Vector2(0, 20), 2f, SpriteEffects.None, 0f);
                 spriteBatch.DrawString(this.ScreenManager.Font, "EXIT", new Vector2(Width - ScreenManager.Font.MeasureString("EXIT").X / 2, Y + 20), Color.Yellow * transitionAlpha);
             }
 
