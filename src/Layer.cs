@@ -156,9 +156,9 @@ namespace TaskForce
 
             drawy -= autoscrollspeedy * elapsed;
 
-            // The vertical wrap tests against the height but adds back twice the width.
+            // The vertical wrap tests against the height and adds back twice the height.
             if (drawy < -Texture.Height * backgroundzoom)
-                drawy = drawy + Texture.Width * backgroundzoom * 2;
+                drawy = drawy + Texture.Height * backgroundzoom * 2;
         }
 
         public void StopScrolling()
