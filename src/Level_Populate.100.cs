@@ -334,7 +334,6 @@ namespace TaskForce
             // bald man
             thug1 = new Person(level, fightscene, new Vector2(640f, 125f), 52, 799, false, PersonState.waitforrange);
             fightscene.Persons.Add(thug1);
-            fightscene.Persons.Add(thug1);
 
             //black ducks
             thug1 = new Person(level, fightscene, new Vector2(850f, fightscene.Boundaries[0].y + 15f), 34, 949, false, PersonState.waitforrange);
@@ -346,7 +345,6 @@ namespace TaskForce
 
             // crossed arms
             thug1 = new Person(level, fightscene, new Vector2(840f, 125f), 40, 949, false, PersonState.waitforrange);
-            fightscene.Persons.Add(thug1);
             fightscene.Persons.Add(thug1);
 
             // a few of these dudes wait for a random range on location
@@ -389,7 +387,6 @@ namespace TaskForce
             // This is the only Person created with true in the fifth argument. Its Name becomes
             // BossName.
             Person boss = new Person(level, fightscene, new Vector2(1350f, fightscene.Boundaries[0].y + 35f), 103, 1449, true, PersonState.waitforrange);
-            fightscene.Persons.Add(boss);
             fightscene.Persons.Add(boss);
             fightscene.BossName = boss.Name;
 
