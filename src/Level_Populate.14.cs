@@ -97,7 +97,6 @@ namespace TaskForce
             // not follow a change to the top line.
             Person bossw = new Person(level, fightscene, new Vector2(950, 105), (int)PersonType.Junky, 799, true);
             fightscene.Persons.Add(bossw);
-            fightscene.Persons.Add(bossw);
             // BossName is taken from the Person after construction, so it holds whatever name the
             // Junky type assigns.
             fightscene.BossName = bossw.Name;
