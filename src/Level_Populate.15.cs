@@ -432,7 +432,6 @@ namespace TaskForce
                 fightscene.Persons.Add(thisperson);
                 fightscene.Persons.Add(thisperson2);
                 fightscene.Persons.Add(thisperson3);
-                fightscene.Persons.Add(thisperson3);
 
                 //for the autoplayer
                 thisperson = new Person(level, fightscene, new Vector2(9225, fightscene.Boundaries[0].y + 015), 44, 1299, false, PersonState.waitforrange);//patient1
