@@ -223,7 +223,6 @@ namespace TaskForce
                 Person person92 = new Person(level, fightscene, new Vector2(1450, fightscene.Boundaries[0].y + 25), 191, 1499, true);
                 fightscene.Persons.Add(person92);
 
-                fightscene.Persons.Add(person92);
                 // BossCompletesLevel is false, so beating this boss does not end the level by
                 // itself. The level finishes through the ProgressList stages.
                 fightscene.BossName = person92.Name;
@@ -339,7 +338,6 @@ namespace TaskForce
 
                 // BossName is taken from person92 in both branches, so the boss conversation and
                 // the end of the boss fight refer to the same person.
-                fightscene.Persons.Add(person92);
                 fightscene.BossName = person92.Name;
 
 
