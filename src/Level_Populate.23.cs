@@ -261,7 +261,6 @@ namespace TaskForce
                 // its Name is read.
                 Person drum94d = new Person(level, fightscene, new Vector2(1450, fightscene.Boundaries[0].y + 25), 61, 1499, true);
                 fightscene.Persons.Add(drum94d);
-                fightscene.Persons.Add(drum94d);
                 fightscene.BossName = drum94d.Name;
 
                 // These reassignments are the final values of drum94a, drum94b and drum94c. Cut
