@@ -247,7 +247,6 @@ namespace TaskForce
                 tempperson4 = new Person(level, fightscene,
                     new Vector2(1350, fightscene.Boundaries[0].y + 35), 52, 1449f, true);
                 fightscene.Persons.Add(tempperson4);
-                fightscene.Persons.Add(tempperson4);
                 //boss level
                 fightscene.BossName = tempperson4.Name;
 
