@@ -228,8 +228,6 @@ namespace TaskForce
             officer1 = new Person(level, fightscene, new Vector2(640, 125), 52, 799, false, PersonState.waitforrange);
             fightscene.Persons.Add(officer1);
 
-            fightscene.Persons.Add(officer1);
-
 
             officer1 = new Person(level, fightscene, new Vector2(850, fightscene.Boundaries[0].y + 15), 34, 949, false, PersonState.waitforrange);
             officer2 = new Person(level, fightscene, new Vector2(860, fightscene.Boundaries[0].y + 30), 32, 949, false, PersonState.waitforrange);
@@ -289,7 +287,6 @@ namespace TaskForce
             // This is the only Person created with the fourth argument set to true. Its Name
             // becomes the displayed BossName.
             Person manko = new Person(level, fightscene, new Vector2(1350, fightscene.Boundaries[0].y + 35), 103, 1449, true, PersonState.waitforrange);
-            fightscene.Persons.Add(manko);
             fightscene.Persons.Add(manko);
             fightscene.BossName = manko.Name;
 
