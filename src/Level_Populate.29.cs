@@ -730,7 +730,6 @@ namespace TaskForce
 
 
 
-            fightscene.Persons.Add(gangbossperson);
             fightscene.BossName = gangbossperson.Name;
             // Progress marks run 400, 650, 800, 1000, 1240, 1320, 1500, 3000. The first five are
             // one above the values given to each enemy wave.
