@@ -287,7 +287,6 @@ namespace TaskForce
                                              new Vector2(1250, fightscene.Boundaries[0].y + 30),
                                              (int)PersonType.Beth,
                                              1349, true);
-                fightscene.Persons.Add(boss);
 
 
                 // Boss
@@ -358,7 +357,6 @@ namespace TaskForce
                                              new Vector2(1250, fightscene.Boundaries[0].y + 30),
                                              (int)PersonType.Beth,
                                              1349, true);
-                fightscene.Persons.Add(enemyb);
 
 
                 // Boss
