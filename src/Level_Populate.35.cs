@@ -165,7 +165,6 @@ namespace TaskForce
 			// false, and shares the 1449 value with the Executioner trio beside it.
 			nperson2ok = new Person(level, fightscene, new Vector2((float)(1400f), (float)(fightscene.Boundaries[0].y + 25)), 201, 1449f, true);
 			fightscene.Persons.Add(nperson2ok);
-			fightscene.Persons.Add(nperson2ok);
 
 
 			// BossName is copied from the boss Person after it is constructed, so the boss must
@@ -377,7 +376,6 @@ namespace TaskForce
 			Person nperson2ok;
 			// The boss shares the 1849 value with the Executioner trio placed just before it.
 			nperson2ok = new Person(level, fightscene, new Vector2((float)(1800f), (float)(fightscene.Boundaries[0].y + 25)), 201, 1849f, true);
-			fightscene.Persons.Add(nperson2ok);
 			fightscene.Persons.Add(nperson2ok);
 
 
