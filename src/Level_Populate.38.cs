@@ -301,6 +301,7 @@ namespace TaskForce
             // y 0 to 136, so the two meet at 136, where the mats begin.
             BackgroundImage bgi = new BackgroundImage(fightscene, "Graphics/Backgrounds/Stock/graysquare", new Vector2(0.0F, 0.0F), new Rectangle(0, 136, 2000, 150), new Rectangle(0, 0, 1, 1),
                                       Color.DarkGray, 0.0F, new Vector2(0.0F, 0.0F), 0.75F, SpriteEffects.None, 9999f);
+            fightscene.BackgroundImages.Add(bgi);
             bgi = new BackgroundImage(fightscene, "Graphics/Backgrounds/Stock/graysquare", new Vector2(0.0F, 0.0F), new Rectangle(0, 000, 2000, 136),new Rectangle(0, 0, 1, 1), 
                                       Color.White, 0.0F, new Vector2(0.0F, 0.0F), 0.75F, SpriteEffects.None, 9999f);
             fightscene.BackgroundImages.Add(bgi);
