@@ -176,9 +176,6 @@ namespace TaskForce
                 fightscene.Persons.Add(person10);
                 fightscene.Persons.Add(person11);
                 fightscene.Persons.Add(person12);
-                fightscene.Persons.Add(person10);
-                fightscene.Persons.Add(person11);
-                fightscene.Persons.Add(person12);
 
                 // This is the last assignment to person10, person11 and person12. The wakeup
                 // events at the end act on these three.
@@ -236,6 +233,7 @@ namespace TaskForce
                         new Vector2(940, fightscene.Boundaries[0].y + 30), false);
                     fightscene.CutSceneEvents.Add(csevent);
                     csevent = new CutSceneEvent(fightscene, CutSceneEventType.conversation, 181, person17);
+                    fightscene.CutSceneEvents.Add(csevent);
                     // Each wakeup switches a waiting person to attack. The 10 is passed the same
                     // way on every wakeup.
                     csevent = new CutSceneEvent(fightscene, CutSceneEventType.wakeup, person17, PersonState.attack, 10);
