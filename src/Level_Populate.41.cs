@@ -185,14 +185,11 @@ namespace TaskForce
 
             Person lastperson = new Person(level, fightscene, new Vector2(1350, (float)fightscene.Boundaries[0].y + 15), 69, 1449f, false);
             fightscene.Persons.Add(lastperson);
-            fightscene.Persons.Add(lastperson);
 
             lastperson = new Person(level, fightscene, new Vector2(1380, (float)fightscene.Boundaries[0].y + 30), 69, 1449f, false);
             fightscene.Persons.Add(lastperson);
-            fightscene.Persons.Add(lastperson);
 
             lastperson = new Person(level, fightscene, new Vector2(1350, (float)fightscene.Boundaries[0].y + 45), 69, 1449f, false);
-            fightscene.Persons.Add(lastperson);
             fightscene.Persons.Add(lastperson);
 
 
