@@ -407,11 +407,13 @@ namespace TaskForce
 
             fightscene.AddObject(new Vector2(250, -100), 208);
             // Five rounds of 6 enemies are queued here.
+            fightscene.SurvivalIterations = 5;
             fightscene.EnemiesAtSurvivalIteration.Add(6);
             fightscene.EnemiesAtSurvivalIteration.Add(6);
             fightscene.EnemiesAtSurvivalIteration.Add(6);
             fightscene.EnemiesAtSurvivalIteration.Add(6);
             fightscene.EnemiesAtSurvivalIteration.Add(6);
+            fightscene.EnemiesUntilNextSurvivalIteration = 6;
             // Two progress values are set, 420 then 9999.
             fightscene.ProgressList = new int[] { 420, 9999 };
 
