@@ -146,10 +146,10 @@ namespace TaskForce
 			Person2 = new Person(level, fightscene, new Vector2(840, 145), 84, 1099, false, PersonState.waitforrange);
 			fightscene.Persons.Add(Person2);
 
-			// These three are built without the Persons.Add call used elsewhere in this method.
-			new Person(level, fightscene, new Vector2(1300, 130), 84, 1099, false, PersonState.waitforrange);
-			new Person(level, fightscene, new Vector2(1350, 140), 84, 1099, false, PersonState.waitforrange);
-			new Person(level, fightscene, new Vector2(1320, 140), 84, 1099, false, PersonState.waitforrange);
+			// These three are added directly, without keeping them in a variable.
+			fightscene.Persons.Add(new Person(level, fightscene, new Vector2(1300, 130), 84, 1099, false, PersonState.waitforrange));
+			fightscene.Persons.Add(new Person(level, fightscene, new Vector2(1350, 140), 84, 1099, false, PersonState.waitforrange));
+			fightscene.Persons.Add(new Person(level, fightscene, new Vector2(1320, 140), 84, 1099, false, PersonState.waitforrange));
 
 
 			// These are scroll thresholds in ascending order. 1500 appears twice, so two
