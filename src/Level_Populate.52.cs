@@ -192,7 +192,6 @@ namespace TaskForce
                     #region Boss (vise)
                     boss = new Person(level, fightscene, new Vector2(1395f, 105f + 10f), 107/* warlord*/, 1300f, true);
                     fightscene.Persons.Add(boss);
-                    fightscene.Persons.Add(boss);
                     fightscene.BossName = boss.Name;
                     boss.attack_flashkick = 80;
                     #endregion
@@ -293,7 +292,6 @@ namespace TaskForce
                     #region Boss (vise)
                     boss = new Person(level, fightscene, new Vector2(1395f, 105f + 10f), 107/* warlord*/, 399f, true, PersonState.waitforrange);
                     fightscene.Persons.Add(boss);
-                    fightscene.Persons.Add(boss);
                     fightscene.BossName = boss.Name;
                     boss.attack_flashkick = 80;
                     #endregion
@@ -337,7 +335,6 @@ namespace TaskForce
                     // Boss
                     #region Boss (vise)
                     boss = new Person(level, fightscene, new Vector2(1195f, 105f + 10f), 107/* warlord*/, 1000f, true);
-                    fightscene.Persons.Add(boss);
                     fightscene.Persons.Add(boss);
                     fightscene.BossName = boss.Name;
                     boss.attack_flashkick = 80;
