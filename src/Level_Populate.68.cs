@@ -391,7 +391,6 @@ namespace TaskForce
             // below, because they keep a reference to this instance.
             Person boss = new Person(level, fightscene, new Vector2(220, (float)(fightscene.Boundaries[0].y + 25)), 108, 1.0f, true, PersonState.waitforrange);
             fightscene.Persons.Add(boss);
-            fightscene.Persons.Add(boss);
             // Name is read only after the boss has been constructed.
             fightscene.BossName = boss.Name;
 
