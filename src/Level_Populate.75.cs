@@ -180,7 +180,7 @@ namespace TaskForce
             bcircleX = 3400;
             for (int cb = 105; cb < 205; cb = cb + 10)
             {
-                if (cb == 116 || cb == 126 || cb == 136)
+                if (cb == 115 || cb == 125 || cb == 135)
                 {
                     //gap
                 }
