@@ -184,7 +184,6 @@ namespace TaskForce
                     // attack.
                     newperson4 = new Person(level, fightscene, new Vector2(1195f, 115), 31, 1300f, true, PersonState.waitforrange);
                     fightscene.Persons.Add(newperson4);
-                    fightscene.Persons.Add(newperson4);
                     // BossName is taken from the created object, so it follows whatever name the
                     // type-31 constructor assigns.
                     fightscene.BossName = newperson4.Name;
@@ -252,7 +251,6 @@ namespace TaskForce
                     fightscene.Persons.Add(newperson3);
                     Person newperson4;
                     newperson4 = new Person(level, fightscene, new Vector2(1195f, 115), 31, 1300f, true, PersonState.waitforrange);
-                    fightscene.Persons.Add(newperson4);
                     fightscene.Persons.Add(newperson4);
                     fightscene.BossName = newperson4.Name;
                     newperson4.WaitForWhatRange = 50;
