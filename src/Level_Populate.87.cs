@@ -576,7 +576,6 @@ namespace TaskForce
                 new Vector2(200, (int)(fightscene.Boundaries[0].y + 45)),
                 (int)PersonType.protector2, 1f, true, PersonState.waitforrange);
             fightscene.Persons.Add(person);
-            fightscene.Persons.Add(person);
             // The boss name comes from the Person just built, so this line must follow its
             // construction.
             fightscene.BossName = person.Name;
