@@ -248,7 +248,6 @@ namespace TaskForce
             Person boss = new Person(level, fightscene, new Vector2(1250, fightscene.Boundaries[0].y + 30), 70, 1349, true);
             fightscene.Persons.Add(boss);
 
-            fightscene.Persons.Add(boss);
             fightscene.BossName = boss.Name;
 
             #endregion
