@@ -190,12 +190,9 @@ namespace TaskForce
 
             Person kddperson = new Person(level, fightscene, new Vector2(1350, (fightscene.Boundaries[0].y) + 15), 69, 1449, false);
             fightscene.Persons.Add(kddperson);
-            fightscene.Persons.Add(kddperson);
             kddperson = new Person(level, fightscene, new Vector2(1380, (fightscene.Boundaries[0].y) + 30), 69, 1449, false);
             fightscene.Persons.Add(kddperson);
-            fightscene.Persons.Add(kddperson);
             kddperson = new Person(level, fightscene, new Vector2(1350, (fightscene.Boundaries[0].y) + 45), 69, 1449, false);
-            fightscene.Persons.Add(kddperson);
             fightscene.Persons.Add(kddperson);
 
 
