@@ -159,8 +159,8 @@ namespace TaskForce
                 AIPerson3 = new Person(level, fightscene, new Vector2(1240, fightscene.Boundaries[0].y + 55), 15, 999, false,
                     PersonState.waitforrange); fightscene.Persons.Add(AIPerson3);
 
-                // The 24 kills required equal the 4 near the ring plus the 16 further along, while
-                // the boss is an AICharacter and not a Person.
+                // Only 20 Persons exist (4 near the ring, 16 further along), so kills never pass
+                // 24: the 20th kill drops in the boss, an AICharacter whose death wins the fight.
                 fightscene.KillsToComplete = 24;
 
                 AICharacter thebossai = new AICharacter(level, fightscene, new Vector2(1330, fightscene.Boundaries[0].y + 35),
