@@ -72,17 +72,9 @@ namespace TaskForce
             fightscene.Persons.Add(per2);
             fightscene.Persons.Add(per3);
 
-            fightscene.Persons.Add(per);
-            fightscene.Persons.Add(per2);
-            fightscene.Persons.Add(per3);
-
             per = new Person(level, fightscene, new Vector2(180, fightscene.Boundaries[0].y + 25), bluegirlid, 1, false, PersonState.waitforrange);
             per2 = new Person(level, fightscene, new Vector2(180, fightscene.Boundaries[0].y + 30), bluegirlid, 1, false, PersonState.waitforrange);
             per3 = new Person(level, fightscene, new Vector2(180, fightscene.Boundaries[0].y + 45), bluegirlid, 1, false, PersonState.waitforrange);
-            fightscene.Persons.Add(per);
-            fightscene.Persons.Add(per2);
-            fightscene.Persons.Add(per3);
-
             fightscene.Persons.Add(per);
             fightscene.Persons.Add(per2);
             fightscene.Persons.Add(per3);
