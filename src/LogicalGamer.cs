@@ -53,7 +53,7 @@ namespace TaskForce
         public static void SetPlayerIndex(LogicalGamerIndex gamerIndex,
 PlayerIndex playerIndex)
         {
-            // When logical One takes another controller, the other three slots are rebuilt from
+            // When logical One takes a controller, the other three slots are rebuilt from
             // the identity mapping. The controller taken from its own seat then goes to the slot
             // it displaced, so the four stay distinct. This happens whatever the mapping was
             // before.
@@ -76,6 +76,12 @@ PlayerIndex playerIndex)
                     playerIndices[(int)LogicalGamerIndex.Two] = PlayerIndex.Two;
                     playerIndices[(int)LogicalGamerIndex.Three] = PlayerIndex.Three;
                     playerIndices[(int)LogicalGamerIndex.Four] = PlayerIndex.One;
+                }
+                else if (playerIndex == PlayerIndex.One)
+                {
+                    playerIndices[(int)LogicalGamerIndex.Two] = PlayerIndex.Two;
+                    playerIndices[(int)LogicalGamerIndex.Three] = PlayerIndex.Three;
+                    playerIndices[(int)LogicalGamerIndex.Four] = PlayerIndex.Four;
                 }
             }
 
