@@ -66,8 +66,8 @@ namespace TaskForce
             {
                 this.heldbyplayer = heldbyplayer;
                 // This test runs before the switch. A followsplayer set inside the switch, as type
-                // 150 does, is not yet seen here.
-                if (followsplayer == false)
+                // 150 does, is not yet seen here, so type 150 is checked by its type.
+                if (followsplayer == false && type != 150)
                 {
                     isHeldByPlayer = true;
                 }
