@@ -101,7 +101,7 @@ namespace TaskForce
 		/// <summary>
 		/// Allows use of a seperate texture to build strip animations
 		/// </summary>
-		public ObjectAnimation(Texture2D texture, Rectangle bounds, float frameTime, bool isLooping): this(0, new Rectangle(0, 0, 35, 42), bounds, frameTime, true)
+		public ObjectAnimation(Texture2D texture, Rectangle bounds, float frameTime, bool isLooping): this(0, new Rectangle(0, 0, 35, 42), bounds, frameTime, isLooping)
 		{
 			// Set after the chained constructor, which sets this flag to true first.
 			ObjectUsesSpriteSheet = false;			
@@ -111,7 +111,7 @@ namespace TaskForce
 		/// <summary>
 		/// Allows use of a seperate texture to build strip animations
 		/// </summary>
-		public ObjectAnimation(Texture2D texture, Texture2D theylivetexture, Rectangle bounds, float frameTime, bool isLooping): this(0, new Rectangle(0, 0, 35, 42), bounds, frameTime, true)
+		public ObjectAnimation(Texture2D texture, Texture2D theylivetexture, Rectangle bounds, float frameTime, bool isLooping): this(0, new Rectangle(0, 0, 35, 42), bounds, frameTime, isLooping)
 		{
 			ObjectUsesSpriteSheet = false;			
 			this.texture = texture;
