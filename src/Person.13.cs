@@ -566,7 +566,7 @@ namespace TaskForce
 
             // This perk, or debug mode, scales the roll by MaxStateTime before the block test,
             // which changes how often the enemy blocks.
-            if (Global.playerglobals[hitby.logicalGamerIndex].PerksUnlocked[(int)hitby.Type, 20] == 1 || Global.DebugMode)
+            if ((hitby != null && Global.playerglobals[hitby.logicalGamerIndex].PerksUnlocked[(int)hitby.Type, 20] == 1) || Global.DebugMode)
                 defenseroll = (int)(defenseroll * MaxStateTime);
 
             // Blocking is impossible while holding an object, with a size-3 body, on a motorcycle
