@@ -239,8 +239,8 @@ namespace TaskForce
         public void TriggerAutoEscape()
         {
             // This is the average of the visible left edge and right edge, i.e. the screen centre
-            // in world X; e.g. X 400 with width 800 gives 600.
-            float h = (this.fightscene.VisibleScreen.X + this.fightscene.VisibleScreen.Width) / 2;
+            // in world X; e.g. X 400 with width 800 gives 800.
+            float h = this.fightscene.VisibleScreen.X + this.fightscene.VisibleScreen.Width / 2f;
             if (position.X > h)
             {
                 autoescape = -1;
