@@ -488,16 +488,15 @@ namespace TaskForce
                 StingCount = 0;
 
 
-                // On difficulty 0 and 1, each failed attempt takes 10 from boss health, but only
-                // while the result stays above half. For example, with 48 health, 2 attempts give
-                // 28 because 28 > 24, while 3 attempts would give 18, which is not above 24, so
-                // health stays at 48 with no reduction at all.
+                // On difficulty 0 and 1, each failed attempt takes 10 from boss health, but never
+                // below half. For example, with 48 health, 2 attempts give 28 because 28 > 24,
+                // while 3 attempts would give 18, which is not above 24, so health is held at
+                // half, 24.
                 if (Global.Difficulty == 1 || Global.Difficulty == 0)
                 {
                     int q = maxhealth - (Global.AttemptsToBeatBoss * 10);
 
-                    if (q > maxhealth / 2)
-                    { maxhealth = q; }
+                    maxhealth = Math.Max(q, maxhealth / 2);
                 }
             }
 
