@@ -877,7 +877,7 @@ namespace TaskForce
 
             // Point sampling keeps the pixel art sharp inside the small target. The order of the
             // two panel draws and the frame between them puts the person behind the front panel.
-            Global.ScreenManager.SpriteBatchRenderer.Begin(SpriteSortMode.BackToFront, BlendState.AlphaBlend, SamplerState.PointClamp, null, null, null, transform);
+            Global.ScreenManager.SpriteBatchRenderer.Begin(SpriteSortMode.Deferred, BlendState.AlphaBlend, SamplerState.PointClamp, null, null, null, transform);
             Global.ScreenManager.SpriteBatchRenderer.Draw(Global.ScreenManager.ObjectSheet[2], new Rectangle(0, 0, 35, 42), new Rectangle(418, 1867, 35, 42), Color.White, 0, new Vector2(0, 0), SpriteEffects.None, 1);
             // The frame is anchored at (17, 41), roughly the bottom centre of the 35x42 block, so
             // the feet sit on the block's floor.
