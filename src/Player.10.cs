@@ -1876,7 +1876,7 @@ namespace TaskForce
                     basedamage = (baseminimum + (int)((basemaximum - baseminimum) * strengthattributevalue / 20d + 0.5d));
 
                     break;
-                // Columns 0 to 13 run 8 to 24 and give 16 at strength 10. Columns 15 to 20 run 5
+                // Columns 0 to 14 run 8 to 24 and give 16 at strength 10. Columns 15 to 20 run 5
                 // to 15 and give 10.
                 case StrikeMethod.pounceandpunch:
                     minimum_strike_array[0] = 8;
@@ -1915,6 +1915,7 @@ namespace TaskForce
                     maximum_strike_array[11] = 24;
                     maximum_strike_array[12] = 24;
                     maximum_strike_array[13] = 24;
+                    maximum_strike_array[14] = 24;
                     maximum_strike_array[15] = 15;
                     maximum_strike_array[16] = 15;
                     maximum_strike_array[17] = 15;
