@@ -562,7 +562,7 @@ namespace TaskForce
         public bool IsOnGround
         {
             get { return isOnGround; }
-            set { isOnGround = false; }
+            set { isOnGround = value; }
         }
 
         float GroundDragFactorPlus = 0;
