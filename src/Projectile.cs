@@ -1799,6 +1799,10 @@ namespace TaskForce
             direction.Y = 250;
             direction.X = 0f;
             int id = 0;
+            if (fightscene.LivePlayers.Count() == 0)
+            {
+                return;
+            }
             if (skyrockettargets)
             {
                 int numberofLiveplayers = fightscene.LivePlayers.Count();
@@ -1900,6 +1904,10 @@ namespace TaskForce
             ydepthoffset = 100;
             thiscollisiontype = collisiontype.collidewithplayers;
             int id = 0;
+            if (fightscene.LivePlayers.Count() == 0)
+            {
+                return;
+            }
             int numberofLiveplayers = fightscene.LivePlayers.Count();
 
 
@@ -1935,6 +1943,10 @@ namespace TaskForce
             drawshadow = 0.1f;
             thiscollisiontype = collisiontype.collidewithplayers;
             int id = 0;
+            if (fightscene.LivePlayers.Count() == 0)
+            {
+                return;
+            }
             if (skyrockettargets)
             {
                 int numberofLiveplayers = fightscene.LivePlayers.Count();
