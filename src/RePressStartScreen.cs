@@ -71,10 +71,13 @@ namespace TaskForce
         public void GetGamers()
         {
             Gamer gamer = Gamer.SignedInGamers[LogicalGamer.GetPlayerIndex(LogicalGamerIndex.One)];
-            // With no signed-in gamer on that pad, the default tag and signed-in flag stay as they
-            // were.
+            // With no signed-in gamer on that pad, the default tag is restored and the signed-in
+            // flag is cleared.
             if (gamer == null)
             {
+                Global.playergamertag[0] = "PLAYER 1";
+                Global.playergamertagshort[0] = "PLAYER 1";
+                Global.playerissignedin[0] = false;
                 return;
             }
 
