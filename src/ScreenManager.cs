@@ -629,9 +629,16 @@ namespace TaskForce
             }
             #endregion
 
-            smallfont = asyncContent.Load<SpriteFont>("Fonts/HudFont");
-            storyfont = asyncContent.Load<SpriteFont>("Fonts/Moire");
-            blankTexture = asyncContent.Load<Texture2D>("blank");
+            try
+            {
+                smallfont = asyncContent.Load<SpriteFont>("Fonts/HudFont");
+                storyfont = asyncContent.Load<SpriteFont>("Fonts/Moire");
+                blankTexture = asyncContent.Load<Texture2D>("blank");
+            }
+            catch(Exception e)
+            {
+                Log.Debug("ScreenManager", e.Message);
+            }
 
             try
             {
@@ -1253,7 +1260,7 @@ namespace TaskForce
         /// </summary>
         public void TryExitScreens()
         {
-            foreach (GameScreen screen in screens)
+            foreach (GameScreen screen in screens.ToArray())
             {
                 try
                 {
