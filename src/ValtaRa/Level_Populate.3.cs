@@ -82,9 +82,9 @@ namespace TaskForce
 			fightscene.Persons.Add(boss);
 			fightscene.BossName = boss.Name;
 
-			new Person(level, fightscene, new Vector2(2230, fightscene.Boundaries[0].y + 24), 176, 1f, false, PersonState.waitforrange);
-			fightscene.Persons.Add(person);
-			person.WaitForWhatRange = 10;
+			Person person4 = new Person(level, fightscene, new Vector2(2230, fightscene.Boundaries[0].y + 24), 176, 1f, false, PersonState.waitforrange);
+			fightscene.Persons.Add(person4);
+			person4.WaitForWhatRange = 10;
 
 			// The first two entries equal the right wall at x = 320.
 			fightscene.ProgressList = new int[] { 320, 320, 2400, 3000 };
