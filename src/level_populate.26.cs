@@ -100,7 +100,6 @@ namespace TaskForce
                     // The boss shares the last wave's 1449 range and is the only person built with
                     // the true flag.
                     Person BikerMan = new Person(level, fightscene, new Vector2(1400.0f, fightscene.Boundaries[0].y + 25), (int)PersonType.bikerman, 1449, true);                                                   fightscene.Persons.Add(BikerMan);
-            fightscene.Persons.Add(BikerMan);
             // BossName is copied from the boss's Name rather than written out, so it matches
             // whatever name the Person carries.
             fightscene.BossName = BikerMan.Name;
