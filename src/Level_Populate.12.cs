@@ -290,13 +290,7 @@ namespace TaskForce
 			Person person1 = new Person(level, fightscene, new Vector2(120, fightscene.Boundaries[0].y + 30), 118, 1f, false, PersonState.waitforrange);
 			Person person2 = new Person(level, fightscene, new Vector2(120, fightscene.Boundaries[0].y + 45), 118, 1f, false, PersonState.waitforrange);
 			fightscene.Persons.Add(person);
-			// Each Person instance is added twice, so Persons holds 24 references but only 12
-			// distinct objects; the two entries for one instance share state, so anything that
-			// counts, removes or updates entries in Persons sees each enemy twice.
-			fightscene.Persons.Add(person);
 			fightscene.Persons.Add(person1);
-			fightscene.Persons.Add(person1);
-			fightscene.Persons.Add(person2);
 			fightscene.Persons.Add(person2);
 
 			// The variables are reused for a new column of three enemies at x=140; the earlier
@@ -305,30 +299,21 @@ namespace TaskForce
 			person1 = new Person(level, fightscene, new Vector2(140, fightscene.Boundaries[0].y + 30), 118, 1f, false, PersonState.waitforrange);
 			person2 = new Person(level, fightscene, new Vector2(140, fightscene.Boundaries[0].y + 45), 118, 1f, false, PersonState.waitforrange);
 			fightscene.Persons.Add(person);
-			fightscene.Persons.Add(person);
 			fightscene.Persons.Add(person1);
-			fightscene.Persons.Add(person1);
-			fightscene.Persons.Add(person2);
 			fightscene.Persons.Add(person2);
 
 			person = new Person(level, fightscene, new Vector2(160, fightscene.Boundaries[0].y + 25), 118, 1f, false, PersonState.waitforrange);
 			person1 = new Person(level, fightscene, new Vector2(160, fightscene.Boundaries[0].y + 30), 118, 1f, false, PersonState.waitforrange);
 			person2 = new Person(level, fightscene, new Vector2(160, fightscene.Boundaries[0].y + 45), 118, 1f, false, PersonState.waitforrange);
 			fightscene.Persons.Add(person);
-			fightscene.Persons.Add(person);
 			fightscene.Persons.Add(person1);
-			fightscene.Persons.Add(person1);
-			fightscene.Persons.Add(person2);
 			fightscene.Persons.Add(person2);
 
 			person = new Person(level, fightscene, new Vector2(110, fightscene.Boundaries[0].y + 25), 118, 1f, false, PersonState.waitforrange);
 			person1 = new Person(level, fightscene, new Vector2(110, fightscene.Boundaries[0].y + 30), 118, 1f, false, PersonState.waitforrange);
 			person2 = new Person(level, fightscene, new Vector2(110, fightscene.Boundaries[0].y + 45), 118, 1f, false, PersonState.waitforrange);
 			fightscene.Persons.Add(person);
-			fightscene.Persons.Add(person);
 			fightscene.Persons.Add(person1);
-			fightscene.Persons.Add(person1);
-			fightscene.Persons.Add(person2);
 			fightscene.Persons.Add(person2);
 
 			fightscene.AddObject(new Vector2(90, fightscene.Boundaries[0].y + 15), 234);

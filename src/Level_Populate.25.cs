@@ -383,7 +383,6 @@ namespace TaskForce
                     new Vector2(1350, fightscene.Boundaries[0].y + 35), 52, 1449f,
                     true);
                 fightscene.Persons.Add(tempperson7);
-                fightscene.Persons.Add(tempperson7);
                 //boss level
                 fightscene.BossName = tempperson7.Name;
 

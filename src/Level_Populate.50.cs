@@ -198,7 +198,6 @@ namespace TaskForce
                     // stands near the cutscene move target at (1075, 115).
                     Person boss = new Person(level, fightscene, new Vector2(1195, 115), 107, 1000, true);
                     fightscene.Persons.Add(boss);
-                    fightscene.Persons.Add(boss);
                     fightscene.BossName = boss.Name;
                     // attack_flashkick is assigned after construction, so it replaces whatever
                     // value the constructor gave the boss.
@@ -279,7 +278,6 @@ namespace TaskForce
 
                     boss = new Person(level, fightscene, new Vector2(1195, 115), 107, 399, true, PersonState.waitforrange);
                     fightscene.Persons.Add(boss);
-                    fightscene.Persons.Add(boss);
                     fightscene.BossName = boss.Name;
                     boss.attack_flashkick = 80;
 
@@ -323,7 +321,6 @@ namespace TaskForce
                     fightscene.Persons.Add(p2);
 
                     boss = new Person(level, fightscene, new Vector2(1195, 115), 107, 1000, true);
-                    fightscene.Persons.Add(boss);
                     fightscene.Persons.Add(boss);
                     fightscene.BossName = boss.Name;
                     boss.attack_flashkick = 80;

@@ -498,7 +498,6 @@ namespace TaskForce
                         new Vector2(1295f, 115f),
                         (int)PersonType.TINHEAD, 1200f, true);
                     fightscene.Persons.Add(boss);
-                    fightscene.Persons.Add(boss);
                     fightscene.BossName = boss.Name;
                     // The flash kick value is set after the boss is created. It is the same in all
                     // three entries.
@@ -669,7 +668,6 @@ namespace TaskForce
                     // In this entry the boss value is 399, not 1200 as in entry 0.
                     Person boss3 = new Person(this.level, fightscene, new Vector2(1295f, 115f), (int)PersonType.TINHEAD, 399f, true, PersonState.waitforrange);
                     fightscene.Persons.Add(boss3);
-                    fightscene.Persons.Add(boss3);
                     fightscene.BossName = boss3.Name;
                     boss3.attack_flashkick = 80;
 
@@ -718,7 +716,6 @@ namespace TaskForce
                     fightscene.Persons.Add(player2Enemy);
                     fightscene.Persons.Add(player3Enemy);
                     Person boss2 = new Person(this.level, fightscene, new Vector2(1195f, 115f), (int)PersonType.TINHEAD, 1000f, true);
-                    fightscene.Persons.Add(boss2);
                     fightscene.Persons.Add(boss2);
                     fightscene.BossName = boss2.Name;
                     boss2.attack_flashkick = 80;

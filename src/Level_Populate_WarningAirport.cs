@@ -360,7 +360,6 @@ namespace TaskForce
                 // Absolute y 125, like the sprinter. It does not move with Boundaries[0].y.
                 person = new Person(level, fightscene, new Vector2(840, 125), (int)PersonType.illuminatibuffed, 949, false, PersonState.waitforrange);
                 fightscene.Persons.Add(person);
-                fightscene.Persons.Add(person);
                 // The super-buffed trio also starts left of x 0 and takes no state argument,
                 // unlike the ambushers beside them.
                 person = new Person(level, fightscene, new Vector2(-80, fightscene.Boundaries[0].y + 15), (int)PersonType.illuminatisuperbuffed, 949, false);
@@ -449,7 +448,6 @@ namespace TaskForce
 
                 // The boss is the only Person built with true as the sixth argument.
                 Person d15 = new Person(level, fightscene, new Vector2(1310, fightscene.Boundaries[0].y + 35), (int)PersonType.boss, 1449, true, PersonState.waitforrange);
-                fightscene.Persons.Add(d15);
                 fightscene.Persons.Add(d15);
 
                 // Read from the boss after it is constructed, so this assignment must stay after
@@ -635,7 +633,6 @@ namespace TaskForce
                 fightscene.Persons.Add(person3);
                 person = new Person(level, fightscene, new Vector2(840, 125), (int)PersonType.illuminatibuffed, 949, false, PersonState.waitforrange);
                 fightscene.Persons.Add(person);
-                fightscene.Persons.Add(person);
                 person = new Person(level, fightscene, new Vector2(-80, fightscene.Boundaries[0].y + 15), (int)PersonType.illuminatisuperbuffed, 949, false);
                 person2 = new Person(level, fightscene, new Vector2(-70, fightscene.Boundaries[0].y + 30), (int)PersonType.illuminatisuperbuffed, 949, false);
                 person3 = new Person(level, fightscene, new Vector2(-80, fightscene.Boundaries[0].y + 45), (int)PersonType.illuminatisuperbuffed, 949, false);
@@ -716,7 +713,6 @@ namespace TaskForce
                 Person p3 = new Person(level, fightscene, new Vector2(8435, fightscene.Boundaries[0].y + 50), (int)PersonType.Prisoner, 1449, false, PersonState.waitforrange);
                 fightscene.Persons.Add(p3);
                 Person d15 = new Person(level, fightscene, new Vector2(1310, fightscene.Boundaries[0].y + 35), (int)PersonType.boss, 1449, true, PersonState.waitforrange);
-                fightscene.Persons.Add(d15);
                 fightscene.Persons.Add(d15);
 
                 fightscene.BossName = d15.Name;
@@ -830,7 +826,6 @@ namespace TaskForce
                 fightscene.Persons.Add(person3);
                 person = new Person(level, fightscene, new Vector2(840, 125), (int)PersonType.illuminatibuffed, 949, false, PersonState.attack);
                 fightscene.Persons.Add(person);
-                fightscene.Persons.Add(person);
                 person = new Person(level, fightscene, new Vector2(-80, fightscene.Boundaries[0].y + 15), (int)PersonType.illuminatisuperbuffed, 949, false);
                 person2 = new Person(level, fightscene, new Vector2(-70, fightscene.Boundaries[0].y + 30), (int)PersonType.illuminatisuperbuffed, 949, false);
                 person3 = new Person(level, fightscene, new Vector2(-80, fightscene.Boundaries[0].y + 45), (int)PersonType.illuminatisuperbuffed, 949, false);
@@ -908,7 +903,6 @@ namespace TaskForce
                 Person p3 = new Person(level, fightscene, new Vector2(8435, fightscene.Boundaries[0].y + 50), (int)PersonType.Prisoner, 1449, false, PersonState.waitforrange);
                 fightscene.Persons.Add(p3);
                 Person d15 = new Person(level, fightscene, new Vector2(1310, fightscene.Boundaries[0].y + 35), (int)PersonType.boss, 1449, true, PersonState.waitforrange);
-                fightscene.Persons.Add(d15);
                 fightscene.Persons.Add(d15);
 
                 fightscene.BossName = d15.Name;
@@ -1083,7 +1077,6 @@ namespace TaskForce
                 fightscene.Persons.Add(p3);
                 Person d15 = new Person(level, fightscene, new Vector2(1310, fightscene.Boundaries[0].y + 35), (int)PersonType.boss, 1449, true, PersonState.waitforrange);
                 fightscene.Persons.Add(d15);
-                fightscene.Persons.Add(d15);
 
                 fightscene.BossName = d15.Name;
                 // ---------------------
@@ -1234,7 +1227,6 @@ namespace TaskForce
                 Person p3 = new Person(level, fightscene, new Vector2(8435, fightscene.Boundaries[0].y + 50), (int)PersonType.Prisoner, 1449, false, PersonState.waitforrange);
                 fightscene.Persons.Add(p3);
                 Person d15 = new Person(level, fightscene, new Vector2(1310, fightscene.Boundaries[0].y + 35), (int)PersonType.boss, 1449, true, PersonState.waitforrange);
-                fightscene.Persons.Add(d15);
                 fightscene.Persons.Add(d15);
                 fightscene.BossName = d15.Name;
 
