@@ -351,7 +351,7 @@ namespace TaskForce
             // sealed room.
             fightscene.ProgressList = new int[] { 256, 256, 2400, 3000 };
 
-            // Entry point 1 starts players at x 264 to 294, past the right wall at 256, facing
+            // Entry point 1 starts players at x 200 to 230, inside the right wall at 256, facing
             // left toward the room.
             switch (fightscene.EntryPoint)
             {
@@ -363,10 +363,10 @@ namespace TaskForce
                     fightscene.Player4Start = new Vector2(30, fightscene.Boundaries[0].y + 50);
                     break;
                 case 1:
-                    fightscene.Player3Start = new Vector2(264, fightscene.Boundaries[0].y + 20);
-                    fightscene.Player1Start = new Vector2(274, fightscene.Boundaries[0].y + 30);
-                    fightscene.Player2Start = new Vector2(284, fightscene.Boundaries[0].y + 40);
-                    fightscene.Player4Start = new Vector2(294, fightscene.Boundaries[0].y + 50);
+                    fightscene.Player3Start = new Vector2(200, fightscene.Boundaries[0].y + 20);
+                    fightscene.Player1Start = new Vector2(210, fightscene.Boundaries[0].y + 30);
+                    fightscene.Player2Start = new Vector2(220, fightscene.Boundaries[0].y + 40);
+                    fightscene.Player4Start = new Vector2(230, fightscene.Boundaries[0].y + 50);
                     fightscene.PlayersStartFacingLeft = true;
                     break;
             }
@@ -430,10 +430,10 @@ namespace TaskForce
                     fightscene.Player4Start = new Vector2(30, fightscene.Boundaries[0].y + 50);
                     break;
                 case 1:
-                    fightscene.Player3Start = new Vector2(264, fightscene.Boundaries[0].y + 20);
-                    fightscene.Player1Start = new Vector2(274, fightscene.Boundaries[0].y + 30);
-                    fightscene.Player2Start = new Vector2(284, fightscene.Boundaries[0].y + 40);
-                    fightscene.Player4Start = new Vector2(294, fightscene.Boundaries[0].y + 50);
+                    fightscene.Player3Start = new Vector2(200, fightscene.Boundaries[0].y + 20);
+                    fightscene.Player1Start = new Vector2(210, fightscene.Boundaries[0].y + 30);
+                    fightscene.Player2Start = new Vector2(220, fightscene.Boundaries[0].y + 40);
+                    fightscene.Player4Start = new Vector2(230, fightscene.Boundaries[0].y + 50);
                     fightscene.PlayersStartFacingLeft = true;
                     break;
             }

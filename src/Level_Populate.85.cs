@@ -68,10 +68,10 @@ namespace TaskForce
 						this.fightscene.Player4Start = new Vector2(30, this.fightscene.Boundaries[0].y + 50);
 						break;
 					case 1:
-						this.fightscene.Player3Start = new Vector2(0x108, this.fightscene.Boundaries[0].y + 20); // x108 = 264
-						this.fightscene.Player1Start = new Vector2(0x112, this.fightscene.Boundaries[0].y + 30); // x112 = 274
-						this.fightscene.Player2Start = new Vector2(0x11c, this.fightscene.Boundaries[0].y + 40); // x11c = 284
-						this.fightscene.Player4Start = new Vector2(0x126, this.fightscene.Boundaries[0].y + 50); // x126 = 294
+						this.fightscene.Player3Start = new Vector2(0xc8, this.fightscene.Boundaries[0].y + 20); // xc8 = 200
+						this.fightscene.Player1Start = new Vector2(0xd2, this.fightscene.Boundaries[0].y + 30); // xd2 = 210
+						this.fightscene.Player2Start = new Vector2(0xdc, this.fightscene.Boundaries[0].y + 40); // xdc = 220
+						this.fightscene.Player4Start = new Vector2(0xe6, this.fightscene.Boundaries[0].y + 50); // xe6 = 230
 						this.fightscene.PlayersStartFacingLeft = true;
 						break;
 				}
@@ -131,10 +131,10 @@ namespace TaskForce
 						this.fightscene.Player4Start = new Vector2(30, this.fightscene.Boundaries[0].y + 50);
 						break;
 					case 1:
-						this.fightscene.Player3Start = new Vector2(0x108, this.fightscene.Boundaries[0].y + 20);
-						this.fightscene.Player1Start = new Vector2(0x112, this.fightscene.Boundaries[0].y + 30);
-						this.fightscene.Player2Start = new Vector2(0x11c, this.fightscene.Boundaries[0].y + 40);
-						this.fightscene.Player4Start = new Vector2(0x126, this.fightscene.Boundaries[0].y + 50);
+						this.fightscene.Player3Start = new Vector2(0xc8, this.fightscene.Boundaries[0].y + 20);
+						this.fightscene.Player1Start = new Vector2(0xd2, this.fightscene.Boundaries[0].y + 30);
+						this.fightscene.Player2Start = new Vector2(0xdc, this.fightscene.Boundaries[0].y + 40);
+						this.fightscene.Player4Start = new Vector2(0xe6, this.fightscene.Boundaries[0].y + 50);
 						this.fightscene.PlayersStartFacingLeft = true;
 						break;
 				}
@@ -191,10 +191,10 @@ namespace TaskForce
 						this.fightscene.Player4Start = new Vector2(30, this.fightscene.Boundaries[0].y + 50);
 						break;
 					case 1:
-						this.fightscene.Player3Start = new Vector2(0x108, this.fightscene.Boundaries[0].y + 20); // x108 = 264
-						this.fightscene.Player1Start = new Vector2(0x112, this.fightscene.Boundaries[0].y + 30); // x112 = 274
-						this.fightscene.Player2Start = new Vector2(0x11c, this.fightscene.Boundaries[0].y + 40); // x11c = 284
-						this.fightscene.Player4Start = new Vector2(0x126, this.fightscene.Boundaries[0].y + 50); // x126 = 294
+						this.fightscene.Player3Start = new Vector2(0xc8, this.fightscene.Boundaries[0].y + 20); // xc8 = 200
+						this.fightscene.Player1Start = new Vector2(0xd2, this.fightscene.Boundaries[0].y + 30); // xd2 = 210
+						this.fightscene.Player2Start = new Vector2(0xdc, this.fightscene.Boundaries[0].y + 40); // xdc = 220
+						this.fightscene.Player4Start = new Vector2(0xe6, this.fightscene.Boundaries[0].y + 50); // xe6 = 230
 						this.fightscene.PlayersStartFacingLeft = true;
 						break;
 				}
@@ -251,10 +251,10 @@ namespace TaskForce
 						this.fightscene.Player4Start = new Vector2(30, this.fightscene.Boundaries[0].y + 50);
 						break;
 					case 1:
-						this.fightscene.Player3Start = new Vector2(0x108, this.fightscene.Boundaries[0].y + 20); // x108 = 264
-						this.fightscene.Player1Start = new Vector2(0x112, this.fightscene.Boundaries[0].y + 30); // x112 = 274
-						this.fightscene.Player2Start = new Vector2(0x11c, this.fightscene.Boundaries[0].y + 40); // x11c = 284
-						this.fightscene.Player4Start = new Vector2(0x126, this.fightscene.Boundaries[0].y + 50); // x126 = 294
+						this.fightscene.Player3Start = new Vector2(0xc8, this.fightscene.Boundaries[0].y + 20); // xc8 = 200
+						this.fightscene.Player1Start = new Vector2(0xd2, this.fightscene.Boundaries[0].y + 30); // xd2 = 210
+						this.fightscene.Player2Start = new Vector2(0xdc, this.fightscene.Boundaries[0].y + 40); // xdc = 220
+						this.fightscene.Player4Start = new Vector2(0xe6, this.fightscene.Boundaries[0].y + 50); // xe6 = 230
 						this.fightscene.PlayersStartFacingLeft = true;
 						break;
 				}
