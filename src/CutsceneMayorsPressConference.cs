@@ -199,7 +199,7 @@ namespace TaskForce
 			Matrix transform = Matrix.CreateScale(new Vector3(screenzoom, screenzoom, 0)) * Matrix.CreateTranslation(-cameraPosition.X, -cameraPosition.Y, 0);
 
 			// Begin the sprite batch as normal
-			spriteBatch.Begin(SpriteSortMode.BackToFront, BlendState.AlphaBlend, SamplerState.PointClamp, null, null, null, transform);
+			spriteBatch.Begin(SpriteSortMode.FrontToBack, BlendState.AlphaBlend, SamplerState.PointClamp, null, null, null, transform);
 
 			// Bar height is twice the forced title-safe margin, falling back to 144 pixels when
 			// that margin is zero.
@@ -228,7 +228,7 @@ namespace TaskForce
 
 			// Totally changing the matrix for the next every single object drawing manually
 			transform = Matrix.CreateScale(new Vector3(1f, 1f, 0)) * Matrix.CreateTranslation(0, 0, 0);
-			spriteBatch.Begin(SpriteSortMode.BackToFront, BlendState.AlphaBlend, SamplerState.PointClamp, null, null, null, transform);
+			spriteBatch.Begin(SpriteSortMode.FrontToBack, BlendState.AlphaBlend, SamplerState.PointClamp, null, null, null, transform);
 
 
 			// The banner is built from stacked full-width bars, each at a higher depth so later

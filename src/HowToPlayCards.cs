@@ -30,7 +30,7 @@ namespace TaskForce
 
             Matrix ViewPortMatrix = Matrix.CreateScale(1, 1, 0) * Matrix.CreateTranslation(0, 0, 0);
 
-            spriteBatch.Begin(SpriteSortMode.BackToFront, BlendState.AlphaBlend, SamplerState.PointClamp, null, null, null, ViewPortMatrix);
+            spriteBatch.Begin(SpriteSortMode.Deferred, BlendState.AlphaBlend, SamplerState.PointClamp, null, null, null, ViewPortMatrix);
 
             int Width = 0;
             float Y = 0;

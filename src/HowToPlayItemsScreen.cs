@@ -41,7 +41,7 @@ namespace TaskForce
 
             // PointClamp keeps the small sprites sharp when they are scaled up. Anything added
             // must sit between this Begin and the End below.
-            spriteBatch.Begin(SpriteSortMode.BackToFront, BlendState.AlphaBlend, SamplerState.PointClamp, null, null, null, ViewPortMatrix);
+            spriteBatch.Begin(SpriteSortMode.Deferred, BlendState.AlphaBlend, SamplerState.PointClamp, null, null, null, ViewPortMatrix);
 
             int Width = 0;
             float Y = 0;

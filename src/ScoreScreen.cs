@@ -1514,7 +1514,7 @@ namespace TaskForce
             SpriteFont f = ScreenManager.Font;
 
             Matrix scalematrix = Matrix.CreateScale(new Vector3(1.0f, 1.0f, 0.0f)) * Matrix.CreateTranslation(0, 0, 0);
-            sb.Begin(SpriteSortMode.BackToFront, BlendState.AlphaBlend, SamplerState.PointClamp, null, null, null, scalematrix);
+            sb.Begin(SpriteSortMode.Deferred, BlendState.AlphaBlend, SamplerState.PointClamp, null, null, null, scalematrix);
 
             
             // Falls back to 144 pixels when no forced title-safe margin is set.

@@ -42,7 +42,7 @@ namespace TaskForce
 
             // The scale of (1,1,0) and the zero translation leave x and y unchanged. Everything is
             // drawn in raw viewport pixels.
-            sb.Begin(SpriteSortMode.BackToFront, BlendState.AlphaBlend, SamplerState.PointClamp, null, null, null, Matrix.CreateScale(new Vector3(1, 1, 0)) * Matrix.CreateTranslation(0, 0, 0));
+            sb.Begin(SpriteSortMode.Deferred, BlendState.AlphaBlend, SamplerState.PointClamp, null, null, null, Matrix.CreateScale(new Vector3(1, 1, 0)) * Matrix.CreateTranslation(0, 0, 0));
 
             int x = 0;
             float y = 0;
