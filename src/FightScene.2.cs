@@ -273,17 +273,17 @@ namespace TaskForce
                             }
                         }
                         // Nine explosions go on a three-by-three grid: the left edge, the middle
-                        // and the right edge, each at three heights 100 apart. The midpoint uses
-                        // (X + (X+Width))/2 style sums, so it stays tied to visiblescreen.
-                        AddObject(new Vector2((visiblescreen.X + visiblescreen.Width) / 2, (visiblescreen.Y + visiblescreen.Height) / 2+100), (int)ObjectType.explosion);
-                        AddObject(new Vector2((visiblescreen.X + visiblescreen.Width) / 2, (visiblescreen.Y + visiblescreen.Height) / 2), (int)ObjectType.explosion);
-                        AddObject(new Vector2((visiblescreen.X + visiblescreen.Width) / 2, (visiblescreen.Y + visiblescreen.Height) / 2 + 200), (int)ObjectType.explosion);
-                        AddObject(new Vector2(visiblescreen.X, (visiblescreen.Y + visiblescreen.Height) / 2 + 100), (int)ObjectType.explosion);
-                        AddObject(new Vector2(visiblescreen.X, (visiblescreen.Y + visiblescreen.Height) / 2), (int)ObjectType.explosion);
-                        AddObject(new Vector2(visiblescreen.X, (visiblescreen.Y + visiblescreen.Height) / 2 + 200), (int)ObjectType.explosion);
-                        AddObject(new Vector2(visiblescreen.X + visiblescreen.Width, (visiblescreen.Y + visiblescreen.Height) / 2 + 100), (int)ObjectType.explosion);
-                        AddObject(new Vector2(visiblescreen.X + visiblescreen.Width, (visiblescreen.Y + visiblescreen.Height) / 2), (int)ObjectType.explosion);
-                        AddObject(new Vector2(visiblescreen.X + visiblescreen.Width, (visiblescreen.Y + visiblescreen.Height) / 2 + 200), (int)ObjectType.explosion);                        
+                        // and the right edge, each at three heights 100 apart. The midpoint is
+                        // X + Width / 2 and Y + Height / 2, so it stays tied to visiblescreen.
+                        AddObject(new Vector2(visiblescreen.X + visiblescreen.Width / 2, visiblescreen.Y + visiblescreen.Height / 2+100), (int)ObjectType.explosion);
+                        AddObject(new Vector2(visiblescreen.X + visiblescreen.Width / 2, visiblescreen.Y + visiblescreen.Height / 2), (int)ObjectType.explosion);
+                        AddObject(new Vector2(visiblescreen.X + visiblescreen.Width / 2, visiblescreen.Y + visiblescreen.Height / 2 + 200), (int)ObjectType.explosion);
+                        AddObject(new Vector2(visiblescreen.X, visiblescreen.Y + visiblescreen.Height / 2 + 100), (int)ObjectType.explosion);
+                        AddObject(new Vector2(visiblescreen.X, visiblescreen.Y + visiblescreen.Height / 2), (int)ObjectType.explosion);
+                        AddObject(new Vector2(visiblescreen.X, visiblescreen.Y + visiblescreen.Height / 2 + 200), (int)ObjectType.explosion);
+                        AddObject(new Vector2(visiblescreen.X + visiblescreen.Width, visiblescreen.Y + visiblescreen.Height / 2 + 100), (int)ObjectType.explosion);
+                        AddObject(new Vector2(visiblescreen.X + visiblescreen.Width, visiblescreen.Y + visiblescreen.Height / 2), (int)ObjectType.explosion);
+                        AddObject(new Vector2(visiblescreen.X + visiblescreen.Width, visiblescreen.Y + visiblescreen.Height / 2 + 200), (int)ObjectType.explosion);                        
                         // Fails after only 1 instead of the standard failed time.
                         LevelFailed(true, 1);
                         break;

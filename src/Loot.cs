@@ -1059,9 +1059,9 @@ namespace TaskForce
                 {
                     if (b.FlyingIntersects(new Rectangle((int)Position.X - 3, (int)Position.Y - 2, 6, 4)))
                     {
-                        // This compares against half of (X + Width), not the center of the visible
-                        // area. Only the shown comparison decides which way the loot is pushed.
-                        if (basePosition.X > (fightscene.VisibleScreen.X + fightscene.VisibleScreen.Width) / 2)
+                        // This compares against the centre of the visible area, which decides which
+                        // way the loot is pushed.
+                        if (basePosition.X > fightscene.VisibleScreen.X + fightscene.VisibleScreen.Width / 2f)
                         {
                             basePosition.X -= 1;
                         }

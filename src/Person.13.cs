@@ -582,9 +582,8 @@ namespace TaskForce
                     sprite.PlayAnimation(level, fightAnimation, duckanimation);
                 else
                 {
-                    // This is half of the visible screen's right edge, not the midpoint between
-                    // its left and right edges.
-                    float centerring = (fightscene.VisibleScreen.X + fightscene.VisibleScreen.Width) / 2;
+                    // The midpoint between the visible screen's left and right edges.
+                    float centerring = fightscene.VisibleScreen.X + fightscene.VisibleScreen.Width / 2f;
                     if (position.X > centerring)
                         StartEscapeCorner(-1);
                     else

@@ -2562,8 +2562,8 @@ namespace TaskForce
             }
             else
             {
-                props.X = (fightscene.VisibleScreen.X + fightscene.VisibleScreen.Width) / 2;
-                props.Y = (fightscene.VisibleScreen.Y + fightscene.VisibleScreen.Height) / 2;
+                props.X = fightscene.VisibleScreen.X + fightscene.VisibleScreen.Width / 2f;
+                props.Y = fightscene.VisibleScreen.Y + fightscene.VisibleScreen.Height / 2f;
                 closestdist = Vector2.Distance(this.Position, props);
             }
             int random = fightscene.GetRandom();
