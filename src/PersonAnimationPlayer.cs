@@ -177,8 +177,7 @@ namespace TaskForce
         public void PlayAnimation(Level level, PersonAnimation animation, int a)
         {
             // Restarting the same animation is ignored only when zoom also matches the level's
-            // zoom; since zoom is always reset to 1 below, a level zoom other than 1 lets the same
-            // animation restart on every call.
+            // zoom, which is stored below.
             if (playing == a & zoom == level.Zoom)
                 return;
 
@@ -209,7 +208,7 @@ namespace TaskForce
             frameIndex = 0;
             time = 0;
             legtime = 0;
-            zoom = 1f;
+            zoom = level.Zoom;
             size = 0f;
             // framecount and isLooping are cached here, so the advance loop in Draw depends on
             // PlayAnimation having run once before any Draw call.

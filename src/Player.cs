@@ -220,7 +220,7 @@ namespace TaskForce
 
         public bool Stopped
         {
-            set { stopped = true; }
+            set { stopped = value; }
         }
 
         bool usedonlylife = false;
