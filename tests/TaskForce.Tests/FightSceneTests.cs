@@ -66,6 +66,12 @@ namespace TaskForce.Tests
                 fight = StartFight(FightSceneType.TextileDistrict, 1);
                 fight.Persons.First(p => p.IsBoss).Killed();
                 Assert.True(fight.IsComplete);
+
+                // The gas station names no goal: beating each of its enemies once wins it.
+                fight = StartFight(FightSceneType.DesertGasStation, 1);
+                foreach (Person p in fight.Persons.Where(p => p.IsEnemy).Distinct().ToArray())
+                    p.Killed();
+                Assert.True(fight.IsComplete);
             });
         }
 
@@ -130,6 +136,11 @@ namespace TaskForce.Tests
                 Assert.False(fight.IsFailed);
                 Kill(fight.Players[1]);
                 Assert.True(fight.IsFailed);
+                // Rain falling with no player left alive finds no one to aim at, and still falls.
+                fight.UpdateLivePlayerList();
+                System.Threading.Tasks.Task rain = System.Threading.Tasks.Task.Run(() => fight.AddProjectile(new Vector2(100, 0), new Vector2(0, 50), 2,
+                    ProjectileType.rain, "Graphics/Projectiles/bullet", new Rectangle(0, 0, 2, 2), 1));
+                Assert.True(rain.Wait(TimeSpan.FromSeconds(5)));
 
                 fight = StartFight(FightSceneType.Cemetery, 1);
                 fight.LevelComplete(6);

@@ -133,6 +133,10 @@ namespace TaskForce.Tests
                     if (!loaded.Add(fight))
                         continue;
                     level.LoadFight(fight.Item1, fight.Item2);
+                    // Each person stands in the room once, so none is struck or counted twice.
+                    // (AngerManagement adds its six twice: its script turns persons 6 to 8 by place.)
+                    if (fight.Item1 != (int)FightSceneType.AngerManagement)
+                        Assert.True(level.FightScene.Persons.Count == level.FightScene.Persons.Distinct().Count(), (FightSceneType)fight.Item1 + " " + fight.Item2);
                     foreach (Object o in level.FightScene.Objects.Where(o => o.IsDoor && o.PointsToLevel >= 0))
                         next.Enqueue(Tuple.Create(o.PointsToLevel, o.PointsToLevelEntryPoint));
                 }
@@ -150,6 +154,20 @@ namespace TaskForce.Tests
                     if (level.FightScene.Boundaries.Count > 0)
                         Assert.True(loaded.Any(f => f.Item1 == (int)type), name);
                 }
+            });
+        }
+
+        [Fact]
+        public void TheCryptRoomEnteredByItsRightDoorWalksThePlayerInToItsKeeper()
+        {
+            game.Run(() =>
+            {
+                // Entry 1 starts the players inside the right wall at 256; the intro cutscene walks
+                // them over to the crypt keeper near the left.
+                Level level = StartCampaign(FightSceneType.CryptNPC1Room).Level;
+                level.LoadFight((int)FightSceneType.CryptNPC1Room, 1);
+                game.Frames(300);
+                Assert.True(level.FightScene.Players[0].Position.X < 150, level.FightScene.Players[0].Position.ToString());
             });
         }
 

@@ -67,6 +67,20 @@ namespace TaskForce.Tests
         }
 
         [Fact]
+        public void ResettingAPlayersMapProgressLeavesTheOtherPlayersMap()
+        {
+            game.Run(() =>
+            {
+                int wharf = (int)FightSceneType.Wharf;
+                Global.playerglobals[0].LevelBeaten(wharf, TaskForceMember.drkarate, TaskForceMember.none, TaskForceMember.none, TaskForceMember.none, true);
+                // Player two's reset, as the progress menu confirms it, restarts only player two's map.
+                Global.ResetMapProgress(1);
+                Assert.Equal(1, Global.playerglobals[0].LevelsBeaten[wharf]);
+                Assert.Equal(1, Global.playerglobals[1].LevelsBeaten[1]);
+            });
+        }
+
+        [Fact]
         public void TheAttractSceneShowsItsLineOverTheBlackBar()
         {
             game.Run(() =>
@@ -83,6 +97,21 @@ namespace TaskForce.Tests
                 Color[] pixels = new Color[band.Width * band.Height];
                 device.GetBackBufferData(band, pixels, 0, pixels.Length);
                 Assert.Contains(pixels, p => p.R > 200 && p.G > 200 && p.B > 200);
+            });
+        }
+
+        [Fact]
+        public void TheNewspaperCutsceneShowsItsPageOverItsBlackBackdrop()
+        {
+            game.Run(() =>
+            {
+                game.ScreenManager.AddScreen(new CutSceneNewspaper(PlayerIndex.One), PlayerIndex.One);
+                // The page spins in and grows for a few seconds.
+                game.Frames(30);
+                GraphicsDevice device = game.ScreenManager.GraphicsDevice;
+                Color[] pixels = new Color[40 * 40];
+                device.GetBackBufferData(new Rectangle(device.Viewport.Width / 2 - 20, device.Viewport.Height / 2 - 20, 40, 40), pixels, 0, pixels.Length);
+                Assert.Contains(pixels, p => p != Color.Black);
             });
         }
     }

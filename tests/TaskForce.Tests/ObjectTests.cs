@@ -104,6 +104,21 @@ namespace TaskForce.Tests
         }
 
         [Fact]
+        public void LootDroppedUnderThePlayerIsPickedUp()
+        {
+            Fight.In(game, FightSceneType.FistPuncherDojo, screen =>
+            {
+                Player player = screen.Level.FightScene.Players[0];
+                int[] items = Global.playerglobals[0].Items;
+                int cupcakes = items[(int)LootNames.Cupcake];
+                screen.Level.FightScene.AddLoot(player.CollisionRectangle.Center.ToVector2(), (int)LootNames.Cupcake, 0, 1, 99);
+                Fight.Play(screen, 1);
+                Assert.Equal(cupcakes + 1, items[(int)LootNames.Cupcake]);
+                items[(int)LootNames.Cupcake] = cupcakes;
+            });
+        }
+
+        [Fact]
         public void PooledEffectIsActivatedWhereAskedAndFreedForReuseWhenItsTimeIsUp()
         {
             Fight.In(game, FightSceneType.FistPuncherDojo, screen =>

@@ -100,6 +100,20 @@ namespace TaskForce.Tests
         }
 
         [Fact]
+        public void ReturningToTheStartScreenTakesAwayLoadingScreensThatGoAtOnce()
+        {
+            game.Run(() =>
+            {
+                // Two fight loads queued; a loading screen leaves the moment it is told to exit.
+                LoadingScreen.LoadFight(game.ScreenManager, false, PlayerIndex.One, (int)FightSceneType.Wharf, null, 0);
+                LoadingScreen.LoadFight(game.ScreenManager, false, PlayerIndex.One, (int)FightSceneType.Wharf, null, 0);
+                game.ScreenManager.ReturnToStartScreen();
+                Global.CloseCharacterSelect = false;
+                Assert.IsType<BackgroundScreen>(Assert.Single(game.ScreenManager.GetScreens()));
+            });
+        }
+
+        [Fact]
         public void CharacterSelectWrapsFromTheFirstFighterToTheLastUnlockedAndBack()
         {
             game.Run(() =>
