@@ -273,17 +273,17 @@ namespace TaskForce
                             }
                         }
                         // Nine explosions go on a three-by-three grid: the left edge, the middle
-                        // and the right edge, each at three heights 100 apart. The midpoint uses
-                        // (X + (X+Width))/2 style sums, so it stays tied to visiblescreen.
-                        AddObject(new Vector2((visiblescreen.X + visiblescreen.Width) / 2, (visiblescreen.Y + visiblescreen.Height) / 2+100), (int)ObjectType.explosion);
-                        AddObject(new Vector2((visiblescreen.X + visiblescreen.Width) / 2, (visiblescreen.Y + visiblescreen.Height) / 2), (int)ObjectType.explosion);
-                        AddObject(new Vector2((visiblescreen.X + visiblescreen.Width) / 2, (visiblescreen.Y + visiblescreen.Height) / 2 + 200), (int)ObjectType.explosion);
-                        AddObject(new Vector2(visiblescreen.X, (visiblescreen.Y + visiblescreen.Height) / 2 + 100), (int)ObjectType.explosion);
-                        AddObject(new Vector2(visiblescreen.X, (visiblescreen.Y + visiblescreen.Height) / 2), (int)ObjectType.explosion);
-                        AddObject(new Vector2(visiblescreen.X, (visiblescreen.Y + visiblescreen.Height) / 2 + 200), (int)ObjectType.explosion);
-                        AddObject(new Vector2(visiblescreen.X + visiblescreen.Width, (visiblescreen.Y + visiblescreen.Height) / 2 + 100), (int)ObjectType.explosion);
-                        AddObject(new Vector2(visiblescreen.X + visiblescreen.Width, (visiblescreen.Y + visiblescreen.Height) / 2), (int)ObjectType.explosion);
-                        AddObject(new Vector2(visiblescreen.X + visiblescreen.Width, (visiblescreen.Y + visiblescreen.Height) / 2 + 200), (int)ObjectType.explosion);                        
+                        // and the right edge, each at three heights 100 apart. The midpoint is
+                        // X + Width / 2 and Y + Height / 2, so it stays tied to visiblescreen.
+                        AddObject(new Vector2(visiblescreen.X + visiblescreen.Width / 2, visiblescreen.Y + visiblescreen.Height / 2+100), (int)ObjectType.explosion);
+                        AddObject(new Vector2(visiblescreen.X + visiblescreen.Width / 2, visiblescreen.Y + visiblescreen.Height / 2), (int)ObjectType.explosion);
+                        AddObject(new Vector2(visiblescreen.X + visiblescreen.Width / 2, visiblescreen.Y + visiblescreen.Height / 2 + 200), (int)ObjectType.explosion);
+                        AddObject(new Vector2(visiblescreen.X, visiblescreen.Y + visiblescreen.Height / 2 + 100), (int)ObjectType.explosion);
+                        AddObject(new Vector2(visiblescreen.X, visiblescreen.Y + visiblescreen.Height / 2), (int)ObjectType.explosion);
+                        AddObject(new Vector2(visiblescreen.X, visiblescreen.Y + visiblescreen.Height / 2 + 200), (int)ObjectType.explosion);
+                        AddObject(new Vector2(visiblescreen.X + visiblescreen.Width, visiblescreen.Y + visiblescreen.Height / 2 + 100), (int)ObjectType.explosion);
+                        AddObject(new Vector2(visiblescreen.X + visiblescreen.Width, visiblescreen.Y + visiblescreen.Height / 2), (int)ObjectType.explosion);
+                        AddObject(new Vector2(visiblescreen.X + visiblescreen.Width, visiblescreen.Y + visiblescreen.Height / 2 + 200), (int)ObjectType.explosion);                        
                         // Fails after only 1 instead of the standard failed time.
                         LevelFailed(true, 1);
                         break;
@@ -779,14 +779,20 @@ namespace TaskForce
 
 
             // objects of type 189 need to stay in the same place
-            foreach (Object o in objects)
+            for (int i = 0; i < objects.Count; i++)
             {
+                Object o = objects[i];
                 // Type 189 objects still get updated but are not moved.
                 if (o.Type != 189)
                 {
                     o.Position = o.Position + new Vector2(0, speedupdown);
                 }
                 o.Update(gameTime);
+                if (objects[i].Destroy == true)
+                {
+                    objects.RemoveAt(i);
+                    i--;
+                }
             }
 
             // to make the screen appear to move in the same direction but to honor original layer

@@ -566,7 +566,7 @@ namespace TaskForce
 
             // This perk, or debug mode, scales the roll by MaxStateTime before the block test,
             // which changes how often the enemy blocks.
-            if (Global.playerglobals[hitby.logicalGamerIndex].PerksUnlocked[(int)hitby.Type, 20] == 1 || Global.DebugMode)
+            if ((hitby != null && Global.playerglobals[hitby.logicalGamerIndex].PerksUnlocked[(int)hitby.Type, 20] == 1) || Global.DebugMode)
                 defenseroll = (int)(defenseroll * MaxStateTime);
 
             // Blocking is impossible while holding an object, with a size-3 body, on a motorcycle
@@ -582,9 +582,8 @@ namespace TaskForce
                     sprite.PlayAnimation(level, fightAnimation, duckanimation);
                 else
                 {
-                    // This is half of the visible screen's right edge, not the midpoint between
-                    // its left and right edges.
-                    float centerring = (fightscene.VisibleScreen.X + fightscene.VisibleScreen.Width) / 2;
+                    // The midpoint between the visible screen's left and right edges.
+                    float centerring = fightscene.VisibleScreen.X + fightscene.VisibleScreen.Width / 2f;
                     if (position.X > centerring)
                         StartEscapeCorner(-1);
                     else

@@ -220,7 +220,7 @@ namespace TaskForce
 
         public bool Stopped
         {
-            set { stopped = true; }
+            set { stopped = value; }
         }
 
         bool usedonlylife = false;
@@ -562,7 +562,7 @@ namespace TaskForce
         public bool IsOnGround
         {
             get { return isOnGround; }
-            set { isOnGround = false; }
+            set { isOnGround = value; }
         }
 
         float GroundDragFactorPlus = 0;
