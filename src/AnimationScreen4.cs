@@ -298,7 +298,7 @@ namespace TaskForce
             // The bottom bar starts barHeight1 above the bottom edge. Its fixed 200 px height only
             // runs past the screen edge.
             spriteBatch.Draw(backgroundTexture,
-                             new Rectangle(0, spriteBatch.GraphicsDevice.Viewport.Height - barHeight1, spriteBatch.GraphicsDevice.Viewport.Width, (int)200),
+                             new Rectangle(0, spriteBatch.GraphicsDevice.Viewport.Height - barHeight1, spriteBatch.GraphicsDevice.Viewport.Width, 200),
                              new Rectangle(0, 0, 1, 1),
                              Color.Black,
                              0,

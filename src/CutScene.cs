@@ -143,7 +143,7 @@ namespace TaskForce
             // The tinted backdrop is drawn in its own zoomed batch, so the unzoomed bars and text
             // in the next batch always land on top of it.
             spriteBatch.Draw(Global.ScreenManager.CutSceneSheet, new Rectangle(0, 0, spriteBatch.GraphicsDevice.Viewport.Width, spriteBatch.GraphicsDevice.Viewport.Height),
-                 new Rectangle?(new Rectangle(838, 706, 50, 40)), Color.Red * TransitionAlpha, 0, new Vector2(0, 0), SpriteEffects.None, (float)(99.0));
+                 new Rectangle?(new Rectangle(838, 706, 50, 40)), Color.Red * TransitionAlpha, 0, new Vector2(0, 0), SpriteEffects.None, 99f);
 
             spriteBatch.End();
 
@@ -155,9 +155,9 @@ namespace TaskForce
             zoomed = Matrix.CreateScale(new Vector3(1, 1, 0)) * Matrix.CreateTranslation(0, 0, 0);
             spriteBatch.Begin(SpriteSortMode.BackToFront, BlendState.AlphaBlend, SamplerState.PointClamp, null, null, null, zoomed);
             spriteBatch.Draw(Global.ScreenManager.CutSceneSheet, new Rectangle(0, 0, spriteBatch.GraphicsDevice.Viewport.Width, FAXP),
-                    new Rectangle?(new Rectangle(788, 602, 1, 1)), Color.Black, 0, new Vector2(0, 0), SpriteEffects.None, (float)(1009.0));
+                    new Rectangle?(new Rectangle(788, 602, 1, 1)), Color.Black, 0, new Vector2(0, 0), SpriteEffects.None, 1009f);
             spriteBatch.Draw(Global.ScreenManager.CutSceneSheet, new Rectangle(0, spriteBatch.GraphicsDevice.Viewport.Height - FAXP, spriteBatch.GraphicsDevice.Viewport.Width, 200),
-                    new Rectangle?(new Rectangle(788, 602, 1, 1)), Color.Black, 0, new Vector2(0, 0), SpriteEffects.None, (float)(1009.0));
+                    new Rectangle?(new Rectangle(788, 602, 1, 1)), Color.Black, 0, new Vector2(0, 0), SpriteEffects.None, 1009f);
 
 
             // Subtracting half the measured width centres the line horizontally on center.

@@ -512,7 +512,7 @@ namespace TaskForce
             //miss fist puncher
             spritebatch.Draw(Global.ScreenManager.CutSceneSheet, //texture
                    new Rectangle((int)MissPosition.X + (int)(125 * 1) - (int)(50 * 1), 
-                                 (int)MissPosition.Y + (int)(130) - (int)(380), 
+                                 (int)MissPosition.Y + 130 - 380, 
                              (int)(100 * 6), 
                              (int)(55 * 6)), //destinationRectangle
                    new Rectangle?(new Rectangle(965, 1040, 100, 55)),

@@ -319,10 +319,10 @@ namespace TaskForce
 
             // Stretches a single source pixel, tinted black, into the top bar; the high layer
             // depth keeps it above the video.
-            spriteBatch.Draw(Global.ScreenManager.CutSceneSheet, new Rectangle((int)0, (int)0, spriteBatch.GraphicsDevice.Viewport.Width, tempheightintro), new Rectangle(788, 602, 1, 1), Color.Black, 0, new Vector2(0, 0), SpriteEffects.None, 1009f);
+            spriteBatch.Draw(Global.ScreenManager.CutSceneSheet, new Rectangle(0, 0, spriteBatch.GraphicsDevice.Viewport.Width, tempheightintro), new Rectangle(788, 602, 1, 1), Color.Black, 0, new Vector2(0, 0), SpriteEffects.None, 1009f);
             // Fixed 200 pixel height makes the bottom bar reach past the screen edge whenever
             // tempheightintro is smaller.
-            spriteBatch.Draw(Global.ScreenManager.CutSceneSheet, new Rectangle((int)0, (int)spriteBatch.GraphicsDevice.Viewport.Height - (tempheightintro), spriteBatch.GraphicsDevice.Viewport.Width, 200), new Rectangle(788, 602, 1, 1), Color.Black, 0, new Vector2(0, 0), SpriteEffects.None, 1009f);
+            spriteBatch.Draw(Global.ScreenManager.CutSceneSheet, new Rectangle(0, (int)spriteBatch.GraphicsDevice.Viewport.Height - (tempheightintro), spriteBatch.GraphicsDevice.Viewport.Width, 200), new Rectangle(788, 602, 1, 1), Color.Black, 0, new Vector2(0, 0), SpriteEffects.None, 1009f);
 
 			if (!KeyBoardOnly && skippable)
 			{

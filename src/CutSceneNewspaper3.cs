@@ -312,8 +312,8 @@ namespace TaskForce
             Viewport sbviewport = spriteBatch.GraphicsDevice.Viewport;
             // The page is placed at the viewport centre, with its own centre (250, 167) as origin,
             // so it spins and scales in place.
-            Vector2 vector2 = new Vector2((float)(sbviewport.Width / 2), (float)(spriteBatch.GraphicsDevice.Viewport.Height / 2));
-            Vector2 vector3 = new Vector2((float)(NewSourceRect.Width / 2), (float)(NewSourceRect.Height / 2));
+            Vector2 vector2 = new Vector2(sbviewport.Width / 2, spriteBatch.GraphicsDevice.Viewport.Height / 2);
+            Vector2 vector3 = new Vector2(NewSourceRect.Width / 2, NewSourceRect.Height / 2);
 
 
 			spriteBatch.Draw(Global.ScreenManager.CutSceneSheet, new Rectangle(0, 0, spriteBatch.GraphicsDevice.Viewport.Width, spriteBatch.GraphicsDevice.Viewport.Height), new Microsoft.Xna.Framework.Rectangle?(new Rectangle(838, 706, 50, 40)), Color.Black, 0f, new Vector2(0f, 0f), 0, 99f);

@@ -211,7 +211,7 @@ namespace TaskForce
 
 			// The background covers the whole viewport before the zoom is applied, so it reaches
 			// past the visible area at 1.5 scale.
-			spriteBatch.Draw(Global.ScreenManager.CutSceneSheet, new Rectangle((int)0, (int)0, spriteBatch.GraphicsDevice.Viewport.Width, spriteBatch.GraphicsDevice.Viewport.Height), new Rectangle(838, 706, 50, 40), Color.Tan * TransitionAlpha, 0, new Vector2(0, 0), SpriteEffects.None, 99f);
+			spriteBatch.Draw(Global.ScreenManager.CutSceneSheet, new Rectangle(0, 0, spriteBatch.GraphicsDevice.Viewport.Width, spriteBatch.GraphicsDevice.Viewport.Height), new Rectangle(838, 706, 50, 40), Color.Tan * TransitionAlpha, 0, new Vector2(0, 0), SpriteEffects.None, 99f);
 
 			mayor.Draw(gameTime, spriteBatch, mayorPosition, Color.White * TransitionAlpha, SpriteEffects.None, 100, 6);
 
@@ -233,10 +233,10 @@ namespace TaskForce
 
 			// The banner is built from stacked full-width bars, each at a higher depth so later
 			// bars sit on top: black, white strip, red band, then a white block on the right.
-			spriteBatch.Draw(ScreenManager.PixelSheet, new Rectangle((int)0, (int)0, spriteBatch.GraphicsDevice.Viewport.Width, tempheightintro - 50), new Rectangle(1, 1, 1, 1), Color.Black, 0, new Vector2(0, 0), SpriteEffects.None, 1009f);
-			spriteBatch.Draw(ScreenManager.PixelSheet, new Rectangle((int)0, (int)spriteBatch.GraphicsDevice.Viewport.Height - (tempheightintro), spriteBatch.GraphicsDevice.Viewport.Width, 200), new Rectangle(1, 1, 1, 1), Color.Black, 0, new Vector2(0, 0), SpriteEffects.None, 1009f);
-			spriteBatch.Draw(ScreenManager.PixelSheet, new Rectangle((int)0, (int)tempheightintro - 50 , spriteBatch.GraphicsDevice.Viewport.Width, 56), new Rectangle(2, 1, 1, 1), Color.White * TransitionAlpha, 0, new Vector2(0, 0), SpriteEffects.None, 1010f);
-			spriteBatch.Draw(ScreenManager.PixelSheet, new Rectangle((int)0, (int)tempheightintro - 50, spriteBatch.GraphicsDevice.Viewport.Width, 48), new Rectangle(1, 0, 1, 1), Color.Red * TransitionAlpha, 0, new Vector2(0, 0), SpriteEffects.None, 1011f);
+			spriteBatch.Draw(ScreenManager.PixelSheet, new Rectangle(0, 0, spriteBatch.GraphicsDevice.Viewport.Width, tempheightintro - 50), new Rectangle(1, 1, 1, 1), Color.Black, 0, new Vector2(0, 0), SpriteEffects.None, 1009f);
+			spriteBatch.Draw(ScreenManager.PixelSheet, new Rectangle(0, (int)spriteBatch.GraphicsDevice.Viewport.Height - (tempheightintro), spriteBatch.GraphicsDevice.Viewport.Width, 200), new Rectangle(1, 1, 1, 1), Color.Black, 0, new Vector2(0, 0), SpriteEffects.None, 1009f);
+			spriteBatch.Draw(ScreenManager.PixelSheet, new Rectangle(0, (int)tempheightintro - 50 , spriteBatch.GraphicsDevice.Viewport.Width, 56), new Rectangle(2, 1, 1, 1), Color.White * TransitionAlpha, 0, new Vector2(0, 0), SpriteEffects.None, 1010f);
+			spriteBatch.Draw(ScreenManager.PixelSheet, new Rectangle(0, (int)tempheightintro - 50, spriteBatch.GraphicsDevice.Viewport.Width, 48), new Rectangle(1, 0, 1, 1), Color.Red * TransitionAlpha, 0, new Vector2(0, 0), SpriteEffects.None, 1011f);
 			spriteBatch.Draw(ScreenManager.PixelSheet, new Rectangle((int)spriteBatch.GraphicsDevice.Viewport.Width - 150, (int)tempheightintro - 50, 200, 48), new Rectangle(1, 0, 1, 1), Color.White * TransitionAlpha, 0, new Vector2(0, 0), SpriteEffects.None, 1012f);
 
 			spriteBatch.DrawString(font, "BREAKING NEWS", new Vector2(100, 110), Color.White * TransitionAlpha, 0,

@@ -795,7 +795,7 @@ namespace TaskForce
             {
                 // The shadow's layer depth is its ground Y, so lower shadows sort in front of
                 // higher ones.
-                spriteBatch.Draw(Global.ScreenManager.CutSceneSheet, new Vector2(position.X, yground), shadowsource, Color.White, 0f, new Vector2((float)(shadowsource.Width / 2), (float)(shadowsource.Height / 2)), drawshadow, SpriteEffects.None, yground);
+                spriteBatch.Draw(Global.ScreenManager.CutSceneSheet, new Vector2(position.X, yground), shadowsource, Color.White, 0f, new Vector2(shadowsource.Width / 2, shadowsource.Height / 2), drawshadow, SpriteEffects.None, yground);
             }
         }
     }

@@ -62,7 +62,7 @@ namespace TaskForce
             // Source crop in texture space: camera position and viewport width are divided by both
             // zooms so that, once scaled by backgroundzoom, the crop fills the view. With FreeZoom
             // 2, backgroundzoom 1 and a 1280 viewport the crop is 640 wide.
-            Rectangle ClientArea = new Rectangle((int)(cameraPosition / backgroundzoom / level.FreeZoom), (int)0, (int)(spriteBatch.GraphicsDevice.Viewport.Width / level.FreeZoom / backgroundzoom), (int)(400));
+            Rectangle ClientArea = new Rectangle((int)(cameraPosition / backgroundzoom / level.FreeZoom), 0, (int)(spriteBatch.GraphicsDevice.Viewport.Width / level.FreeZoom / backgroundzoom), 400);
             Vector2 ClientAreaOrigin = new Vector2(0f, 0f);
             // Destination is in world units because the batch transform already multiplies by
             // FreeZoom and subtracts the camera, which keeps the background pinned to the screen.
@@ -100,7 +100,7 @@ namespace TaskForce
                 layer.Draw(gameTime, spriteBatch, level, cameraPosition, Color.White, backgroundzoom, 0f);
             }
 
-            Rectangle ClientArea = new Rectangle((int)(cameraPosition / backgroundzoom / level.FreeZoom), (int)0, (int)(spriteBatch.GraphicsDevice.Viewport.Width / level.FreeZoom / backgroundzoom), (int)(400));
+            Rectangle ClientArea = new Rectangle((int)(cameraPosition / backgroundzoom / level.FreeZoom), 0, (int)(spriteBatch.GraphicsDevice.Viewport.Width / level.FreeZoom / backgroundzoom), 400);
             Vector2 ClientAreaOrigin = new Vector2(0f, 0f);
             Vector2 Position = new Vector2(cameraPosition / level.FreeZoom, 0f);
 

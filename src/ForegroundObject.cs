@@ -81,7 +81,7 @@ namespace TaskForce
                 {
                     objectAnimation = new ObjectAnimation(4, new Rectangle(0, 0, 333, 131), new Rectangle(0, 0, 333, 131), (0.07f), true);
                 }
-                sprite.PlayAnimation(level, objectAnimation, (int)(0), 2);
+                sprite.PlayAnimation(level, objectAnimation, 0, 2);
                 spriteeffects = SpriteEffects.FlipHorizontally;
 
             }

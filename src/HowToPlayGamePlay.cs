@@ -68,14 +68,14 @@ namespace TaskForce
 			string text = "The player HUD displays health,";
 			// Half the measured width, truncated to an int, so the line is centred on centerX.
 			int halfWidth = (int)base.ScreenManager.SmallFont.MeasureString(text).X / 2;
-			spriteBatch.DrawString(base.ScreenManager.SmallFont, text, new Vector2((float)(centerX - halfWidth), y - 10f), Color.Yellow * alpha);
+			spriteBatch.DrawString(base.ScreenManager.SmallFont, text, new Vector2(centerX - halfWidth, y - 10f), Color.Yellow * alpha);
 			text = "special energy, experience, and other info:";
 			halfWidth = (int)base.ScreenManager.SmallFont.MeasureString(text).X / 2;
-			spriteBatch.DrawString(base.ScreenManager.SmallFont, text, new Vector2((float)(centerX - halfWidth), y + 10f), Color.Yellow * alpha);
+			spriteBatch.DrawString(base.ScreenManager.SmallFont, text, new Vector2(centerX - halfWidth, y + 10f), Color.Yellow * alpha);
 			y += 40f;
 			// The head icon sits at 35% of the width. Its 16x16 cell is scaled by 4 to 64 px, so
 			// the 70 px offset to the HUD frame leaves a 6 px gap.
-			Vector2 headIconPosition = new Vector2((float)((int)(spriteBatch.GraphicsDevice.Viewport.Width * 0.35)), y);
+			Vector2 headIconPosition = new Vector2((int)(spriteBatch.GraphicsDevice.Viewport.Width * 0.35), y);
 			spriteBatch.Draw(Global.ScreenManager.HUDHeadIcons, headIconPosition, new Rectangle?(new Rectangle(0, 0, 16, 16)), Color.White * base.TransitionAlpha, 0f, new Vector2(0f, 0f), 4f, SpriteEffects.None, 0.98f);
 			Vector2 hudPosition = headIconPosition + new Vector2(70f, 0f);
 			spriteBatch.Draw(Global.ScreenManager.ObjectSheet[2], new Rectangle((int)hudPosition.X, (int)hudPosition.Y, 106, 44), new Rectangle?(new Rectangle(712, 962, 106, 44)), Color.White * base.TransitionAlpha);
@@ -107,15 +107,15 @@ namespace TaskForce
 			text = "Health";
 			// Labels start at centerX + 75. The lime leader lines below run from centerX - 10 to
 			// centerX + 65, ending 10 px short of the text.
-			spriteBatch.DrawString(base.ScreenManager.SmallFont, text, new Vector2((float)(centerX + 75), y - 5f), Color.Yellow * alpha);
+			spriteBatch.DrawString(base.ScreenManager.SmallFont, text, new Vector2(centerX + 75, y - 5f), Color.Yellow * alpha);
 			text = "Special Energy";
-			spriteBatch.DrawString(base.ScreenManager.SmallFont, text, new Vector2((float)(centerX + 75), y + 15f), Color.Yellow * alpha);
+			spriteBatch.DrawString(base.ScreenManager.SmallFont, text, new Vector2(centerX + 75, y + 15f), Color.Yellow * alpha);
 			text = "Experience to Next Level";
-			spriteBatch.DrawString(base.ScreenManager.SmallFont, text, new Vector2((float)(centerX + 75), y + 35f), Color.Yellow * alpha);
+			spriteBatch.DrawString(base.ScreenManager.SmallFont, text, new Vector2(centerX + 75, y + 35f), Color.Yellow * alpha);
 			text = "Current Rage Letters";
-			spriteBatch.DrawString(base.ScreenManager.SmallFont, text, new Vector2((float)(centerX + 75), y + 55f), Color.Yellow * alpha);
+			spriteBatch.DrawString(base.ScreenManager.SmallFont, text, new Vector2(centerX + 75, y + 55f), Color.Yellow * alpha);
 			text = "Current Hit Combo";
-			spriteBatch.DrawString(base.ScreenManager.SmallFont, text, new Vector2((float)(centerX + 75), y + 75f), Color.Yellow * alpha);
+			spriteBatch.DrawString(base.ScreenManager.SmallFont, text, new Vector2(centerX + 75, y + 75f), Color.Yellow * alpha);
 			// Source pixel (1,0) of PixelSheet is tinted lime. The Y offsets roughly follow the
 			// label rows at y - 5 through y + 75.
 			spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(centerX - 10, (int)(y + 3f), 75, 3), new Rectangle?(new Rectangle(1, 0, 1, 1)), Color.Lime * alpha);
@@ -128,15 +128,15 @@ namespace TaskForce
 			y += 120f;
 			text = "Special attacks do the most damage, but drain special energy";
 			halfWidth = (int)base.ScreenManager.SmallFont.MeasureString(text).X / 2;
-			spriteBatch.DrawString(base.ScreenManager.SmallFont, text, new Vector2((float)(centerX - halfWidth), y), Color.Yellow * alpha);
+			spriteBatch.DrawString(base.ScreenManager.SmallFont, text, new Vector2(centerX - halfWidth, y), Color.Yellow * alpha);
 			y += 30f;
 			text = "Special energy slowly restores over time";
 			halfWidth = (int)base.ScreenManager.SmallFont.MeasureString(text).X / 2;
-			spriteBatch.DrawString(base.ScreenManager.SmallFont, text, new Vector2((float)(centerX - halfWidth), y), Color.Yellow * alpha);
+			spriteBatch.DrawString(base.ScreenManager.SmallFont, text, new Vector2(centerX - halfWidth, y), Color.Yellow * alpha);
 			y += 30f;
 			text = "Some items (like healthy food) restore special energy";
 			halfWidth = (int)base.ScreenManager.SmallFont.MeasureString(text).X / 2;
-			spriteBatch.DrawString(base.ScreenManager.SmallFont, text, new Vector2((float)(centerX - halfWidth), y), Color.Yellow * alpha);
+			spriteBatch.DrawString(base.ScreenManager.SmallFont, text, new Vector2(centerX - halfWidth, y), Color.Yellow * alpha);
 			// Icons are positioned from the halfWidth of the line just drawn, so they sit 20 and
 			// 80 px past its right end.
 			spriteBatch.Draw(base.ScreenManager.LootSheet, new Rectangle(centerX + halfWidth + 20, (int)y - 24, 48, 48), new Rectangle?(new Rectangle(28, 0, 14, 14)), Color.White * alpha);
@@ -144,21 +144,21 @@ namespace TaskForce
 			y += 60f;
 			text = "Some moves are performed by pressing buttons in sequence";
 			halfWidth = (int)base.ScreenManager.SmallFont.MeasureString(text).X / 2;
-			spriteBatch.DrawString(base.ScreenManager.SmallFont, text, new Vector2((float)(centerX - halfWidth), y), Color.Yellow * alpha);
+			spriteBatch.DrawString(base.ScreenManager.SmallFont, text, new Vector2(centerX - halfWidth, y), Color.Yellow * alpha);
 			// A 40x40 character cell shown at 3x (120 px), placed just right of this line.
 			spriteBatch.Draw(base.ScreenManager.CharacterSpriteSheets[1], new Rectangle(centerX + halfWidth + 10, (int)y - 10, 120, 120), new Rectangle?(new Rectangle(280, 120, 40, 40)), Color.White * alpha);
 			y += 30f;
 			text = "For example, press JUMP twice to perform a jump kick";
 			halfWidth = (int)base.ScreenManager.SmallFont.MeasureString(text).X / 2;
-			spriteBatch.DrawString(base.ScreenManager.SmallFont, text, new Vector2((float)(centerX - halfWidth), y), Color.Yellow * alpha);
+			spriteBatch.DrawString(base.ScreenManager.SmallFont, text, new Vector2(centerX - halfWidth, y), Color.Yellow * alpha);
 			y += 60f;
 			text = "Use GRAB to pick up weapons and objects and to grab enemies";
 			halfWidth = (int)base.ScreenManager.SmallFont.MeasureString(text).X / 2;
-			spriteBatch.DrawString(base.ScreenManager.SmallFont, text, new Vector2((float)(centerX - halfWidth), y), Color.Yellow * alpha);
+			spriteBatch.DrawString(base.ScreenManager.SmallFont, text, new Vector2(centerX - halfWidth, y), Color.Yellow * alpha);
 			y += 30f;
 			text = "After grabbing an enemy, you can perform additional attacks";
 			halfWidth = (int)base.ScreenManager.SmallFont.MeasureString(text).X / 2;
-			spriteBatch.DrawString(base.ScreenManager.SmallFont, text, new Vector2((float)(centerX - halfWidth), y), Color.Yellow * alpha);
+			spriteBatch.DrawString(base.ScreenManager.SmallFont, text, new Vector2(centerX - halfWidth, y), Color.Yellow * alpha);
 			viewport = spriteBatch.GraphicsDevice.Viewport;
 			centerX = (int)((float)viewport.Width * 0.5f);
 			viewport = spriteBatch.GraphicsDevice.Viewport;
@@ -182,7 +182,7 @@ namespace TaskForce
 				// The origin (0,20) with scale 2 anchors the button's bottom-left corner, so the
 				// 40 px image rises above y + 10. Its X range of centerX - 20 to +20 is centred.
 				y += 30f;
-				spriteBatch.Draw(base.ScreenManager.BButtonImage, new Vector2((float)(centerX - 20), y + 10f), new Rectangle?(new Rectangle(0, 0, 20, 20)), Color.White * alpha, 0f, new Vector2(0f, 20f), 2f, SpriteEffects.None, 2000f);
+				spriteBatch.Draw(base.ScreenManager.BButtonImage, new Vector2(centerX - 20, y + 10f), new Rectangle?(new Rectangle(0, 0, 20, 20)), Color.White * alpha, 0f, new Vector2(0f, 20f), 2f, SpriteEffects.None, 2000f);
 				spriteBatch.DrawString(base.ScreenManager.Font, "EXIT", new Vector2((float)centerX - base.ScreenManager.Font.MeasureString("EXIT").X / 2f, y + 20f), Color.Yellow * alpha);
 			}
 			// The batch is ended here so base.Draw starts with no batch open.

@@ -520,7 +520,7 @@ namespace TaskForce
 			// Falls back to 144 when no forced title-safe value has been set.
 			if (xposition == 0)
 			{
-				xposition = (int)(144);
+				xposition = 144;
 			}
 
 			int x = 0;
@@ -577,7 +577,7 @@ namespace TaskForce
 			spriteBatch.DrawString(ScreenManager.Font, mainText4, new Vector2((float)x + 723 - ScreenManager.Font.MeasureString(mainText4).X / 2, (float)y + (22)), Color.White * fadescreen);
 			spriteBatch.DrawString(ScreenManager.Font, mainText5, new Vector2((float)x + 893 - ScreenManager.Font.MeasureString(mainText5).X / 2, (float)y + (22)), Color.White * fadescreen);
 
-			centerx = x + (int)(553) - 70;
+			centerx = x + 553 - 70;
 			Rectangle barrect = new Rectangle(centerx, y + 12, 170, 30);
 			spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(barrect.X, barrect.Y, (int)(barrect.Width), 5), new Rectangle(1, 0, 1, 1), Color.Lime * fadescreen);
 			spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(barrect.X, barrect.Y + 30, (int)(barrect.Width), 5), new Rectangle(1, 0, 1, 1), Color.Lime * fadescreen);
@@ -608,7 +608,7 @@ namespace TaskForce
 			// Draw the main container
 			spriteBatch.Draw(this.ScreenManager.mainFrameTexture, new Rectangle(x, y, w, h), Color.White * (0.7f * fadescreen));
 			
-			centerx = x + (int)(553) - 70;
+			centerx = x + 553 - 70;
 			spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(barrect.X, barrect.Y, (int)(barrect.Width), 5), new Rectangle(1, 0, 1, 1), Color.Lime * fadescreen);
 			spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(barrect.X, barrect.Y + 30, (int)(barrect.Width), 5), new Rectangle(1, 0, 1, 1), Color.Lime * fadescreen);
 			spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(barrect.X, barrect.Y, 5, 30), new Rectangle(1, 0, 1, 1), Color.Lime * fadescreen);
@@ -691,7 +691,7 @@ namespace TaskForce
 			int firstitemy = 0;
 			x = (int)(spriteBatch.GraphicsDevice.Viewport.Width * 0.1);
 			y = (int)(spriteBatch.GraphicsDevice.Viewport.Height * 0.1) + 60 + 4 + 30;
-			spriteBatch.DrawString(ScreenManager.Font, "UNIQUE ITEMS: " + totalItems, new Vector2((float)(x + 140), (float)y), Color.White * fadescreen);
+			spriteBatch.DrawString(ScreenManager.Font, "UNIQUE ITEMS: " + totalItems, new Vector2(x + 140, (float)y), Color.White * fadescreen);
 			x = x + (200);
 			y = y + (50);
 			
@@ -772,10 +772,10 @@ namespace TaskForce
 				spriteBatch.Draw(ScreenManager.LootSheet, new Rectangle(x + (int)(w * 0.5) - 56, y + (int)(h * 0.3) - 56, 112, 112), new Rectangle(firstitemx * 14, firstitemy * 14, 14, 14), Color.White * fadescreen);
 
 				// Draw name of the item
-				spriteBatch.DrawString(ScreenManager.Font, name, new Vector2((float)(x + (int)(w * 0.5) - (int)(ScreenManager.Font.MeasureString(name).X * 0.5)), (float)(y) + (25)), Color.White * fadescreen);
+				spriteBatch.DrawString(ScreenManager.Font, name, new Vector2(x + (int)(w * 0.5) - (int)(ScreenManager.Font.MeasureString(name).X * 0.5), (float)(y) + (25)), Color.White * fadescreen);
 
 				// Parse the text so it fits nicely in our text box
-				spriteBatch.DrawString(ScreenManager.Font, ParseText(text, new Rectangle(x + 15, y + (int)(h * 0.3) - 48 + 20, w - 30, (int)(h * 0.7) - 96 - 20), ScreenManager.Font, 1), new Vector2((float)(x + 15), (float)(y + (int)(h * 0.3) + 48 + 20)), Color.White * fadescreen);
+				spriteBatch.DrawString(ScreenManager.Font, ParseText(text, new Rectangle(x + 15, y + (int)(h * 0.3) - 48 + 20, w - 30, (int)(h * 0.7) - 96 - 20), ScreenManager.Font, 1), new Vector2(x + 15, y + (int)(h * 0.3) + 48 + 20), Color.White * fadescreen);
 			}
 			else
 			{
@@ -783,10 +783,10 @@ namespace TaskForce
 				text = text.ToUpper();
 
 				// Draw name of the item
-				spriteBatch.DrawString(ScreenManager.Font, name, new Vector2((float)(x + (int)(w * 0.5) - (int)(ScreenManager.Font.MeasureString(name).X * 0.5)), (float)(y) + (25)), Color.White * fadescreen);
+				spriteBatch.DrawString(ScreenManager.Font, name, new Vector2(x + (int)(w * 0.5) - (int)(ScreenManager.Font.MeasureString(name).X * 0.5), (float)(y) + (25)), Color.White * fadescreen);
 
 				// Parse the text so it fits nicely in our text box
-				spriteBatch.DrawString(ScreenManager.Font, ParseText(text, new Rectangle(x + 15, y + (int)(h * 0.3) - 48 + 20, w - 30, (int)(h * 0.7) - 96 - 20), ScreenManager.Font, 1), new Vector2((float)(x + 15), (float)(y + (int)(h * 0.3) + 48 + 20)), Color.White * fadescreen);
+				spriteBatch.DrawString(ScreenManager.Font, ParseText(text, new Rectangle(x + 15, y + (int)(h * 0.3) - 48 + 20, w - 30, (int)(h * 0.7) - 96 - 20), ScreenManager.Font, 1), new Vector2(x + 15, y + (int)(h * 0.3) + 48 + 20), Color.White * fadescreen);
 			}
 
 			spriteBatch.End();

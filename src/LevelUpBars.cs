@@ -524,7 +524,7 @@ if (!IsReady && RPGAdjustedLevels[(int)type, activecategory] != RPGStartLevels[(
             while (a < 5)
             {
 
-                DrawShadowedString(spriteBatch, smallhudFont, characterCategory[(int)type, a], new Vector2((float)((float)x - 160), (int)y + (a * 50) + 10), Color);
+                DrawShadowedString(spriteBatch, smallhudFont, characterCategory[(int)type, a], new Vector2((float)x - 160, (int)y + (a * 50) + 10), Color);
 
                 // Bar length is level times 25 pixels, so level 20 is 500 pixels, the same as the
                 // last tick at b = 20.

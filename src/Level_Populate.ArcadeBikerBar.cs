@@ -177,101 +177,101 @@ namespace TaskForce
 
 
             //number 1
-            Person p = new Person(level, fightscene, new Vector2(220.0f, (float)(fightscene.Boundaries[0].y + 25)), 98);
-            Person p2 = new Person(level, fightscene, new Vector2(270.0f, (float)(fightscene.Boundaries[0].y + 30)), 57);
-            Person p3 = new Person(level, fightscene, new Vector2(250.0f, (float)(fightscene.Boundaries[0].y + 45)), 97);
+            Person p = new Person(level, fightscene, new Vector2(220.0f, fightscene.Boundaries[0].y + 25), 98);
+            Person p2 = new Person(level, fightscene, new Vector2(270.0f, fightscene.Boundaries[0].y + 30), 57);
+            Person p3 = new Person(level, fightscene, new Vector2(250.0f, fightscene.Boundaries[0].y + 45), 97);
             fightscene.Persons.Add(p);
             fightscene.Persons.Add(p2);
             fightscene.Persons.Add(p3);
 
             // start outside of room and guys run in
-            p = new Person(level, fightscene, new Vector2(-80.0f, (float)(fightscene.Boundaries[0].y + 15)), 98, 1199f, false);
-            p2 = new Person(level, fightscene, new Vector2(-70.0f, (float)(fightscene.Boundaries[0].y + 30)), 57, 1199f, false);
-            p3 = new Person(level, fightscene, new Vector2(-80.0f, (float)(fightscene.Boundaries[0].y + 45)), 98, 1199f, false);
+            p = new Person(level, fightscene, new Vector2(-80.0f, fightscene.Boundaries[0].y + 15), 98, 1199f, false);
+            p2 = new Person(level, fightscene, new Vector2(-70.0f, fightscene.Boundaries[0].y + 30), 57, 1199f, false);
+            p3 = new Person(level, fightscene, new Vector2(-80.0f, fightscene.Boundaries[0].y + 45), 98, 1199f, false);
             fightscene.Persons.Add(p);
             fightscene.Persons.Add(p2);
             fightscene.Persons.Add(p3);
 
             // hang out, until the prisoners meet them
 
-            p = new Person(level, fightscene, new Vector2(380.0f, (float)(fightscene.Boundaries[0].y + 15)), 98, 399f, false, PersonState.waitforrange);
-            p2 = new Person(level, fightscene, new Vector2(370.0f, (float)(fightscene.Boundaries[0].y + 30)), 97, 399f, false, PersonState.waitforrange);
-            p3 = new Person(level, fightscene, new Vector2(380.0f, (float)(fightscene.Boundaries[0].y + 45)), 98, 399f, false, PersonState.waitforrange);
+            p = new Person(level, fightscene, new Vector2(380.0f, fightscene.Boundaries[0].y + 15), 98, 399f, false, PersonState.waitforrange);
+            p2 = new Person(level, fightscene, new Vector2(370.0f, fightscene.Boundaries[0].y + 30), 97, 399f, false, PersonState.waitforrange);
+            p3 = new Person(level, fightscene, new Vector2(380.0f, fightscene.Boundaries[0].y + 45), 98, 399f, false, PersonState.waitforrange);
             fightscene.Persons.Add(p);
             fightscene.Persons.Add(p2);
             fightscene.Persons.Add(p3);
 
             //number 10 will come later
-            Person number10 = new Person(level, fightscene, new Vector2(560.0f, (float)(fightscene.Boundaries[0].y + 25)), 93, 749f, false, PersonState.waitforrange);
+            Person number10 = new Person(level, fightscene, new Vector2(560.0f, fightscene.Boundaries[0].y + 25), 93, 749f, false, PersonState.waitforrange);
             fightscene.Persons.Add(number10);
 
             // second group of guys
 
-            p = new Person(level, fightscene, new Vector2(610.0f, (float)(fightscene.Boundaries[0].y + 15)), 57, 749f, false, PersonState.waitforrange);
-            p2 = new Person(level, fightscene, new Vector2(630.0f, (float)(fightscene.Boundaries[0].y + 30)), 11, 749f, false, PersonState.waitforrange);
-            p3 = new Person(level, fightscene, new Vector2(610.0f, (float)(fightscene.Boundaries[0].y + 45)), 98, 749f, false, PersonState.waitforrange);
+            p = new Person(level, fightscene, new Vector2(610.0f, fightscene.Boundaries[0].y + 15), 57, 749f, false, PersonState.waitforrange);
+            p2 = new Person(level, fightscene, new Vector2(630.0f, fightscene.Boundaries[0].y + 30), 11, 749f, false, PersonState.waitforrange);
+            p3 = new Person(level, fightscene, new Vector2(610.0f, fightscene.Boundaries[0].y + 45), 98, 749f, false, PersonState.waitforrange);
             fightscene.Persons.Add(p);
             fightscene.Persons.Add(p2);
             fightscene.Persons.Add(p3);
 
-            p = new Person(level, fightscene, new Vector2(700.0f, (float)(fightscene.Boundaries[0].y + 15)), 97, 749f, false, PersonState.waitforrange);
-            p2 = new Person(level, fightscene, new Vector2(720.0f, (float)(fightscene.Boundaries[0].y + 30)), 57, 749f, false, PersonState.waitforrange);
-            p3 = new Person(level, fightscene, new Vector2(700.0f, (float)(fightscene.Boundaries[0].y + 45)), 98, 749f, false, PersonState.waitforrange);
+            p = new Person(level, fightscene, new Vector2(700.0f, fightscene.Boundaries[0].y + 15), 97, 749f, false, PersonState.waitforrange);
+            p2 = new Person(level, fightscene, new Vector2(720.0f, fightscene.Boundaries[0].y + 30), 57, 749f, false, PersonState.waitforrange);
+            p3 = new Person(level, fightscene, new Vector2(700.0f, fightscene.Boundaries[0].y + 45), 98, 749f, false, PersonState.waitforrange);
             fightscene.Persons.Add(p);
             fightscene.Persons.Add(p2);
             fightscene.Persons.Add(p3);
 
 
-            p = new Person(level, fightscene, new Vector2(900.0f, (float)(fightscene.Boundaries[0].y + 15)), 98, 1049f, false, PersonState.waitforrange);
-            p2 = new Person(level, fightscene, new Vector2(920.0f, (float)(fightscene.Boundaries[0].y + 30)), 97, 1049f, false, PersonState.waitforrange);
-            p3 = new Person(level, fightscene, new Vector2(940.0f, (float)(fightscene.Boundaries[0].y + 50)), 98, 1049f, false, PersonState.waitforrange);
+            p = new Person(level, fightscene, new Vector2(900.0f, fightscene.Boundaries[0].y + 15), 98, 1049f, false, PersonState.waitforrange);
+            p2 = new Person(level, fightscene, new Vector2(920.0f, fightscene.Boundaries[0].y + 30), 97, 1049f, false, PersonState.waitforrange);
+            p3 = new Person(level, fightscene, new Vector2(940.0f, fightscene.Boundaries[0].y + 50), 98, 1049f, false, PersonState.waitforrange);
             fightscene.Persons.Add(p);
             fightscene.Persons.Add(p2);
             fightscene.Persons.Add(p3);
 
-            p = new Person(level, fightscene, new Vector2(900.0f, (float)(fightscene.Boundaries[0].y + 15)), 57, 1049f, false, PersonState.waitforrange);
-            p2 = new Person(level, fightscene, new Vector2(910.0f, (float)(fightscene.Boundaries[0].y + 30)), 98, 1049f, false, PersonState.waitforrange);
-            p3 = new Person(level, fightscene, new Vector2(925.0f, (float)(fightscene.Boundaries[0].y + 15)), 57, 1049f, false, PersonState.waitforrange);
+            p = new Person(level, fightscene, new Vector2(900.0f, fightscene.Boundaries[0].y + 15), 57, 1049f, false, PersonState.waitforrange);
+            p2 = new Person(level, fightscene, new Vector2(910.0f, fightscene.Boundaries[0].y + 30), 98, 1049f, false, PersonState.waitforrange);
+            p3 = new Person(level, fightscene, new Vector2(925.0f, fightscene.Boundaries[0].y + 15), 57, 1049f, false, PersonState.waitforrange);
             fightscene.Persons.Add(p);
             fightscene.Persons.Add(p2);
             fightscene.Persons.Add(p3);
 
             // This group and the audience below share 1199 with the runners that start off-screen.
-            p = new Person(level, fightscene, new Vector2(1100.0f, (float)(fightscene.Boundaries[0].y + 25)), 98, 1199f, false, PersonState.waitforrange);
-            p2 = new Person(level, fightscene, new Vector2(1150.0f, (float)(fightscene.Boundaries[0].y + 30)), 57, 1199f, false, PersonState.waitforrange);
-            p3 = new Person(level, fightscene, new Vector2(1125.0f, (float)(fightscene.Boundaries[0].y + 45)), 98, 1199f, false, PersonState.waitforrange);
+            p = new Person(level, fightscene, new Vector2(1100.0f, fightscene.Boundaries[0].y + 25), 98, 1199f, false, PersonState.waitforrange);
+            p2 = new Person(level, fightscene, new Vector2(1150.0f, fightscene.Boundaries[0].y + 30), 57, 1199f, false, PersonState.waitforrange);
+            p3 = new Person(level, fightscene, new Vector2(1125.0f, fightscene.Boundaries[0].y + 45), 98, 1199f, false, PersonState.waitforrange);
             fightscene.Persons.Add(p);
             fightscene.Persons.Add(p2);
             fightscene.Persons.Add(p3);
-            p = new Person(level, fightscene, new Vector2(1170.0f, (float)(fightscene.Boundaries[0].y + 15)), 98, 1199f, false, PersonState.waitforrange);
+            p = new Person(level, fightscene, new Vector2(1170.0f, fightscene.Boundaries[0].y + 15), 98, 1199f, false, PersonState.waitforrange);
             fightscene.Persons.Add(p);
 
             // add audience
 
-            p = new Person(level, fightscene, new Vector2(1070.0f, (float)(fightscene.Boundaries[0].y + 25)), 102, 1199f, false, PersonState.waitforrange);
-            p2 = new Person(level, fightscene, new Vector2(1080.0f, (float)(fightscene.Boundaries[0].y + 35)), 102, 1199f, false, PersonState.waitforrange);
-            p3 = new Person(level, fightscene, new Vector2(1070.0f, (float)(fightscene.Boundaries[0].y + 50)), 102, 1199f, false, PersonState.waitforrange);
+            p = new Person(level, fightscene, new Vector2(1070.0f, fightscene.Boundaries[0].y + 25), 102, 1199f, false, PersonState.waitforrange);
+            p2 = new Person(level, fightscene, new Vector2(1080.0f, fightscene.Boundaries[0].y + 35), 102, 1199f, false, PersonState.waitforrange);
+            p3 = new Person(level, fightscene, new Vector2(1070.0f, fightscene.Boundaries[0].y + 50), 102, 1199f, false, PersonState.waitforrange);
             fightscene.Persons.Add(p);
             fightscene.Persons.Add(p2);
             fightscene.Persons.Add(p3);
 
             // boss
-            p = new Person(level, fightscene, new Vector2(1430.0f, (float)(fightscene.Boundaries[0].y + 25)), 97, 1449f, false, PersonState.waitforrange);
-            p2 = new Person(level, fightscene, new Vector2(1450.0f, (float)(fightscene.Boundaries[0].y + 30)), 98, 1449f, false, PersonState.waitforrange);
-            p3 = new Person(level, fightscene, new Vector2(1430.0f, (float)(fightscene.Boundaries[0].y + 45)), 56, 1449f, false, PersonState.waitforrange);
+            p = new Person(level, fightscene, new Vector2(1430.0f, fightscene.Boundaries[0].y + 25), 97, 1449f, false, PersonState.waitforrange);
+            p2 = new Person(level, fightscene, new Vector2(1450.0f, fightscene.Boundaries[0].y + 30), 98, 1449f, false, PersonState.waitforrange);
+            p3 = new Person(level, fightscene, new Vector2(1430.0f, fightscene.Boundaries[0].y + 45), 56, 1449f, false, PersonState.waitforrange);
             fightscene.Persons.Add(p);
             fightscene.Persons.Add(p2);
             fightscene.Persons.Add(p3);
 
             // Only the boss is created with true. Its Name is copied into BossName on the next
             // lines, which are needed because the level ends with the boss.
-            Person number15 = new Person(level, fightscene, new Vector2(1400.0f, (float)(fightscene.Boundaries[0].y + 25)), 92, 1449f, true);
+            Person number15 = new Person(level, fightscene, new Vector2(1400.0f, fightscene.Boundaries[0].y + 25), 92, 1449f, true);
             fightscene.Persons.Add(number15);
             fightscene.BossName = number15.Name;
 
             // referee gets its own variable, so the boss cutscene's p, p2 and p3 still point at
             // the boss group.
-            Person referee = new Person(level, fightscene, new Vector2(9430.0f, (float)(fightscene.Boundaries[0].y + 45)), 57, 1449f, false, PersonState.waitforrange);
+            Person referee = new Person(level, fightscene, new Vector2(9430.0f, fightscene.Boundaries[0].y + 45), 57, 1449f, false, PersonState.waitforrange);
             fightscene.Persons.Add(referee);
 
             // progress list
@@ -329,10 +329,10 @@ namespace TaskForce
 
             // Player rest points 
 
-            fightscene.Player1Start = new Vector2(105f, (float)(fightscene.Boundaries[0].y + 35));
-            fightscene.Player2Start = new Vector2(85f, (float)(fightscene.Boundaries[0].y + 25));
-            fightscene.Player3Start = new Vector2(70f, (float)(fightscene.Boundaries[0].y + 55));
-            fightscene.Player4Start = new Vector2(85f, (float)(fightscene.Boundaries[0].y + 50));
+            fightscene.Player1Start = new Vector2(105f, fightscene.Boundaries[0].y + 35);
+            fightscene.Player2Start = new Vector2(85f, fightscene.Boundaries[0].y + 25);
+            fightscene.Player3Start = new Vector2(70f, fightscene.Boundaries[0].y + 55);
+            fightscene.Player4Start = new Vector2(85f, fightscene.Boundaries[0].y + 50);
         }
 
         #endregion

@@ -10,7 +10,7 @@ namespace TaskForce
         {
             fightscene.Background_Name = "none";
 
-            BackgroundImage bg = new BackgroundImage(fightscene, "Graphics/Backgrounds/Stock/graysquare", new Vector2((float)(0f ), 0), new Rectangle(0,86, 2000,150), new Rectangle(0, 0, 1,1), Color.White, 0f, new Vector2(0, 0), 0.75f, SpriteEffects.None, 9999f);
+            BackgroundImage bg = new BackgroundImage(fightscene, "Graphics/Backgrounds/Stock/graysquare", new Vector2(0f, 0), new Rectangle(0,86, 2000,150), new Rectangle(0, 0, 1,1), Color.White, 0f, new Vector2(0, 0), 0.75f, SpriteEffects.None, 9999f);
             fightscene.BackgroundImages.Add(bg);
 
             
@@ -20,13 +20,13 @@ namespace TaskForce
             for (float i = 0; i < 1000; i=i+531)
             {
 
-                 bg = new BackgroundImage(fightscene, "Graphics/Backgrounds/Shop Blocks/shop3", new Vector2((float)(i ), 0), new Rectangle(), new Rectangle(0, 0, 237, 114), Color.White, 0f, new Vector2(0, 0), 0.75f, SpriteEffects.None, 9999.1f);
+                 bg = new BackgroundImage(fightscene, "Graphics/Backgrounds/Shop Blocks/shop3", new Vector2(i , 0), new Rectangle(), new Rectangle(0, 0, 237, 114), Color.White, 0f, new Vector2(0, 0), 0.75f, SpriteEffects.None, 9999.1f);
                 fightscene.BackgroundImages.Add(bg);
 
-                bg = new BackgroundImage(fightscene, "Graphics/Backgrounds/Shop Blocks/shop4", new Vector2((float)(i +177), 0), new Rectangle(), new Rectangle(0, 0, 237, 114), Color.White, 0f, new Vector2(0, 0), 0.75f, SpriteEffects.None, 9999.1f);
+                bg = new BackgroundImage(fightscene, "Graphics/Backgrounds/Shop Blocks/shop4", new Vector2(i +177, 0), new Rectangle(), new Rectangle(0, 0, 237, 114), Color.White, 0f, new Vector2(0, 0), 0.75f, SpriteEffects.None, 9999.1f);
                 fightscene.BackgroundImages.Add(bg);
 
-                bg = new BackgroundImage(fightscene, "Graphics/Backgrounds/Shop Blocks/shop5", new Vector2((float)(i +354), 0), new Rectangle(), new Rectangle(0, 0, 237, 114), Color.White, 0f, new Vector2(0, 0), 0.75f, SpriteEffects.None, 9999.1f);
+                bg = new BackgroundImage(fightscene, "Graphics/Backgrounds/Shop Blocks/shop5", new Vector2(i +354, 0), new Rectangle(), new Rectangle(0, 0, 237, 114), Color.White, 0f, new Vector2(0, 0), 0.75f, SpriteEffects.None, 9999.1f);
                 fightscene.BackgroundImages.Add(bg);
 
                 // Each object of type 102 sits 88.9 into its shop, and the three calls use the
@@ -44,9 +44,9 @@ namespace TaskForce
             // 74. The loop fills two rows, at y 86 and 186.
             for (float i = 0; i < 2000; i += 219)
             {
-                bg = new BackgroundImage(fightscene, "Graphics/Backgrounds/Stock/sidewalk1", new Vector2((float)(i), 86), new Rectangle(), new Rectangle(0, 0, 293, 39), Color.White, 0f, new Vector2(0, 0), 0.75f, SpriteEffects.None, 9999.1f);
+                bg = new BackgroundImage(fightscene, "Graphics/Backgrounds/Stock/sidewalk1", new Vector2(i, 86), new Rectangle(), new Rectangle(0, 0, 293, 39), Color.White, 0f, new Vector2(0, 0), 0.75f, SpriteEffects.None, 9999.1f);
                 fightscene.BackgroundImages.Add(bg);
-                bg = new BackgroundImage(fightscene, "Graphics/Backgrounds/Stock/sidewalk1", new Vector2((float)(i), 186), new Rectangle(), new Rectangle(0, 0, 293, 39), Color.White, 0f, new Vector2(0, 0), 0.75f, SpriteEffects.None, 9999.1f);
+                bg = new BackgroundImage(fightscene, "Graphics/Backgrounds/Stock/sidewalk1", new Vector2(i, 186), new Rectangle(), new Rectangle(0, 0, 293, 39), Color.White, 0f, new Vector2(0, 0), 0.75f, SpriteEffects.None, 9999.1f);
                 fightscene.BackgroundImages.Add(bg);
             }
 
@@ -54,7 +54,7 @@ namespace TaskForce
             // gaps.
             for (float i = 0; i < 2000; i += 175)
             {
-                bg = new BackgroundImage(fightscene, "Graphics/Backgrounds/Stock/stripe1", new Vector2((float)(i), 146), new Rectangle(), new Rectangle(0, 0, 234, 6), Color.White, 0f, new Vector2(0, 0), 0.75f, SpriteEffects.None, 9999.1f);
+                bg = new BackgroundImage(fightscene, "Graphics/Backgrounds/Stock/stripe1", new Vector2(i, 146), new Rectangle(), new Rectangle(0, 0, 234, 6), Color.White, 0f, new Vector2(0, 0), 0.75f, SpriteEffects.None, 9999.1f);
                 fightscene.BackgroundImages.Add(bg);
             }
 
@@ -165,7 +165,7 @@ namespace TaskForce
 
 
             // This is the only Person here created with true, and its Name is used as BossName.
-            m= new Person(level, fightscene, new Vector2((float)(720), (fightscene.Boundaries[0].y + 25)), 86, 699, true);
+            m= new Person(level, fightscene, new Vector2(720, (fightscene.Boundaries[0].y + 25)), 86, 699, true);
             fightscene.Persons.Add(m);
 
             fightscene.BossName = m.Name;

@@ -94,7 +94,7 @@ namespace TaskForce
             // overhanging either wall.
             boundary = new Boundary(0,
                           (int)((0 + 25 + 100) * fightscene.Backgroundzoom),
-                          (int)(1), (int)((95 + 20) * fightscene.Backgroundzoom));
+                          1, (int)((95 + 20) * fightscene.Backgroundzoom));
             fightscene.Boundaries.Add(boundary);
 
             // A 110 × 110 sloped block at x = 1875 + 18 = 1893 that starts at the top wall's

@@ -68,7 +68,7 @@ namespace TaskForce
             Boundary bBeginningWall = new Boundary(0, (int)(117 * this.fightscene.Backgroundzoom), 1, (int)(190 * this.fightscene.Backgroundzoom));
             this.fightscene.Boundaries.Add(bBeginningWall); 
             // Unlike the other boundaries, this x is not scaled by Backgroundzoom.
-            Boundary bEndWall = new Boundary((int)(200), (int)(117 * this.fightscene.Backgroundzoom), 1, (int)(190 * this.fightscene.Backgroundzoom));
+            Boundary bEndWall = new Boundary(200, (int)(117 * this.fightscene.Backgroundzoom), 1, (int)(190 * this.fightscene.Backgroundzoom));
             this.fightscene.Boundaries.Add(bEndWall);
 
             fightscene.AddObject(new Vector2(500, 150), 196);

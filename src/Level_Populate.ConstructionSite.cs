@@ -63,7 +63,7 @@ namespace TaskForce
             // Type 189 pieces sit apart from the regular grid. This one is 41 units above its row,
             // and the later ones sit at y 159 (60 + 99). The else branch skips type 189 when
             // shifting, so these pieces stay where they are placed here.
-            fightscene.AddObject(new Vector2(450, (float)(wy - 41)), 189);
+            fightscene.AddObject(new Vector2(450, wy - 41), 189);
             fightscene.AddObject(new Vector2(600, (float)wy), 186);
             fightscene.AddObject(new Vector2(800, (float)wy), 186);
             fightscene.AddObject(new Vector2(1000, (float)wy), 187);

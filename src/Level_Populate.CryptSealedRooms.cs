@@ -138,17 +138,17 @@ namespace TaskForce
             fightscene.Persons.Add(person23);
 
 
-            Person person4 = new Person(level, fightscene, new Vector2(155f, (float)(fightscene.Boundaries[0].y + 15)), Spawntype, 1f, false, PersonState.waitforrange);
+            Person person4 = new Person(level, fightscene, new Vector2(155f, fightscene.Boundaries[0].y + 15), Spawntype, 1f, false, PersonState.waitforrange);
             Person person5 = new Person(level, fightscene, new Vector2(155f, (float)fightscene.Boundaries[0].y + 30), Spawntype, 1f, false, PersonState.waitforrange);
-            Person person6 = new Person(level, fightscene, new Vector2(155f, (float)(fightscene.Boundaries[0].y + 55)), Spawntype, 1f, false, PersonState.waitforrange);
+            Person person6 = new Person(level, fightscene, new Vector2(155f, fightscene.Boundaries[0].y + 55), Spawntype, 1f, false, PersonState.waitforrange);
             fightscene.Persons.Add(person4);
             fightscene.Persons.Add(person5);
             fightscene.Persons.Add(person6);
 
 
-            Person person7 = new Person(level, fightscene, new Vector2(165f, (float)(fightscene.Boundaries[0].y + 25)), Spawntype, 1f, false, PersonState.waitforrange);
-            Person person8 = new Person(level, fightscene, new Vector2(170f, (float)(fightscene.Boundaries[0].y + 30)), Spawntype, 1f, false, PersonState.waitforrange);
-            Person person9 = new Person(level, fightscene, new Vector2(165f, (float)(fightscene.Boundaries[0].y + 45)), Spawntype, 1f, false, PersonState.waitforrange);
+            Person person7 = new Person(level, fightscene, new Vector2(165f, fightscene.Boundaries[0].y + 25), Spawntype, 1f, false, PersonState.waitforrange);
+            Person person8 = new Person(level, fightscene, new Vector2(170f, fightscene.Boundaries[0].y + 30), Spawntype, 1f, false, PersonState.waitforrange);
+            Person person9 = new Person(level, fightscene, new Vector2(165f, fightscene.Boundaries[0].y + 45), Spawntype, 1f, false, PersonState.waitforrange);
             fightscene.Persons.Add(person7);
             fightscene.Persons.Add(person8);
             fightscene.Persons.Add(person9);
@@ -305,17 +305,17 @@ namespace TaskForce
             fightscene.Persons.Add(person23);
 
 
-            Person person4 = new Person(level, fightscene, new Vector2(155f, (float)(fightscene.Boundaries[0].y + 15)), Spawntype, 1f, false, PersonState.waitforrange);
+            Person person4 = new Person(level, fightscene, new Vector2(155f, fightscene.Boundaries[0].y + 15), Spawntype, 1f, false, PersonState.waitforrange);
             Person person5 = new Person(level, fightscene, new Vector2(155f, (float)fightscene.Boundaries[0].y + 30), Spawntype, 1f, false, PersonState.waitforrange);
-            Person person6 = new Person(level, fightscene, new Vector2(155f, (float)(fightscene.Boundaries[0].y + 55)), Spawntype, 1f, false, PersonState.waitforrange);
+            Person person6 = new Person(level, fightscene, new Vector2(155f, fightscene.Boundaries[0].y + 55), Spawntype, 1f, false, PersonState.waitforrange);
             fightscene.Persons.Add(person4);
             fightscene.Persons.Add(person5);
             fightscene.Persons.Add(person6);
 
 
-            Person person7 = new Person(level, fightscene, new Vector2(165f, (float)(fightscene.Boundaries[0].y + 25)), Spawntype, 1f, false, PersonState.waitforrange);
-            Person person8 = new Person(level, fightscene, new Vector2(170f, (float)(fightscene.Boundaries[0].y + 30)), Spawntype, 1f, false, PersonState.waitforrange);
-            Person person9 = new Person(level, fightscene, new Vector2(165f, (float)(fightscene.Boundaries[0].y + 45)), Spawntype, 1f, false, PersonState.waitforrange);
+            Person person7 = new Person(level, fightscene, new Vector2(165f, fightscene.Boundaries[0].y + 25), Spawntype, 1f, false, PersonState.waitforrange);
+            Person person8 = new Person(level, fightscene, new Vector2(170f, fightscene.Boundaries[0].y + 30), Spawntype, 1f, false, PersonState.waitforrange);
+            Person person9 = new Person(level, fightscene, new Vector2(165f, fightscene.Boundaries[0].y + 45), Spawntype, 1f, false, PersonState.waitforrange);
             fightscene.Persons.Add(person7);
             fightscene.Persons.Add(person8);
             fightscene.Persons.Add(person9);

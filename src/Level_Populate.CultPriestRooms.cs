@@ -67,11 +67,11 @@ namespace TaskForce
 
             //black magician X 3
             Person pearson = new Person(level, fightscene,
-            new Vector2(120, (float)(fightscene.Boundaries[0].y + 25)), 12, 1.0f, false, PersonState.waitforrange);
+            new Vector2(120, fightscene.Boundaries[0].y + 25), 12, 1.0f, false, PersonState.waitforrange);
             Person pearson2 = new Person(level, fightscene,
-            new Vector2(120, (float)(fightscene.Boundaries[0].y + 30)), 12, 1.0f, false, PersonState.waitforrange);
+            new Vector2(120, fightscene.Boundaries[0].y + 30), 12, 1.0f, false, PersonState.waitforrange);
             Person pearson3 = new Person(level, fightscene,
-            new Vector2(120, (float)(fightscene.Boundaries[0].y + 45)), 12, 1.0f, false, PersonState.waitforrange);
+            new Vector2(120, fightscene.Boundaries[0].y + 45), 12, 1.0f, false, PersonState.waitforrange);
 
             fightscene.Persons.Add(pearson);
             fightscene.Persons.Add(pearson2);
@@ -79,11 +79,11 @@ namespace TaskForce
 
             //black magician X 3
             pearson = new Person(level, fightscene,
-            new Vector2(140, (float)(fightscene.Boundaries[0].y + 25)), 12, 1.0f, false, PersonState.waitforrange);
+            new Vector2(140, fightscene.Boundaries[0].y + 25), 12, 1.0f, false, PersonState.waitforrange);
             pearson2 = new Person(level, fightscene,
-            new Vector2(140, (float)(fightscene.Boundaries[0].y + 30)), 12, 1.0f, false, PersonState.waitforrange);
+            new Vector2(140, fightscene.Boundaries[0].y + 30), 12, 1.0f, false, PersonState.waitforrange);
             pearson3 = new Person(level, fightscene,
-            new Vector2(140, (float)(fightscene.Boundaries[0].y + 45)), 12, 1.0f, false, PersonState.waitforrange);
+            new Vector2(140, fightscene.Boundaries[0].y + 45), 12, 1.0f, false, PersonState.waitforrange);
 
             fightscene.Persons.Add(pearson);
             fightscene.Persons.Add(pearson2);
@@ -91,11 +91,11 @@ namespace TaskForce
 
             //black magician X 3
             pearson = new Person(level, fightscene,
-            new Vector2(160, (float)(fightscene.Boundaries[0].y + 25)), 12, 1.0f, false, PersonState.waitforrange);
+            new Vector2(160, fightscene.Boundaries[0].y + 25), 12, 1.0f, false, PersonState.waitforrange);
             pearson2 = new Person(level, fightscene,
-            new Vector2(160, (float)(fightscene.Boundaries[0].y + 30)), 12, 1.0f, false, PersonState.waitforrange);
+            new Vector2(160, fightscene.Boundaries[0].y + 30), 12, 1.0f, false, PersonState.waitforrange);
             pearson3 = new Person(level, fightscene,
-            new Vector2(160, (float)(fightscene.Boundaries[0].y + 45)), 12, 1.0f, false, PersonState.waitforrange);
+            new Vector2(160, fightscene.Boundaries[0].y + 45), 12, 1.0f, false, PersonState.waitforrange);
 
             fightscene.Persons.Add(pearson);
             fightscene.Persons.Add(pearson2);
@@ -188,7 +188,7 @@ namespace TaskForce
 
 
             Person pearson = new Person(level, fightscene,
-            new Vector2(200, (float)(fightscene.Boundaries[0].y + 25)), 105, 1.0f, true, PersonState.waitforrange);
+            new Vector2(200, fightscene.Boundaries[0].y + 25), 105, 1.0f, true, PersonState.waitforrange);
             fightscene.Persons.Add(pearson);
 
             fightscene.BossName = pearson.Name;
@@ -203,7 +203,7 @@ namespace TaskForce
             // Events are added in the order they play. The boss walks in to x 95, speaks
             // conversation 404, and then wakes into the attack state before the cutscene ends.
             CutSceneEvents = new CutSceneEvent(fightscene, CutSceneEventType.movetoposition,
-                 new Vector2(95, (float)(fightscene.Boundaries[0].y + 25)), false);
+                 new Vector2(95, fightscene.Boundaries[0].y + 25), false);
             fightscene.CutSceneEvents.Add(CutSceneEvents);
 
             CutSceneEvents = new CutSceneEvent(fightscene, CutSceneEventType.conversation, 404, pearson);

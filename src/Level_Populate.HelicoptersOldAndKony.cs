@@ -37,24 +37,24 @@ namespace TaskForce
             while (xpos < 1800)
             {
                 //backgrounds
-                thisbgi = new BackgroundImage(fightscene, "Graphics/Backgrounds/Pleasure Point/Beach", new Vector2(xpos, 145), new Rectangle(0, 0, 0, 0), new Rectangle(0, 0, (int)250, (int)85), Color.SaddleBrown, 0.0f, new Vector2(0, 0), 0.75f, SpriteEffects.None, 9995.2f + depth);
+                thisbgi = new BackgroundImage(fightscene, "Graphics/Backgrounds/Pleasure Point/Beach", new Vector2(xpos, 145), new Rectangle(0, 0, 0, 0), new Rectangle(0, 0, 250, 85), Color.SaddleBrown, 0.0f, new Vector2(0, 0), 0.75f, SpriteEffects.None, 9995.2f + depth);
                 fightscene.BackgroundImages.Add(thisbgi);
 
                 //spacer
-                thisbgi = new BackgroundImage(fightscene, "Graphics/Backgrounds/Pleasure Point/Beach", new Vector2(xpos - 10, 225), new Rectangle(0, 0, 0, 0), new Rectangle(0, 35, (int)250, (int)50), Color.SaddleBrown, 0.0f, new Vector2(0, 0), 0.75f, SpriteEffects.FlipVertically, 9995.2f + depth);
+                thisbgi = new BackgroundImage(fightscene, "Graphics/Backgrounds/Pleasure Point/Beach", new Vector2(xpos - 10, 225), new Rectangle(0, 0, 0, 0), new Rectangle(0, 35, 250, 50), Color.SaddleBrown, 0.0f, new Vector2(0, 0), 0.75f, SpriteEffects.FlipVertically, 9995.2f + depth);
                 fightscene.BackgroundImages.Add(thisbgi);
 
                 //highway
-                thisbgi = new BackgroundImage(fightscene, "Graphics/Backgrounds/Pleasure Point/Beach", new Vector2(xpos, 195), new Rectangle(0, 0, 0, 0), new Rectangle(0, 35, (int)250, (int)50), Color.SaddleBrown, 0.0f, new Vector2(0, 0), 0.75f, SpriteEffects.FlipHorizontally, 9995.3f + depth);
+                thisbgi = new BackgroundImage(fightscene, "Graphics/Backgrounds/Pleasure Point/Beach", new Vector2(xpos, 195), new Rectangle(0, 0, 0, 0), new Rectangle(0, 35, 250, 50), Color.SaddleBrown, 0.0f, new Vector2(0, 0), 0.75f, SpriteEffects.FlipHorizontally, 9995.3f + depth);
                 fightscene.BackgroundImages.Add(thisbgi);
 
-                thisbgi = new BackgroundImage(fightscene, "Graphics/Backgrounds/Pleasure Point/Beach", new Vector2(xpos, 245), new Rectangle(0, 0, 0, 0), new Rectangle(0, 35, (int)250, (int)50), Color.DarkGray, 0.0f, new Vector2(0, 0), 0.75f, SpriteEffects.FlipVertically, 9995.2f + depth);
+                thisbgi = new BackgroundImage(fightscene, "Graphics/Backgrounds/Pleasure Point/Beach", new Vector2(xpos, 245), new Rectangle(0, 0, 0, 0), new Rectangle(0, 35, 250, 50), Color.DarkGray, 0.0f, new Vector2(0, 0), 0.75f, SpriteEffects.FlipVertically, 9995.2f + depth);
                 fightscene.BackgroundImages.Add(thisbgi);
 
-                thisbgi = new BackgroundImage(fightscene, "Graphics/Backgrounds/Pleasure Point/Beach", new Vector2(xpos, 270), new Rectangle(0, 0, 0, 0), new Rectangle(0, 35, (int)250, (int)50), Color.DarkGray, 0.0f, new Vector2(0, 0), 0.75f, SpriteEffects.FlipVertically, 9995.2f + depth);
+                thisbgi = new BackgroundImage(fightscene, "Graphics/Backgrounds/Pleasure Point/Beach", new Vector2(xpos, 270), new Rectangle(0, 0, 0, 0), new Rectangle(0, 35, 250, 50), Color.DarkGray, 0.0f, new Vector2(0, 0), 0.75f, SpriteEffects.FlipVertically, 9995.2f + depth);
                 fightscene.BackgroundImages.Add(thisbgi);
 
-                thisbgi = new BackgroundImage(fightscene, "Graphics/Backgrounds/Pleasure Point/Beach", new Vector2(xpos, 325), new Rectangle(0, 0, 0, 0), new Rectangle(0, 35, (int)250, (int)50), Color.Red, 0.0f, new Vector2(0, 0), 0.75f, SpriteEffects.FlipVertically, 9995.2f + depth);
+                thisbgi = new BackgroundImage(fightscene, "Graphics/Backgrounds/Pleasure Point/Beach", new Vector2(xpos, 325), new Rectangle(0, 0, 0, 0), new Rectangle(0, 35, 250, 50), Color.Red, 0.0f, new Vector2(0, 0), 0.75f, SpriteEffects.FlipVertically, 9995.2f + depth);
                 fightscene.BackgroundImages.Add(thisbgi);
 
                 xpos += 180;
@@ -298,17 +298,17 @@ namespace TaskForce
 
             // Columns step 112 while each tile is 150 × 0.75 = 112.5 wide. The half-pixel overlap
             // hides seams. This makes 18 columns, from 0 to 1904.
-            for (xpos = 0; xpos < (int)2000; xpos += 112)
+            for (xpos = 0; xpos < 2000; xpos += 112)
             {
                 // Rows start at 110 and 184 (258 fails the < 200 test). Each row adds a second,
                 // mirrored tile 37 lower, covering y 110, 147, 184 and 221. A tile is 50 × 0.75 =
                 // 37.5 high, so the rows just touch.
                 for (float ypostwo = ypos; ypostwo < 200; ypostwo += 74)
                 {
-                    thisbgi = new BackgroundImage(fightscene, "Graphics/Backgrounds/Cemetery/Sand", new Vector2(xpos, ypostwo), new Rectangle(0, 0, 0, 0), new Rectangle(0, 0, (int)150, (int)50), Color.White, 0.0f, new Vector2(0, 0), 0.75f, SpriteEffects.None, 9999f);
+                    thisbgi = new BackgroundImage(fightscene, "Graphics/Backgrounds/Cemetery/Sand", new Vector2(xpos, ypostwo), new Rectangle(0, 0, 0, 0), new Rectangle(0, 0, 150, 50), Color.White, 0.0f, new Vector2(0, 0), 0.75f, SpriteEffects.None, 9999f);
                     fightscene.BackgroundImages.Add(thisbgi);
 
-                    thisbgi = new BackgroundImage(fightscene, "Graphics/Backgrounds/Cemetery/Sand", new Vector2(xpos, ypostwo + 37), new Rectangle(0, 0, 0, 0), new Rectangle(0, 0, (int)150, (int)50), Color.White, 0.0f, new Vector2(0, 0), 0.75f, SpriteEffects.FlipHorizontally, 9999f);
+                    thisbgi = new BackgroundImage(fightscene, "Graphics/Backgrounds/Cemetery/Sand", new Vector2(xpos, ypostwo + 37), new Rectangle(0, 0, 0, 0), new Rectangle(0, 0, 150, 50), Color.White, 0.0f, new Vector2(0, 0), 0.75f, SpriteEffects.FlipHorizontally, 9999f);
                     fightscene.BackgroundImages.Add(thisbgi);
 
                 }
@@ -319,7 +319,7 @@ namespace TaskForce
             int r = 0;
             // Places 46 posts, from xpos -25 to 1775. Each lands at xpos + 21 to 26 because
             // Next(6) returns 0 to 5, and the +1 shifts that range.
-            for (xpos = -25; xpos < (int)1800; xpos += 40)
+            for (xpos = -25; xpos < 1800; xpos += 40)
             {
                 r = rndnum.Next(6) + 1;
                 fightscene.AddObject(new Vector2(xpos + 20 + r, 235), 35);

@@ -92,70 +92,70 @@ namespace TaskForce
 			Person nperson3;
 			// Spawn heights are offsets from the top boundary, so with the top at 90 these land at
 			// 115, 120 and 135. Moving btop shifts every enemy with it.
-			nperson = new Person(level, fightscene, new Vector2((float)(320f), (float)(fightscene.Boundaries[0].y + 25)), (int)labelPersonType2, 1f, false, PersonState.attack);
-			nperson2 = new Person(level, fightscene, new Vector2((float)(770f), (float)(fightscene.Boundaries[0].y + 30)), (int)labelPersonType2, 1f, false, PersonState.attack);
-			nperson3 = new Person(level, fightscene, new Vector2((float)(350f), (float)(fightscene.Boundaries[0].y + 45)), (int)labelPersonType2, 1f, false, PersonState.attack);
+			nperson = new Person(level, fightscene, new Vector2(320f, fightscene.Boundaries[0].y + 25), (int)labelPersonType2, 1f, false, PersonState.attack);
+			nperson2 = new Person(level, fightscene, new Vector2(770f, fightscene.Boundaries[0].y + 30), (int)labelPersonType2, 1f, false, PersonState.attack);
+			nperson3 = new Person(level, fightscene, new Vector2(350f, fightscene.Boundaries[0].y + 45), (int)labelPersonType2, 1f, false, PersonState.attack);
 			fightscene.Persons.Add(nperson);
 			fightscene.Persons.Add(nperson2);
 			fightscene.Persons.Add(nperson3);
 			// Each group of three is spread a few units apart in x and in depth offset (+25, +30,
 			// +45) so they do not stack on one sprite. They begin in the ridingmotorcycle state.
-			nperson = new Person(level, fightscene, new Vector2((float)(420f), (float)(fightscene.Boundaries[0].y + 25)), 208, 699f, false, PersonState.ridingmotorcycle);
-			nperson2 = new Person(level, fightscene, new Vector2((float)(470f), (float)(fightscene.Boundaries[0].y + 30)), 208, 699f, false, PersonState.ridingmotorcycle);
-			nperson3 = new Person(level, fightscene, new Vector2((float)(450f), (float)(fightscene.Boundaries[0].y + 45)), 208, 699f, false, PersonState.ridingmotorcycle);
+			nperson = new Person(level, fightscene, new Vector2(420f, fightscene.Boundaries[0].y + 25), 208, 699f, false, PersonState.ridingmotorcycle);
+			nperson2 = new Person(level, fightscene, new Vector2(470f, fightscene.Boundaries[0].y + 30), 208, 699f, false, PersonState.ridingmotorcycle);
+			nperson3 = new Person(level, fightscene, new Vector2(450f, fightscene.Boundaries[0].y + 45), 208, 699f, false, PersonState.ridingmotorcycle);
 			fightscene.Persons.Add(nperson);
 			fightscene.Persons.Add(nperson2);
 			fightscene.Persons.Add(nperson3);
-			nperson = new Person(level, fightscene, new Vector2((float)(820f), (float)(fightscene.Boundaries[0].y + 25)), 208, 699f, false, PersonState.ridingmotorcycle);
-			nperson2 = new Person(level, fightscene, new Vector2((float)(870f), (float)(fightscene.Boundaries[0].y + 30)), 208, 699f, false, PersonState.ridingmotorcycle);
-			nperson3 = new Person(level, fightscene, new Vector2((float)(850f), (float)(fightscene.Boundaries[0].y + 45)), 208, 699f, false, PersonState.ridingmotorcycle);
+			nperson = new Person(level, fightscene, new Vector2(820f, fightscene.Boundaries[0].y + 25), 208, 699f, false, PersonState.ridingmotorcycle);
+			nperson2 = new Person(level, fightscene, new Vector2(870f, fightscene.Boundaries[0].y + 30), 208, 699f, false, PersonState.ridingmotorcycle);
+			nperson3 = new Person(level, fightscene, new Vector2(850f, fightscene.Boundaries[0].y + 45), 208, 699f, false, PersonState.ridingmotorcycle);
 			fightscene.Persons.Add(nperson);
 			fightscene.Persons.Add(nperson2);
 			fightscene.Persons.Add(nperson3);
-			nperson = new Person(level, fightscene, new Vector2((float)(920f), (float)(fightscene.Boundaries[0].y + 25)), 208, 699f, false, PersonState.ridingmotorcycle);
-			nperson2 = new Person(level, fightscene, new Vector2((float)(970f), (float)(fightscene.Boundaries[0].y + 30)), 208, 699f, false, PersonState.ridingmotorcycle);
-			nperson3 = new Person(level, fightscene, new Vector2((float)(950f), (float)(fightscene.Boundaries[0].y + 45)), 208, 699f, false, PersonState.ridingmotorcycle);
+			nperson = new Person(level, fightscene, new Vector2(920f, fightscene.Boundaries[0].y + 25), 208, 699f, false, PersonState.ridingmotorcycle);
+			nperson2 = new Person(level, fightscene, new Vector2(970f, fightscene.Boundaries[0].y + 30), 208, 699f, false, PersonState.ridingmotorcycle);
+			nperson3 = new Person(level, fightscene, new Vector2(950f, fightscene.Boundaries[0].y + 45), 208, 699f, false, PersonState.ridingmotorcycle);
 			fightscene.Persons.Add(nperson);
 			fightscene.Persons.Add(nperson2);
 			fightscene.Persons.Add(nperson3);
-			nperson = new Person(level, fightscene, new Vector2((float)(840f), (float)(fightscene.Boundaries[0].y + 15)), 208, 1049f, false, PersonState.ridingmotorcycle);
-			nperson2 = new Person(level, fightscene, new Vector2((float)(880f), (float)(fightscene.Boundaries[0].y + 30)), 208, 1049f, false, PersonState.ridingmotorcycle);
-			nperson3 = new Person(level, fightscene, new Vector2((float)(930f), (float)(fightscene.Boundaries[0].y + 40)), 208, 1049f, false, PersonState.ridingmotorcycle);
+			nperson = new Person(level, fightscene, new Vector2(840f, fightscene.Boundaries[0].y + 15), 208, 1049f, false, PersonState.ridingmotorcycle);
+			nperson2 = new Person(level, fightscene, new Vector2(880f, fightscene.Boundaries[0].y + 30), 208, 1049f, false, PersonState.ridingmotorcycle);
+			nperson3 = new Person(level, fightscene, new Vector2(930f, fightscene.Boundaries[0].y + 40), 208, 1049f, false, PersonState.ridingmotorcycle);
 			fightscene.Persons.Add(nperson);
 			fightscene.Persons.Add(nperson2);
 			fightscene.Persons.Add(nperson3);
-			nperson = new Person(level, fightscene, new Vector2((float)(940f), (float)(fightscene.Boundaries[0].y + 15)), 208, 1049f, false, PersonState.ridingmotorcycle);
-			nperson2 = new Person(level, fightscene, new Vector2((float)(980f), (float)(fightscene.Boundaries[0].y + 30)), 208, 1049f, false, PersonState.ridingmotorcycle);
-			nperson3 = new Person(level, fightscene, new Vector2((float)(1030f), (float)(fightscene.Boundaries[0].y + 40)), 208, 1049f, false, PersonState.ridingmotorcycle);
+			nperson = new Person(level, fightscene, new Vector2(940f, fightscene.Boundaries[0].y + 15), 208, 1049f, false, PersonState.ridingmotorcycle);
+			nperson2 = new Person(level, fightscene, new Vector2(980f, fightscene.Boundaries[0].y + 30), 208, 1049f, false, PersonState.ridingmotorcycle);
+			nperson3 = new Person(level, fightscene, new Vector2(1030f, fightscene.Boundaries[0].y + 40), 208, 1049f, false, PersonState.ridingmotorcycle);
 			fightscene.Persons.Add(nperson);
 			fightscene.Persons.Add(nperson2);
 			fightscene.Persons.Add(nperson3);
-			nperson = new Person(level, fightscene, new Vector2((float)(970f), (float)(fightscene.Boundaries[0].y + 15)), 208, 1049f, false, PersonState.ridingmotorcycle);
-			nperson2 = new Person(level, fightscene, new Vector2((float)(970f), (float)(fightscene.Boundaries[0].y + 30)), 208, 1049f, false, PersonState.ridingmotorcycle);
-			nperson3 = new Person(level, fightscene, new Vector2((float)(975f), (float)(fightscene.Boundaries[0].y + 40)), 208, 1049f, false, PersonState.ridingmotorcycle);
+			nperson = new Person(level, fightscene, new Vector2(970f, fightscene.Boundaries[0].y + 15), 208, 1049f, false, PersonState.ridingmotorcycle);
+			nperson2 = new Person(level, fightscene, new Vector2(970f, fightscene.Boundaries[0].y + 30), 208, 1049f, false, PersonState.ridingmotorcycle);
+			nperson3 = new Person(level, fightscene, new Vector2(975f, fightscene.Boundaries[0].y + 40), 208, 1049f, false, PersonState.ridingmotorcycle);
 			fightscene.Persons.Add(nperson);
 			fightscene.Persons.Add(nperson2);
 			fightscene.Persons.Add(nperson3);
 			// This trio starts in waitforrange, unlike the motorcycle groups before it.
-			nperson = new Person(level, fightscene, new Vector2((float)(1100f), (float)(fightscene.Boundaries[0].y + 25)), 216, 1199f, false, PersonState.waitforrange);
-			nperson2 = new Person(level, fightscene, new Vector2((float)(1070f), (float)(fightscene.Boundaries[0].y + 30)), 216, 1199f, false, PersonState.waitforrange);
-			nperson3 = new Person(level, fightscene, new Vector2((float)(1125f), (float)(fightscene.Boundaries[0].y + 45)), 216, 1199f, false, PersonState.waitforrange);
+			nperson = new Person(level, fightscene, new Vector2(1100f, fightscene.Boundaries[0].y + 25), 216, 1199f, false, PersonState.waitforrange);
+			nperson2 = new Person(level, fightscene, new Vector2(1070f, fightscene.Boundaries[0].y + 30), 216, 1199f, false, PersonState.waitforrange);
+			nperson3 = new Person(level, fightscene, new Vector2(1125f, fightscene.Boundaries[0].y + 45), 216, 1199f, false, PersonState.waitforrange);
 			fightscene.Persons.Add(nperson);
 			fightscene.Persons.Add(nperson2);
 			fightscene.Persons.Add(nperson3);
 			// This trio uses the shorter constructor, with no starting state given.
-			nperson = new Person(level, fightscene, new Vector2((float)(1820f), (float)(fightscene.Boundaries[0].y + 25)), 216, 1199f, false);
-			nperson2 = new Person(level, fightscene, new Vector2((float)(1870f), (float)(fightscene.Boundaries[0].y + 30)), 216, 1199f, false);
-			nperson3 = new Person(level, fightscene, new Vector2((float)(1850f), (float)(fightscene.Boundaries[0].y + 45)), 216, 1199f, false);
+			nperson = new Person(level, fightscene, new Vector2(1820f, fightscene.Boundaries[0].y + 25), 216, 1199f, false);
+			nperson2 = new Person(level, fightscene, new Vector2(1870f, fightscene.Boundaries[0].y + 30), 216, 1199f, false);
+			nperson3 = new Person(level, fightscene, new Vector2(1850f, fightscene.Boundaries[0].y + 45), 216, 1199f, false);
 			fightscene.Persons.Add(nperson);
 			fightscene.Persons.Add(nperson2);
 			fightscene.Persons.Add(nperson3);
-			nperson = new Person(level, fightscene, new Vector2((float)(1170f), (float)(fightscene.Boundaries[0].y + 15)), 207, 1199f, false, PersonState.waitforrange);
+			nperson = new Person(level, fightscene, new Vector2(1170f, fightscene.Boundaries[0].y + 15), 207, 1199f, false, PersonState.waitforrange);
 			fightscene.Persons.Add(nperson);
 
-			nperson = new Person(level, fightscene, new Vector2((float)(1430f), (float)(fightscene.Boundaries[0].y + 25)), (int)labelPersonType, 1449f, false, PersonState.waitforrange);
-			nperson2 = new Person(level, fightscene, new Vector2((float)(1450f), (float)(fightscene.Boundaries[0].y + 30)), (int)labelPersonType, 1449f, false, PersonState.waitforrange);
-			nperson3 = new Person(level, fightscene, new Vector2((float)(1430f), (float)(fightscene.Boundaries[0].y + 45)), (int)labelPersonType, 1449f, false, PersonState.waitforrange);
+			nperson = new Person(level, fightscene, new Vector2(1430f, fightscene.Boundaries[0].y + 25), (int)labelPersonType, 1449f, false, PersonState.waitforrange);
+			nperson2 = new Person(level, fightscene, new Vector2(1450f, fightscene.Boundaries[0].y + 30), (int)labelPersonType, 1449f, false, PersonState.waitforrange);
+			nperson3 = new Person(level, fightscene, new Vector2(1430f, fightscene.Boundaries[0].y + 45), (int)labelPersonType, 1449f, false, PersonState.waitforrange);
 			fightscene.Persons.Add(nperson);
 			fightscene.Persons.Add(nperson2);
 			fightscene.Persons.Add(nperson3);
@@ -163,7 +163,7 @@ namespace TaskForce
 			Person nperson2ok;
 			// The boss is built with true as its fourth argument, where the wave enemies pass
 			// false, and shares the 1449 value with the Executioner trio beside it.
-			nperson2ok = new Person(level, fightscene, new Vector2((float)(1400f), (float)(fightscene.Boundaries[0].y + 25)), 201, 1449f, true);
+			nperson2ok = new Person(level, fightscene, new Vector2(1400f, fightscene.Boundaries[0].y + 25), 201, 1449f, true);
 			fightscene.Persons.Add(nperson2ok);
 
 
@@ -206,20 +206,20 @@ namespace TaskForce
 			k = new CutSceneEvent(fightscene, CutSceneEventType.startbossmusic, nperson, PersonState.attack, 10);
 			fightscene.CutSceneEvents.Add(k);
 			// The endcutscene event carries a target position of 1000,105 and the flag true.
-			k = new CutSceneEvent(fightscene, CutSceneEventType.endcutscene, new Vector2((float)(1000f), (float)(105f)), true);
+			k = new CutSceneEvent(fightscene, CutSceneEventType.endcutscene, new Vector2(1000f, 105f), true);
 			fightscene.CutSceneEvents.Add(k);
 
-			k = new CutSceneEvent(fightscene, CutSceneEventType.endcutscene, new Vector2((float)(1000f), (float)(105f)), true);
+			k = new CutSceneEvent(fightscene, CutSceneEventType.endcutscene, new Vector2(1000f, 105f), true);
 			fightscene.CutSceneEvents.Add(k);
 
 
 
 			// Player starts are also offsets from the top boundary: 65,125 / 45,115 / 50,145 /
 			// 25,140 with the top at 90. All four sit near the left wall at x = 0.
-			fightscene.Player1Start = new Vector2((float)(65f), (float)(fightscene.Boundaries[0].y + 35));
-			fightscene.Player2Start = new Vector2((float)(45f), (float)(fightscene.Boundaries[0].y + 25));
-			fightscene.Player3Start = new Vector2((float)(50f), (float)(fightscene.Boundaries[0].y + 55));
-			fightscene.Player4Start = new Vector2((float)(25f), (float)(fightscene.Boundaries[0].y + 50));
+			fightscene.Player1Start = new Vector2(65f, fightscene.Boundaries[0].y + 35);
+			fightscene.Player2Start = new Vector2(45f, fightscene.Boundaries[0].y + 25);
+			fightscene.Player3Start = new Vector2(50f, fightscene.Boundaries[0].y + 55);
+			fightscene.Player4Start = new Vector2(25f, fightscene.Boundaries[0].y + 50);
 
 		}
 
@@ -300,82 +300,82 @@ namespace TaskForce
 			Person nperson;
 			Person nperson2;
 			Person nperson3;
-			nperson = new Person(level, fightscene, new Vector2((float)(320f), (float)(fightscene.Boundaries[0].y + 25)), (int)labelPersonType);
-			nperson2 = new Person(level, fightscene, new Vector2((float)(770f), (float)(fightscene.Boundaries[0].y + 30)), (int)labelPersonType);
-			nperson3 = new Person(level, fightscene, new Vector2((float)(350f), (float)(fightscene.Boundaries[0].y + 45)), (int)labelPersonType);
+			nperson = new Person(level, fightscene, new Vector2(320f, fightscene.Boundaries[0].y + 25), (int)labelPersonType);
+			nperson2 = new Person(level, fightscene, new Vector2(770f, fightscene.Boundaries[0].y + 30), (int)labelPersonType);
+			nperson3 = new Person(level, fightscene, new Vector2(350f, fightscene.Boundaries[0].y + 45), (int)labelPersonType);
 			fightscene.Persons.Add(nperson);
 			fightscene.Persons.Add(nperson2);
 			fightscene.Persons.Add(nperson3);
-			nperson = new Person(level, fightscene, new Vector2((float)(520f), (float)(fightscene.Boundaries[0].y + 25)), (int)labelPersonType);
-			nperson2 = new Person(level, fightscene, new Vector2((float)(570f), (float)(fightscene.Boundaries[0].y + 30)), (int)labelPersonType);
-			nperson3 = new Person(level, fightscene, new Vector2((float)(550f), (float)(fightscene.Boundaries[0].y + 45)), (int)labelPersonType);
+			nperson = new Person(level, fightscene, new Vector2(520f, fightscene.Boundaries[0].y + 25), (int)labelPersonType);
+			nperson2 = new Person(level, fightscene, new Vector2(570f, fightscene.Boundaries[0].y + 30), (int)labelPersonType);
+			nperson3 = new Person(level, fightscene, new Vector2(550f, fightscene.Boundaries[0].y + 45), (int)labelPersonType);
 			fightscene.Persons.Add(nperson);
 			fightscene.Persons.Add(nperson2);
 			fightscene.Persons.Add(nperson3);
 			// From here on each enemy is given a fourth value and waitforrange. The first two
 			// trios above use the shortest constructor.
-			nperson = new Person(level, fightscene, new Vector2((float)(820f), (float)(fightscene.Boundaries[0].y + 25)), (int)labelPersonType, 999f, false, PersonState.waitforrange);
-			nperson2 = new Person(level, fightscene, new Vector2((float)(870f), (float)(fightscene.Boundaries[0].y + 30)), (int)labelPersonType, 999f, false, PersonState.waitforrange);
-			nperson3 = new Person(level, fightscene, new Vector2((float)(850f), (float)(fightscene.Boundaries[0].y + 45)), (int)labelPersonType, 999f, false, PersonState.waitforrange);
+			nperson = new Person(level, fightscene, new Vector2(820f, fightscene.Boundaries[0].y + 25), (int)labelPersonType, 999f, false, PersonState.waitforrange);
+			nperson2 = new Person(level, fightscene, new Vector2(870f, fightscene.Boundaries[0].y + 30), (int)labelPersonType, 999f, false, PersonState.waitforrange);
+			nperson3 = new Person(level, fightscene, new Vector2(850f, fightscene.Boundaries[0].y + 45), (int)labelPersonType, 999f, false, PersonState.waitforrange);
 			fightscene.Persons.Add(nperson);
 			fightscene.Persons.Add(nperson2);
 			fightscene.Persons.Add(nperson3);
 
-			nperson = new Person(level, fightscene, new Vector2((float)(600f), (float)(fightscene.Boundaries[0].y + 45)), (int)labelPersonType, 749f, false, PersonState.waitforrange);
-			nperson2 = new Person(level, fightscene, new Vector2((float)(625f), (float)(fightscene.Boundaries[0].y + 30)), (int)labelPersonType, 749f, false, PersonState.waitforrange);
-			nperson3 = new Person(level, fightscene, new Vector2((float)(620f), (float)(fightscene.Boundaries[0].y + 45)), (int)labelPersonType, 749f, false, PersonState.waitforrange);
+			nperson = new Person(level, fightscene, new Vector2(600f, fightscene.Boundaries[0].y + 45), (int)labelPersonType, 749f, false, PersonState.waitforrange);
+			nperson2 = new Person(level, fightscene, new Vector2(625f, fightscene.Boundaries[0].y + 30), (int)labelPersonType, 749f, false, PersonState.waitforrange);
+			nperson3 = new Person(level, fightscene, new Vector2(620f, fightscene.Boundaries[0].y + 45), (int)labelPersonType, 749f, false, PersonState.waitforrange);
 			fightscene.Persons.Add(nperson);
 			fightscene.Persons.Add(nperson2);
 			fightscene.Persons.Add(nperson3);
-			nperson = new Person(level, fightscene, new Vector2((float)(640f), (float)(fightscene.Boundaries[0].y + 15)), (int)labelPersonType, 749f, false, PersonState.waitforrange);
-			nperson2 = new Person(level, fightscene, new Vector2((float)(780f), (float)(fightscene.Boundaries[0].y + 30)), (int)labelPersonType2, 1049f, false, PersonState.waitforrange);
-			nperson3 = new Person(level, fightscene, new Vector2((float)(780f), (float)(fightscene.Boundaries[0].y + 40)), (int)labelPersonType2, 1049f, false, PersonState.waitforrange);
+			nperson = new Person(level, fightscene, new Vector2(640f, fightscene.Boundaries[0].y + 15), (int)labelPersonType, 749f, false, PersonState.waitforrange);
+			nperson2 = new Person(level, fightscene, new Vector2(780f, fightscene.Boundaries[0].y + 30), (int)labelPersonType2, 1049f, false, PersonState.waitforrange);
+			nperson3 = new Person(level, fightscene, new Vector2(780f, fightscene.Boundaries[0].y + 40), (int)labelPersonType2, 1049f, false, PersonState.waitforrange);
 			fightscene.Persons.Add(nperson);
 			fightscene.Persons.Add(nperson2);
 			fightscene.Persons.Add(nperson3);
-			nperson = new Person(level, fightscene, new Vector2((float)(970f), (float)(fightscene.Boundaries[0].y + 15)), (int)labelPersonType2, 1049f, false, PersonState.waitforrange);
-			nperson2 = new Person(level, fightscene, new Vector2((float)(970f), (float)(fightscene.Boundaries[0].y + 30)), (int)labelPersonType2, 1049f, false, PersonState.waitforrange);
-			nperson3 = new Person(level, fightscene, new Vector2((float)(975f), (float)(fightscene.Boundaries[0].y + 40)), (int)labelPersonType2, 1049f, false, PersonState.waitforrange);
+			nperson = new Person(level, fightscene, new Vector2(970f, fightscene.Boundaries[0].y + 15), (int)labelPersonType2, 1049f, false, PersonState.waitforrange);
+			nperson2 = new Person(level, fightscene, new Vector2(970f, fightscene.Boundaries[0].y + 30), (int)labelPersonType2, 1049f, false, PersonState.waitforrange);
+			nperson3 = new Person(level, fightscene, new Vector2(975f, fightscene.Boundaries[0].y + 40), (int)labelPersonType2, 1049f, false, PersonState.waitforrange);
 			fightscene.Persons.Add(nperson);
 			fightscene.Persons.Add(nperson2);
 			fightscene.Persons.Add(nperson3);
-			nperson = new Person(level, fightscene, new Vector2((float)(1100f), (float)(fightscene.Boundaries[0].y + 25)), (int)labelPersonType2, 1199f, false, PersonState.waitforrange);
-			nperson2 = new Person(level, fightscene, new Vector2((float)(1070f), (float)(fightscene.Boundaries[0].y + 30)), (int)labelPersonType2, 1199f, false, PersonState.waitforrange);
-			nperson3 = new Person(level, fightscene, new Vector2((float)(1125f), (float)(fightscene.Boundaries[0].y + 45)), (int)labelPersonType2, 1199f, false, PersonState.waitforrange);
+			nperson = new Person(level, fightscene, new Vector2(1100f, fightscene.Boundaries[0].y + 25), (int)labelPersonType2, 1199f, false, PersonState.waitforrange);
+			nperson2 = new Person(level, fightscene, new Vector2(1070f, fightscene.Boundaries[0].y + 30), (int)labelPersonType2, 1199f, false, PersonState.waitforrange);
+			nperson3 = new Person(level, fightscene, new Vector2(1125f, fightscene.Boundaries[0].y + 45), (int)labelPersonType2, 1199f, false, PersonState.waitforrange);
 			fightscene.Persons.Add(nperson);
 			fightscene.Persons.Add(nperson2);
 			fightscene.Persons.Add(nperson3);
-			nperson = new Person(level, fightscene, new Vector2((float)(1220f), (float)(fightscene.Boundaries[0].y + 25)), (int)labelPersonType2, 1199f, false, PersonState.waitforrange);
-			nperson2 = new Person(level, fightscene, new Vector2((float)(1270f), (float)(fightscene.Boundaries[0].y + 30)), (int)labelPersonType2, 1199f, false, PersonState.waitforrange);
-			nperson3 = new Person(level, fightscene, new Vector2((float)(1250f), (float)(fightscene.Boundaries[0].y + 45)), (int)labelPersonType2, 1199f, false, PersonState.waitforrange);
+			nperson = new Person(level, fightscene, new Vector2(1220f, fightscene.Boundaries[0].y + 25), (int)labelPersonType2, 1199f, false, PersonState.waitforrange);
+			nperson2 = new Person(level, fightscene, new Vector2(1270f, fightscene.Boundaries[0].y + 30), (int)labelPersonType2, 1199f, false, PersonState.waitforrange);
+			nperson3 = new Person(level, fightscene, new Vector2(1250f, fightscene.Boundaries[0].y + 45), (int)labelPersonType2, 1199f, false, PersonState.waitforrange);
 			fightscene.Persons.Add(nperson);
 			fightscene.Persons.Add(nperson2);
 			fightscene.Persons.Add(nperson3);
-			nperson = new Person(level, fightscene, new Vector2((float)(1170f), (float)(fightscene.Boundaries[0].y + 15)), (int)labelPersonType2, 1199f, false, PersonState.waitforrange);
+			nperson = new Person(level, fightscene, new Vector2(1170f, fightscene.Boundaries[0].y + 15), (int)labelPersonType2, 1199f, false, PersonState.waitforrange);
 			fightscene.Persons.Add(nperson);
 			// labelPersonType4 is used only for this trio.
-			nperson = new Person(level, fightscene, new Vector2((float)(1420f), (float)(fightscene.Boundaries[0].y + 25)), (int)labelPersonType4, 1499f, false, PersonState.waitforrange);
-			nperson2 = new Person(level, fightscene, new Vector2((float)(1470f), (float)(fightscene.Boundaries[0].y + 30)), (int)labelPersonType4, 1499f, false, PersonState.waitforrange);
-			nperson3 = new Person(level, fightscene, new Vector2((float)(1450f), (float)(fightscene.Boundaries[0].y + 45)), (int)labelPersonType4, 1499f, false, PersonState.waitforrange);
+			nperson = new Person(level, fightscene, new Vector2(1420f, fightscene.Boundaries[0].y + 25), (int)labelPersonType4, 1499f, false, PersonState.waitforrange);
+			nperson2 = new Person(level, fightscene, new Vector2(1470f, fightscene.Boundaries[0].y + 30), (int)labelPersonType4, 1499f, false, PersonState.waitforrange);
+			nperson3 = new Person(level, fightscene, new Vector2(1450f, fightscene.Boundaries[0].y + 45), (int)labelPersonType4, 1499f, false, PersonState.waitforrange);
 			fightscene.Persons.Add(nperson);
 			fightscene.Persons.Add(nperson2);
 			fightscene.Persons.Add(nperson3);
-			nperson = new Person(level, fightscene, new Vector2((float)(1320f), (float)(fightscene.Boundaries[0].y + 15)), (int)labelPersonType2, 1499f, false, PersonState.waitforrange);
-			nperson2 = new Person(level, fightscene, new Vector2((float)(1360f), (float)(fightscene.Boundaries[0].y + 30)), (int)labelPersonType2, 1499f, false, PersonState.waitforrange);
-			nperson3 = new Person(level, fightscene, new Vector2((float)(1305f), (float)(fightscene.Boundaries[0].y + 45)), (int)labelPersonType2, 1499f, false, PersonState.waitforrange);
+			nperson = new Person(level, fightscene, new Vector2(1320f, fightscene.Boundaries[0].y + 15), (int)labelPersonType2, 1499f, false, PersonState.waitforrange);
+			nperson2 = new Person(level, fightscene, new Vector2(1360f, fightscene.Boundaries[0].y + 30), (int)labelPersonType2, 1499f, false, PersonState.waitforrange);
+			nperson3 = new Person(level, fightscene, new Vector2(1305f, fightscene.Boundaries[0].y + 45), (int)labelPersonType2, 1499f, false, PersonState.waitforrange);
 			fightscene.Persons.Add(nperson);
 			fightscene.Persons.Add(nperson2);
 			fightscene.Persons.Add(nperson3);
-			nperson = new Person(level, fightscene, new Vector2((float)(1830f), (float)(fightscene.Boundaries[0].y + 25)), (int)labelPersonType, 1849f, false, PersonState.waitforrange);
-			nperson2 = new Person(level, fightscene, new Vector2((float)(1850f), (float)(fightscene.Boundaries[0].y + 30)), (int)labelPersonType, 1849f, false, PersonState.waitforrange);
-			nperson3 = new Person(level, fightscene, new Vector2((float)(1830f), (float)(fightscene.Boundaries[0].y + 45)), (int)labelPersonType, 1849f, false, PersonState.waitforrange);
+			nperson = new Person(level, fightscene, new Vector2(1830f, fightscene.Boundaries[0].y + 25), (int)labelPersonType, 1849f, false, PersonState.waitforrange);
+			nperson2 = new Person(level, fightscene, new Vector2(1850f, fightscene.Boundaries[0].y + 30), (int)labelPersonType, 1849f, false, PersonState.waitforrange);
+			nperson3 = new Person(level, fightscene, new Vector2(1830f, fightscene.Boundaries[0].y + 45), (int)labelPersonType, 1849f, false, PersonState.waitforrange);
 			fightscene.Persons.Add(nperson);
 			fightscene.Persons.Add(nperson2);
 			fightscene.Persons.Add(nperson3);
 
 			Person nperson2ok;
 			// The boss shares the 1849 value with the Executioner trio placed just before it.
-			nperson2ok = new Person(level, fightscene, new Vector2((float)(1800f), (float)(fightscene.Boundaries[0].y + 25)), 201, 1849f, true);
+			nperson2ok = new Person(level, fightscene, new Vector2(1800f, fightscene.Boundaries[0].y + 25), 201, 1849f, true);
 			fightscene.Persons.Add(nperson2ok);
 
 
@@ -409,19 +409,19 @@ namespace TaskForce
 			fightscene.CutSceneEvents.Add(k);
 			k = new CutSceneEvent(fightscene, CutSceneEventType.startbossmusic, nperson, PersonState.attack, 10);
 			fightscene.CutSceneEvents.Add(k);
-			k = new CutSceneEvent(fightscene, CutSceneEventType.endcutscene, new Vector2((float)(1000f), (float)(105f)), true);
+			k = new CutSceneEvent(fightscene, CutSceneEventType.endcutscene, new Vector2(1000f, 105f), true);
 			fightscene.CutSceneEvents.Add(k);
-			k = new CutSceneEvent(fightscene, CutSceneEventType.endcutscene, new Vector2((float)(1000f), (float)(105f)), true);
+			k = new CutSceneEvent(fightscene, CutSceneEventType.endcutscene, new Vector2(1000f, 105f), true);
 			fightscene.CutSceneEvents.Add(k);
 
 
 
 			// These are the same offsets as the first stage, and with the top again at 90 they
 			// give the same absolute positions.
-			fightscene.Player1Start = new Vector2((float)(65f), (float)(fightscene.Boundaries[0].y + 35));
-			fightscene.Player2Start = new Vector2((float)(45f), (float)(fightscene.Boundaries[0].y + 25));
-			fightscene.Player3Start = new Vector2((float)(50f), (float)(fightscene.Boundaries[0].y + 55));
-			fightscene.Player4Start = new Vector2((float)(25f), (float)(fightscene.Boundaries[0].y + 50));
+			fightscene.Player1Start = new Vector2(65f, fightscene.Boundaries[0].y + 35);
+			fightscene.Player2Start = new Vector2(45f, fightscene.Boundaries[0].y + 25);
+			fightscene.Player3Start = new Vector2(50f, fightscene.Boundaries[0].y + 55);
+			fightscene.Player4Start = new Vector2(25f, fightscene.Boundaries[0].y + 50);
 
 		}
 	}

@@ -24,33 +24,33 @@ namespace TaskForce
 
             // Shop blocks are 237 wide at scale 0.75, which gives 177.75. They are placed about
             // 177 apart so each block butts against the next one.
-            bg = new BackgroundImage(fightscene, "Graphics/Backgrounds/Hoentown/donny majks", new Vector2(0, 0), new Rectangle(0, 0, 0, 0), new Rectangle(0, 0, (int)(237), (int)(114)), color, 0, Vector2.Zero, (float)0.75f, SpriteEffects.None, (float)9999.1);
+            bg = new BackgroundImage(fightscene, "Graphics/Backgrounds/Hoentown/donny majks", new Vector2(0, 0), new Rectangle(0, 0, 0, 0), new Rectangle(0, 0, 237, 114), color, 0, Vector2.Zero, 0.75f, SpriteEffects.None, (float)9999.1);
             fightscene.BackgroundImages.Add(bg);
-            bg = new BackgroundImage(fightscene, "Graphics/Backgrounds/Hoentown/Blue_Computer", new Vector2(177, 0), new Rectangle(0, 0, 0, 0), new Rectangle(0, 0, (int)(237), (int)(114)), color, 0, Vector2.Zero, (float)0.75f, SpriteEffects.None, (float)9999.1);
+            bg = new BackgroundImage(fightscene, "Graphics/Backgrounds/Hoentown/Blue_Computer", new Vector2(177, 0), new Rectangle(0, 0, 0, 0), new Rectangle(0, 0, 237, 114), color, 0, Vector2.Zero, 0.75f, SpriteEffects.None, (float)9999.1);
             fightscene.BackgroundImages.Add(bg);
-            bg = new BackgroundImage(fightscene, "Graphics/Backgrounds/Shop Blocks/brick", new Vector2(354, 0), new Rectangle(0, 0, 0, 0), new Rectangle(0, 0, (int)(237), (int)(114)), color, 0, Vector2.Zero, (float)0.75f, SpriteEffects.None, (float)9999.1);
+            bg = new BackgroundImage(fightscene, "Graphics/Backgrounds/Shop Blocks/brick", new Vector2(354, 0), new Rectangle(0, 0, 0, 0), new Rectangle(0, 0, 237, 114), color, 0, Vector2.Zero, 0.75f, SpriteEffects.None, (float)9999.1);
             fightscene.BackgroundImages.Add(bg);
-            bg = new BackgroundImage(fightscene, "Graphics/Backgrounds/Shop Blocks/bowlerama", new Vector2(531, 0), new Rectangle(0, 0, 0, 0), new Rectangle(0, 0, (int)(237), (int)(114)), color, 0, Vector2.Zero, (float)0.75f, SpriteEffects.None, (float)9999.1);
+            bg = new BackgroundImage(fightscene, "Graphics/Backgrounds/Shop Blocks/bowlerama", new Vector2(531, 0), new Rectangle(0, 0, 0, 0), new Rectangle(0, 0, 237, 114), color, 0, Vector2.Zero, 0.75f, SpriteEffects.None, (float)9999.1);
             fightscene.BackgroundImages.Add(bg);
-            bg = new BackgroundImage(fightscene, "Graphics/Backgrounds/Shop Blocks/arcade3", new Vector2(708, 0), new Rectangle(0, 0, 0, 0), new Rectangle(0, 0, (int)(237), (int)(114)), color, 0, Vector2.Zero, (float)0.75f, SpriteEffects.None, (float)9999.1);
+            bg = new BackgroundImage(fightscene, "Graphics/Backgrounds/Shop Blocks/arcade3", new Vector2(708, 0), new Rectangle(0, 0, 0, 0), new Rectangle(0, 0, 237, 114), color, 0, Vector2.Zero, 0.75f, SpriteEffects.None, (float)9999.1);
             fightscene.BackgroundImages.Add(bg);
-            bg = new BackgroundImage(fightscene, "Graphics/Backgrounds/Shop Blocks/brick", new Vector2(895, 0), new Rectangle(0, 0, 0, 0), new Rectangle(0, 0, (int)(237), (int)(114)), Color.SandyBrown, 0, Vector2.Zero, (float)0.75f, SpriteEffects.None, (float)9999.1);
+            bg = new BackgroundImage(fightscene, "Graphics/Backgrounds/Shop Blocks/brick", new Vector2(895, 0), new Rectangle(0, 0, 0, 0), new Rectangle(0, 0, 237, 114), Color.SandyBrown, 0, Vector2.Zero, 0.75f, SpriteEffects.None, (float)9999.1);
             fightscene.BackgroundImages.Add(bg);
-            bg = new BackgroundImage(fightscene, "Graphics/Backgrounds/Shop Blocks/brick", new Vector2(1072, 0), new Rectangle(0, 0, 0, 0), new Rectangle(0, 0, (int)(237), (int)(114)), Color.SandyBrown, 0, Vector2.Zero, (float)0.75f, SpriteEffects.None, (float)9999.1);
+            bg = new BackgroundImage(fightscene, "Graphics/Backgrounds/Shop Blocks/brick", new Vector2(1072, 0), new Rectangle(0, 0, 0, 0), new Rectangle(0, 0, 237, 114), Color.SandyBrown, 0, Vector2.Zero, 0.75f, SpriteEffects.None, (float)9999.1);
             fightscene.BackgroundImages.Add(bg);
-            bg = new BackgroundImage(fightscene, "Graphics/Backgrounds/Shop Blocks/brick", new Vector2(1249, 0), new Rectangle(0, 0, 0, 0), new Rectangle(0, 0, (int)(237), (int)(114)), Color.SandyBrown, 0, Vector2.Zero, (float)0.75f, SpriteEffects.None, (float)9999.1);
+            bg = new BackgroundImage(fightscene, "Graphics/Backgrounds/Shop Blocks/brick", new Vector2(1249, 0), new Rectangle(0, 0, 0, 0), new Rectangle(0, 0, 237, 114), Color.SandyBrown, 0, Vector2.Zero, 0.75f, SpriteEffects.None, (float)9999.1);
             fightscene.BackgroundImages.Add(bg);
-            bg = new BackgroundImage(fightscene, "Graphics/Backgrounds/Shop Blocks/brick", new Vector2(1426, 0), new Rectangle(0, 0, 0, 0), new Rectangle(0, 0, (int)(237), (int)(114)), Color.SandyBrown, 0, Vector2.Zero, (float)0.75f, SpriteEffects.None, (float)9999.1);
+            bg = new BackgroundImage(fightscene, "Graphics/Backgrounds/Shop Blocks/brick", new Vector2(1426, 0), new Rectangle(0, 0, 0, 0), new Rectangle(0, 0, 237, 114), Color.SandyBrown, 0, Vector2.Zero, 0.75f, SpriteEffects.None, (float)9999.1);
             fightscene.BackgroundImages.Add(bg);
             // The signs use layer 9999.2, the shop blocks 9999.1 and the base 9999. The distinct
             // values fix the draw order between the three layers.
-            bg = new BackgroundImage(fightscene, "Graphics/Signs/Hoen/something vaguely reasonable", new Vector2(364, 10), new Rectangle(0, 0, 0, 0), new Rectangle(0, 0, (int)(206), (int)(70)), color, 0, Vector2.Zero, (float)0.75f, SpriteEffects.None, (float)9999.2);
+            bg = new BackgroundImage(fightscene, "Graphics/Signs/Hoen/something vaguely reasonable", new Vector2(364, 10), new Rectangle(0, 0, 0, 0), new Rectangle(0, 0, 206, 70), color, 0, Vector2.Zero, 0.75f, SpriteEffects.None, (float)9999.2);
             fightscene.BackgroundImages.Add(bg);
-            bg = new BackgroundImage(fightscene, "Graphics/Signs/Hoen/TheGamesBeat", new Vector2(925, 10), new Rectangle(0, 0, 0, 0), new Rectangle(0, 0, (int)(156), (int)(79)), color, 0, Vector2.Zero, (float)0.75f, SpriteEffects.None, (float)9999.2);
+            bg = new BackgroundImage(fightscene, "Graphics/Signs/Hoen/TheGamesBeat", new Vector2(925, 10), new Rectangle(0, 0, 0, 0), new Rectangle(0, 0, 156, 79), color, 0, Vector2.Zero, 0.75f, SpriteEffects.None, (float)9999.2);
             fightscene.BackgroundImages.Add(bg);
-            bg = new BackgroundImage(fightscene, "Graphics/Signs/Hoen/Spunk_Cola", new Vector2(1102, 10), new Rectangle(0, 0, 0, 0), new Rectangle(0, 0, (int)(156), (int)(79)), color, 0, Vector2.Zero, (float)0.75f, SpriteEffects.None, (float)9999.2);
+            bg = new BackgroundImage(fightscene, "Graphics/Signs/Hoen/Spunk_Cola", new Vector2(1102, 10), new Rectangle(0, 0, 0, 0), new Rectangle(0, 0, 156, 79), color, 0, Vector2.Zero, 0.75f, SpriteEffects.None, (float)9999.2);
             fightscene.BackgroundImages.Add(bg);
-            bg = new BackgroundImage(fightscene, "Graphics/Signs/Hoen/sub rosa", new Vector2(1279, 10), new Rectangle(0, 0, 0, 0), new Rectangle(0, 0, (int)(156), (int)(79)), color, 0, Vector2.Zero, (float)0.75f, SpriteEffects.None, (float)9999.2);
+            bg = new BackgroundImage(fightscene, "Graphics/Signs/Hoen/sub rosa", new Vector2(1279, 10), new Rectangle(0, 0, 0, 0), new Rectangle(0, 0, 156, 79), color, 0, Vector2.Zero, 0.75f, SpriteEffects.None, (float)9999.2);
             fightscene.BackgroundImages.Add(bg);
             fightscene.AddObject(new Vector2(88.9f, 85.35f), 102);
             fightscene.AddObject(new Vector2(265.9f, 85.35f), 102);
@@ -75,16 +75,16 @@ namespace TaskForce
             // rows gets ten tiles.
             for(float x = 0; x < 2000; x += 219)
             {
-                bg = new BackgroundImage(fightscene, "Graphics/Backgrounds/Stock/sidewalkgray", new Vector2(x, 86), new Rectangle(0, 0, 0, 0), new Rectangle(0, 0, (int)(293), (int)(39)), color, 0, Vector2.Zero, (float)0.75f, SpriteEffects.None, (float)9999.1);
+                bg = new BackgroundImage(fightscene, "Graphics/Backgrounds/Stock/sidewalkgray", new Vector2(x, 86), new Rectangle(0, 0, 0, 0), new Rectangle(0, 0, 293, 39), color, 0, Vector2.Zero, 0.75f, SpriteEffects.None, (float)9999.1);
                 fightscene.BackgroundImages.Add(bg);
-                bg = new BackgroundImage(fightscene, "Graphics/Backgrounds/Stock/sidewalkgray", new Vector2(x, 186), new Rectangle(0, 0, 0, 0), new Rectangle(0, 0, (int)(293), (int)(39)), color, 0, Vector2.Zero, (float)0.75f, SpriteEffects.None, (float)9999.1);
+                bg = new BackgroundImage(fightscene, "Graphics/Backgrounds/Stock/sidewalkgray", new Vector2(x, 186), new Rectangle(0, 0, 0, 0), new Rectangle(0, 0, 293, 39), color, 0, Vector2.Zero, 0.75f, SpriteEffects.None, (float)9999.1);
                 fightscene.BackgroundImages.Add(bg);
             }
             // The stripe step is 175 because 234 * 0.75 = 175.5, which keeps stripes touching. x
             // runs from 0 to 1925, so twelve stripes are drawn.
             for (float x = 0; x < 2000; x += 175)
             {
-                bg = new BackgroundImage(fightscene, "Graphics/Backgrounds/Stock/stripe1", new Vector2(x, 146), new Rectangle(0, 0, 0, 0), new Rectangle(0, 0, (int)(234), (int)(6)), Color.White, 0, Vector2.Zero, (float)0.75f, SpriteEffects.None, (float)9999.1);
+                bg = new BackgroundImage(fightscene, "Graphics/Backgrounds/Stock/stripe1", new Vector2(x, 146), new Rectangle(0, 0, 0, 0), new Rectangle(0, 0, 234, 6), Color.White, 0, Vector2.Zero, 0.75f, SpriteEffects.None, (float)9999.1);
                 fightscene.BackgroundImages.Add(bg);
             }
 
@@ -114,7 +114,7 @@ namespace TaskForce
             // Boundaries must keep this order. Every spawn and start point below reads
             // Boundaries[0].y, the top edge at 110 * Backgroundzoom, so adding another boundary
             // before this one would move all of them.
-            Boundary boundary1 = new Boundary((int)(0), (int)(110 * fightscene.Backgroundzoom), (int)(2000 * fightscene.Backgroundzoom), 1);
+            Boundary boundary1 = new Boundary(0, (int)(110 * fightscene.Backgroundzoom), (int)(2000 * fightscene.Backgroundzoom), 1);
             fightscene.Boundaries.Add(boundary1);
 
             Boundary boundary2 = new Boundary(0, (int)(240 * fightscene.Backgroundzoom), (int)(2000 * fightscene.Backgroundzoom), 1);
@@ -255,9 +255,9 @@ namespace TaskForce
                     fightscene.Persons.Add(p1);
                     fightscene.Persons.Add(p2);
 
-                    p = new Person(level, fightscene, new Vector2(670, fightscene.Boundaries[0].y + 45), (int)43, 399, false, PersonState.waitforrange);
-                    p1 = new Person(level, fightscene, new Vector2(680, fightscene.Boundaries[0].y + 10), (int)43, 399, false, PersonState.waitforrange);
-                    p2 = new Person(level, fightscene, new Vector2(625, fightscene.Boundaries[0].y + 45), (int)43, 399, false, PersonState.waitforrange);
+                    p = new Person(level, fightscene, new Vector2(670, fightscene.Boundaries[0].y + 45), 43, 399, false, PersonState.waitforrange);
+                    p1 = new Person(level, fightscene, new Vector2(680, fightscene.Boundaries[0].y + 10), 43, 399, false, PersonState.waitforrange);
+                    p2 = new Person(level, fightscene, new Vector2(625, fightscene.Boundaries[0].y + 45), 43, 399, false, PersonState.waitforrange);
                     fightscene.Persons.Add(p);
                     fightscene.Persons.Add(p1);
                     fightscene.Persons.Add(p2);

@@ -11,7 +11,7 @@ namespace TaskForce
             fightscene.Background_Name = "none";
             fightscene.ExperienceMultiplier = 2.25f;
 
-            Layer newlayer = new Layer(content, "Graphics/Backgrounds/Chemical Plant/cleanroom2", 0.6f, 0.96f, Microsoft.Xna.Framework.Color.LightBlue, (int)0, 18, false);
+            Layer newlayer = new Layer(content, "Graphics/Backgrounds/Chemical Plant/cleanroom2", 0.6f, 0.96f, Microsoft.Xna.Framework.Color.LightBlue, 0, 18, false);
             fightscene.Layers.Add(newlayer);
 
             BackgroundImage Background;
@@ -125,13 +125,13 @@ namespace TaskForce
             // bottom wall at 195. With a zoom of 1, players can move through a band 100 units
             // tall.
             Boundary newBound = new Boundary(
-                (int)0,
+                0,
                 (int)(95f * fightscene.Backgroundzoom),
                 (int)(2800f * fightscene.Backgroundzoom),
                 1);
             fightscene.Boundaries.Add(newBound);
             newBound = new Boundary(
-                (int)0,
+                0,
                 (int)(195f * fightscene.Backgroundzoom),
                 (int)(2800f * fightscene.Backgroundzoom),
                 1);
@@ -140,7 +140,7 @@ namespace TaskForce
             // Left and right walls are one unit wide and 265 tall, placed at x 0 and x 2800, so
             // the playable width is 2800 scaled by the zoom.
             newBound = new Boundary(
-                (int)0,
+                0,
                 (int)(40f * fightscene.Backgroundzoom),
                 (int)(1f),
                 (int)(265f * fightscene.Backgroundzoom));
@@ -405,7 +405,7 @@ namespace TaskForce
             fightscene.Background_Name = "none";
             fightscene.ExperienceMultiplier = 2.25f;
 
-            Layer newlayer = new Layer(content, "Graphics/Backgrounds/Chemical Plant/cleanroom2", 0.6f, 0.96f, Microsoft.Xna.Framework.Color.LightBlue, (int)0, 18, false);
+            Layer newlayer = new Layer(content, "Graphics/Backgrounds/Chemical Plant/cleanroom2", 0.6f, 0.96f, Microsoft.Xna.Framework.Color.LightBlue, 0, 18, false);
             fightscene.Layers.Add(newlayer);
 
             BackgroundImage Background;
@@ -477,20 +477,20 @@ namespace TaskForce
 
 
             Boundary newBound = new Boundary(
-                (int)0,
+                0,
                 (int)(95f * fightscene.Backgroundzoom),
                 (int)(2800f * fightscene.Backgroundzoom),
                 1);
             fightscene.Boundaries.Add(newBound);
             newBound = new Boundary(
-                (int)0,
+                0,
                 (int)(275f * fightscene.Backgroundzoom),
                 (int)(2800f * fightscene.Backgroundzoom),
                 1);
             fightscene.Boundaries.Add(newBound);
 
             newBound = new Boundary(
-                (int)0,
+                0,
                 (int)(40f * fightscene.Backgroundzoom),
                 (int)(1f),
                 (int)(265f * fightscene.Backgroundzoom));
@@ -558,12 +558,12 @@ namespace TaskForce
 
             // This boss is placed at a fixed y of 115 rather than an offset from Boundaries[0].y.
             // BossName is read from the Person after it is built.
-            Person boss = new Person(level, fightscene, new Microsoft.Xna.Framework.Vector2(1450f, 115f), (int)51, 1499f, true);
+            Person boss = new Person(level, fightscene, new Microsoft.Xna.Framework.Vector2(1450f, 115f), 51, 1499f, true);
             fightscene.Persons.Add(boss);
             fightscene.BossName = boss.Name;
 
             newperson = new Person(level, fightscene,
-                new Microsoft.Xna.Framework.Vector2((float)(1485f), (float)(fightscene.Boundaries[0].y + 55)), 10, 1499f,
+                new Microsoft.Xna.Framework.Vector2(1485f, (float)(fightscene.Boundaries[0].y + 55)), 10, 1499f,
                 false, PersonState.waitforrange);
             newperson1 = new Person(level, fightscene,
             new Microsoft.Xna.Framework.Vector2((float)(1480), (float)(fightscene.Boundaries[0].y + 30)), 10, 1499f,
@@ -583,7 +583,7 @@ namespace TaskForce
             fightscene.CutSceneTriggerList = new int[2] { 1310, 9999 };
 
             CutSceneEvent csevent = new CutSceneEvent(fightscene, CutSceneEventType.movetoposition,
-                new Microsoft.Xna.Framework.Vector2((float)(1345), (float)(115f)), false);
+                new Microsoft.Xna.Framework.Vector2((float)(1345), 115f), false);
             fightscene.CutSceneEvents.Add(csevent);
 
             csevent = new CutSceneEvent(fightscene, CutSceneEventType.conversation, 91, boss);

@@ -251,7 +251,7 @@ namespace TaskForce
             fightscene.BackgroundImages.Add(thispart);
 
             //west wing is two corridors
-            tempx += (float)165;
+            tempx += 165;
             // This door passes entry point 1 back. The east wing stage's own doors also pass entry
             // point 0 to its targets.
             fightscene.AddDoorToNewLevel(new Vector2(113f, 71.25f), 105, 12, 1, false);

@@ -83,7 +83,7 @@ namespace TaskForce
             fightscene.AddObject(new Vector2(250f, 125f), 9);
             // Its y comes from Boundaries[0].y, so this line must run after the boundaries are
             // added. With the top edge at 70, the person spawns at y 95.
-            Person person3 = new Person(level, fightscene, new Vector2(560f, (float)(fightscene.Boundaries[0].y + 25)), 136, 749.0f, false, PersonState.waitforrange);
+            Person person3 = new Person(level, fightscene, new Vector2(560f, fightscene.Boundaries[0].y + 25), 136, 749.0f, false, PersonState.waitforrange);
             fightscene.Persons.Add(person3);
             // These progress marks are listed in ascending order.
             fightscene.ProgressList = new int[]
@@ -104,10 +104,10 @@ namespace TaskForce
 		    };
             // All four start spots are measured from the top edge. At y 70 they land at 100, 115,
             // 130 and 130, so players 3 and 4 share a row and are kept apart only by x.
-            fightscene.Player1Start = new Vector2(65f, (float)(fightscene.Boundaries[0].y + 30));
-            fightscene.Player2Start = new Vector2(60f, (float)(fightscene.Boundaries[0].y + 45));
-            fightscene.Player3Start = new Vector2(55f, (float)(fightscene.Boundaries[0].y + 60));
-            fightscene.Player4Start = new Vector2(95f, (float)(fightscene.Boundaries[0].y + 60));
+            fightscene.Player1Start = new Vector2(65f, fightscene.Boundaries[0].y + 30);
+            fightscene.Player2Start = new Vector2(60f, fightscene.Boundaries[0].y + 45);
+            fightscene.Player3Start = new Vector2(55f, fightscene.Boundaries[0].y + 60);
+            fightscene.Player4Start = new Vector2(95f, fightscene.Boundaries[0].y + 60);
         }
 
         /// <summary>
@@ -162,8 +162,8 @@ namespace TaskForce
             fightscene.AddObject(new Vector2(250, 134f), 14);
             fightscene.AddObject(new Vector2(350, 134f), 15);
 
-            Person person3 = new Person(level, fightscene, new Vector2((float)150, (float)(fightscene.Boundaries[0].y + 25)), 131, 1.0f, false, PersonState.waitforrange);
-            Person person6 = new Person(level, fightscene, new Vector2((float)180, (float)(fightscene.Boundaries[0].y + 25)), 132, 1.0f, false, PersonState.waitforrange);
+            Person person3 = new Person(level, fightscene, new Vector2(150, fightscene.Boundaries[0].y + 25), 131, 1.0f, false, PersonState.waitforrange);
+            Person person6 = new Person(level, fightscene, new Vector2(180, fightscene.Boundaries[0].y + 25), 132, 1.0f, false, PersonState.waitforrange);
             fightscene.Persons.Add(person3);
             fightscene.Persons.Add(person6);
 
@@ -174,10 +174,10 @@ namespace TaskForce
             level.GetRandom();
             // These four persons stand beyond x 3100 and each take 399 as their fourth argument.
             // They sit at 15 to 55 below the top edge.
-            Person person = new Person(level, fightscene, new Vector2((float)3130, (float)(fightscene.Boundaries[0].y + 15)), 22, 399.0f, false, PersonState.waitforrange);
-            Person person2 = new Person(level, fightscene, new Vector2((float)3120, (float)(fightscene.Boundaries[0].y + 35)), 21, 399.0f, false, PersonState.waitforrange);
-            Person person4 = new Person(level, fightscene, new Vector2((float)3340, (float)(fightscene.Boundaries[0].y + 55)), 22, 399.0f, false, PersonState.waitforrange);
-            Person person5 = new Person(level, fightscene, new Vector2((float)3330, (float)(fightscene.Boundaries[0].y + 35)), 21, 399.0f, false, PersonState.waitforrange);
+            Person person = new Person(level, fightscene, new Vector2(3130, fightscene.Boundaries[0].y + 15), 22, 399.0f, false, PersonState.waitforrange);
+            Person person2 = new Person(level, fightscene, new Vector2(3120, fightscene.Boundaries[0].y + 35), 21, 399.0f, false, PersonState.waitforrange);
+            Person person4 = new Person(level, fightscene, new Vector2(3340, fightscene.Boundaries[0].y + 55), 22, 399.0f, false, PersonState.waitforrange);
+            Person person5 = new Person(level, fightscene, new Vector2(3330, fightscene.Boundaries[0].y + 35), 21, 399.0f, false, PersonState.waitforrange);
             fightscene.Persons.Add(person);
             fightscene.Persons.Add(person2);
             fightscene.Persons.Add(person4);
@@ -241,30 +241,30 @@ namespace TaskForce
 
             // Each wave uses the same three depth offsets, 25, 30 and 45 below the top edge, and
             // changes only x.
-            Person person = new Person(level, fightscene, new Vector2((float)220, (float)(fightscene.Boundaries[0].y + 25)), 41, 1.0f, false, PersonState.waitforrange);
-            Person person2 = new Person(level, fightscene, new Vector2((float)270, (float)(fightscene.Boundaries[0].y + 30)), 41, 1.0f, false, PersonState.waitforrange);
-            Person person3 = new Person(level, fightscene, new Vector2((float)250, (float)(fightscene.Boundaries[0].y + 45)), 41, 1.0f, false, PersonState.waitforrange);
+            Person person = new Person(level, fightscene, new Vector2(220, fightscene.Boundaries[0].y + 25), 41, 1.0f, false, PersonState.waitforrange);
+            Person person2 = new Person(level, fightscene, new Vector2(270, fightscene.Boundaries[0].y + 30), 41, 1.0f, false, PersonState.waitforrange);
+            Person person3 = new Person(level, fightscene, new Vector2(250, fightscene.Boundaries[0].y + 45), 41, 1.0f, false, PersonState.waitforrange);
             fightscene.Persons.Add(person);
             fightscene.Persons.Add(person2);
             fightscene.Persons.Add(person3);
 
-            person = new Person(level, fightscene, new Vector2((float)120, (float)(fightscene.Boundaries[0].y + 25)), 41, 1.0f, false, PersonState.waitforrange);
-            person2 = new Person(level, fightscene, new Vector2((float)170, (float)(fightscene.Boundaries[0].y + 30)), 41, 1.0f, false, PersonState.waitforrange);
-            person3 = new Person(level, fightscene, new Vector2((float)150, (float)(fightscene.Boundaries[0].y + 45)), 41, 1.0f, false, PersonState.waitforrange);
+            person = new Person(level, fightscene, new Vector2(120, fightscene.Boundaries[0].y + 25), 41, 1.0f, false, PersonState.waitforrange);
+            person2 = new Person(level, fightscene, new Vector2(170, fightscene.Boundaries[0].y + 30), 41, 1.0f, false, PersonState.waitforrange);
+            person3 = new Person(level, fightscene, new Vector2(150, fightscene.Boundaries[0].y + 45), 41, 1.0f, false, PersonState.waitforrange);
             fightscene.Persons.Add(person);
             fightscene.Persons.Add(person2);
             fightscene.Persons.Add(person3);
 
-            person = new Person(level, fightscene, new Vector2((float)160, (float)(fightscene.Boundaries[0].y + 25)), 41, 1.0f, false, PersonState.waitforrange);
-            person2 = new Person(level, fightscene, new Vector2((float)100, (float)(fightscene.Boundaries[0].y + 30)), 41, 1.0f, false, PersonState.waitforrange);
-            person3 = new Person(level, fightscene, new Vector2((float)190, (float)(fightscene.Boundaries[0].y + 45)), 41, 1.0f, false, PersonState.waitforrange);
+            person = new Person(level, fightscene, new Vector2(160, fightscene.Boundaries[0].y + 25), 41, 1.0f, false, PersonState.waitforrange);
+            person2 = new Person(level, fightscene, new Vector2(100, fightscene.Boundaries[0].y + 30), 41, 1.0f, false, PersonState.waitforrange);
+            person3 = new Person(level, fightscene, new Vector2(190, fightscene.Boundaries[0].y + 45), 41, 1.0f, false, PersonState.waitforrange);
             fightscene.Persons.Add(person);
             fightscene.Persons.Add(person2);
             fightscene.Persons.Add(person3);
 
             // This person stands at x 2560, well beyond the closing wall at x 320, and takes 319
             // as its fourth argument.
-            Person person66 = new Person(level, fightscene, new Vector2((float)2560, (float)(fightscene.Boundaries[0].y + 25)), 41, 319.0f, false, PersonState.waitforrange);
+            Person person66 = new Person(level, fightscene, new Vector2(2560, fightscene.Boundaries[0].y + 25), 41, 319.0f, false, PersonState.waitforrange);
             fightscene.Persons.Add(person66);
 
             // The value 320 is listed twice and matches the x of the right-hand wall.
@@ -275,10 +275,10 @@ namespace TaskForce
 			    2400,
 			    3000
 		    };
-            fightscene.Player1Start = new Vector2(65, (float)(fightscene.Boundaries[0].y + 30));
-            fightscene.Player2Start = new Vector2(60, (float)(fightscene.Boundaries[0].y + 45));
-            fightscene.Player3Start = new Vector2(55, (float)(fightscene.Boundaries[0].y + 60));
-            fightscene.Player4Start = new Vector2(95, (float)(fightscene.Boundaries[0].y + 60));
+            fightscene.Player1Start = new Vector2(65, fightscene.Boundaries[0].y + 30);
+            fightscene.Player2Start = new Vector2(60, fightscene.Boundaries[0].y + 45);
+            fightscene.Player3Start = new Vector2(55, fightscene.Boundaries[0].y + 60);
+            fightscene.Player4Start = new Vector2(95, fightscene.Boundaries[0].y + 60);
         }
 
 
@@ -318,16 +318,16 @@ namespace TaskForce
             fightscene.Boundaries.Add(boundary1);
 
 
-            Person person = new Person(level, fightscene, new Vector2((float)220, (float)(fightscene.Boundaries[0].y + 25)), 64, 1.0f, false, PersonState.waitforrange);
-            Person person2 = new Person(level, fightscene, new Vector2((float)270, (float)(fightscene.Boundaries[0].y + 30)), 65, 1.0f, false, PersonState.waitforrange);
-            Person person3 = new Person(level, fightscene, new Vector2((float)250, (float)(fightscene.Boundaries[0].y + 45)), 66, 1.0f, false, PersonState.waitforrange);
+            Person person = new Person(level, fightscene, new Vector2(220, fightscene.Boundaries[0].y + 25), 64, 1.0f, false, PersonState.waitforrange);
+            Person person2 = new Person(level, fightscene, new Vector2(270, fightscene.Boundaries[0].y + 30), 65, 1.0f, false, PersonState.waitforrange);
+            Person person3 = new Person(level, fightscene, new Vector2(250, fightscene.Boundaries[0].y + 45), 66, 1.0f, false, PersonState.waitforrange);
             fightscene.Persons.Add(person);
             fightscene.Persons.Add(person2);
             fightscene.Persons.Add(person3);
 
 
             // This is the same far person at x 2560 as in House1.
-            Person person66 = new Person(level, fightscene, new Vector2((float)2560, (float)(fightscene.Boundaries[0].y + 25)), 41, 319.0f, false, PersonState.waitforrange);
+            Person person66 = new Person(level, fightscene, new Vector2(2560, fightscene.Boundaries[0].y + 25), 41, 319.0f, false, PersonState.waitforrange);
             fightscene.Persons.Add(person66);
 
             fightscene.ProgressList = new int[]
@@ -337,10 +337,10 @@ namespace TaskForce
 			    2400,
 			    3000
 		    };
-            fightscene.Player1Start = new Vector2(65, (float)(fightscene.Boundaries[0].y + 30));
-            fightscene.Player2Start = new Vector2(60, (float)(fightscene.Boundaries[0].y + 45));
-            fightscene.Player3Start = new Vector2(55, (float)(fightscene.Boundaries[0].y + 60));
-            fightscene.Player4Start = new Vector2(95, (float)(fightscene.Boundaries[0].y + 60));
+            fightscene.Player1Start = new Vector2(65, fightscene.Boundaries[0].y + 30);
+            fightscene.Player2Start = new Vector2(60, fightscene.Boundaries[0].y + 45);
+            fightscene.Player3Start = new Vector2(55, fightscene.Boundaries[0].y + 60);
+            fightscene.Player4Start = new Vector2(95, fightscene.Boundaries[0].y + 60);
         }
 
         /// <summary>
@@ -379,22 +379,22 @@ namespace TaskForce
             fightscene.Boundaries.Add(boundary1);
 
             //boss's office bg effects
-            fightscene.AddObject(new Vector2(150, (float)(fightscene.Boundaries[0].y + 50)), 197);
+            fightscene.AddObject(new Vector2(150, fightscene.Boundaries[0].y + 50), 197);
             // Objects 197 and 198 are placed relative to the top edge, so they must be added after
             // the boundaries.
-            fightscene.AddObject(new Vector2(100, (float)(fightscene.Boundaries[0].y + 70)), 198);
-            fightscene.AddObject(new Vector2(200, (float)(fightscene.Boundaries[0].y + 80)), 198);
+            fightscene.AddObject(new Vector2(100, fightscene.Boundaries[0].y + 70), 198);
+            fightscene.AddObject(new Vector2(200, fightscene.Boundaries[0].y + 80), 198);
 
 
 
             // The boss flag is passed as true. The boss must exist before the cutscene events
             // below, because they keep a reference to this instance.
-            Person boss = new Person(level, fightscene, new Vector2(220, (float)(fightscene.Boundaries[0].y + 25)), 108, 1.0f, true, PersonState.waitforrange);
+            Person boss = new Person(level, fightscene, new Vector2(220, fightscene.Boundaries[0].y + 25), 108, 1.0f, true, PersonState.waitforrange);
             fightscene.Persons.Add(boss);
             // Name is read only after the boss has been constructed.
             fightscene.BossName = boss.Name;
 
-            Person person = new Person(level, fightscene, new Vector2((float)2560, (float)(fightscene.Boundaries[0].y + 25)), 41, 319.0f, false, PersonState.waitforrange);
+            Person person = new Person(level, fightscene, new Vector2(2560, fightscene.Boundaries[0].y + 25), 41, 319.0f, false, PersonState.waitforrange);
             fightscene.Persons.Add(person);
 
             
@@ -409,7 +409,7 @@ namespace TaskForce
 
             // The first event moves players to x 115 on the row 25 below the top edge, which is 95
             // at the default zoom. That is left of the boss at x 220.
-            CutSceneEvent cutsceneevent = new CutSceneEvent(fightscene, CutSceneEventType.movetoposition, new Vector2(115, (float)(fightscene.Boundaries[0].y + 25)), false);
+            CutSceneEvent cutsceneevent = new CutSceneEvent(fightscene, CutSceneEventType.movetoposition, new Vector2(115, fightscene.Boundaries[0].y + 25), false);
             fightscene.CutSceneEvents.Add(cutsceneevent);
             // Conversation 461 is spoken by the boss. The wakeup event that follows switches the
             // boss to the attack state, with 10 as its last argument.
@@ -435,10 +435,10 @@ namespace TaskForce
 		    };
             // These start spots are the same offsets from the top edge as in House1, giving 100,
             // 115, 130 and 130 at zoom 1.
-            fightscene.Player1Start = new Vector2(65, (float)(fightscene.Boundaries[0].y + 30));
-            fightscene.Player2Start = new Vector2(60, (float)(fightscene.Boundaries[0].y + 45));
-            fightscene.Player3Start = new Vector2(55, (float)(fightscene.Boundaries[0].y + 60));
-            fightscene.Player4Start = new Vector2(95, (float)(fightscene.Boundaries[0].y + 60));
+            fightscene.Player1Start = new Vector2(65, fightscene.Boundaries[0].y + 30);
+            fightscene.Player2Start = new Vector2(60, fightscene.Boundaries[0].y + 45);
+            fightscene.Player3Start = new Vector2(55, fightscene.Boundaries[0].y + 60);
+            fightscene.Player4Start = new Vector2(95, fightscene.Boundaries[0].y + 60);
         }
 
     }

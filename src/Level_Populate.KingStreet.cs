@@ -18,10 +18,10 @@ namespace TaskForce
 
             // The last argument sets the layering order. The sky at 9999 sits behind the layers at
             // 9999.1 to 9999.3, which are drawn in front of it.
-            BackgroundImage bg = new BackgroundImage(fightscene, "Graphics/Backgrounds/Lost Pier/Sky", new Vector2((float)0, (float)0), new Rectangle(0, 0, 1500, 100), new Rectangle(0, 0, 1, 1), Color.White, 0, new Vector2((float)0, (float)0), 1, SpriteEffects.None, 9999);
+            BackgroundImage bg = new BackgroundImage(fightscene, "Graphics/Backgrounds/Lost Pier/Sky", new Vector2(0, 0), new Rectangle(0, 0, 1500, 100), new Rectangle(0, 0, 1, 1), Color.White, 0, new Vector2(0, 0), 1, SpriteEffects.None, 9999);
             fightscene.BackgroundImages.Add(bg);
 
-            bg = new BackgroundImage(fightscene, "Graphics/Backgrounds/Stock/tealsquare", new Vector2((float)0, (float)0), new Rectangle(0, 76, 2000, 90), new Rectangle(0, 0, 1, 1), Color.White, 0, new Vector2((float)0, (float)0), .75f, SpriteEffects.None, 9999.1f);
+            bg = new BackgroundImage(fightscene, "Graphics/Backgrounds/Stock/tealsquare", new Vector2(0, 0), new Rectangle(0, 76, 2000, 90), new Rectangle(0, 0, 1, 1), Color.White, 0, new Vector2(0, 0), .75f, SpriteEffects.None, 9999.1f);
             fightscene.BackgroundImages.Add(bg);
 
             // The wall tiles are 300 wide but are placed every 225, so they overlap. The sidewalk
@@ -29,29 +29,29 @@ namespace TaskForce
             for (float i = 0; i < 1400; i += 225)
             {
                 //Wall and Buildings
-                bg = new BackgroundImage(fightscene, "Graphics/Backgrounds/Long Street/streetwall", new Vector2((float)i, 26), new Rectangle(0, 0, 0, 0), new Rectangle(0, 0, 300, 74), Color.White, 0, new Vector2((float)0, (float)0), .75f, SpriteEffects.None, 9999.2f);
+                bg = new BackgroundImage(fightscene, "Graphics/Backgrounds/Long Street/streetwall", new Vector2((float)i, 26), new Rectangle(0, 0, 0, 0), new Rectangle(0, 0, 300, 74), Color.White, 0, new Vector2(0, 0), .75f, SpriteEffects.None, 9999.2f);
                 fightscene.BackgroundImages.Add(bg);
             }
 
             for (float i = 0; i < 1400; i += 219)
             {
-                bg = new BackgroundImage(fightscene, "Graphics/Backgrounds/Stock/sidewalk2", new Vector2((float)i, 81), new Rectangle(0, 0, 0, 0), new Rectangle(0, 0, 293, 22), Color.White, 0, new Vector2((float)0, (float)0), .75f, SpriteEffects.None, 9999.3f);
+                bg = new BackgroundImage(fightscene, "Graphics/Backgrounds/Stock/sidewalk2", new Vector2((float)i, 81), new Rectangle(0, 0, 0, 0), new Rectangle(0, 0, 293, 22), Color.White, 0, new Vector2(0, 0), .75f, SpriteEffects.None, 9999.3f);
                 fightscene.BackgroundImages.Add(bg);
-                bg = new BackgroundImage(fightscene, "Graphics/Backgrounds/Stock/sidewalk3", new Vector2((float)i, 161), new Rectangle(0, 0, 0, 0), new Rectangle(0, 0, 293, 22), Color.White, 0, new Vector2((float)0, (float)0), .75f, SpriteEffects.None, 9999.3f);
+                bg = new BackgroundImage(fightscene, "Graphics/Backgrounds/Stock/sidewalk3", new Vector2((float)i, 161), new Rectangle(0, 0, 0, 0), new Rectangle(0, 0, 293, 22), Color.White, 0, new Vector2(0, 0), .75f, SpriteEffects.None, 9999.3f);
                 fightscene.BackgroundImages.Add(bg);
             }
             // The stripe runs out to 2000, past the 1400 used for the wall and sidewalk, so it
             // reaches the right wall.
             for (float i = 0; i < 2000; i += 175)
             {
-                bg = new BackgroundImage(fightscene, "Graphics/Backgrounds/Stock/stripe1", new Vector2((float)i, 128), new Rectangle(0, 0, 0, 0), new Rectangle(0, 0, 234, 6), Color.White, 0, new Vector2((float)0, (float)0), .75f, SpriteEffects.None, 9999.3f);
+                bg = new BackgroundImage(fightscene, "Graphics/Backgrounds/Stock/stripe1", new Vector2((float)i, 128), new Rectangle(0, 0, 0, 0), new Rectangle(0, 0, 234, 6), Color.White, 0, new Vector2(0, 0), .75f, SpriteEffects.None, 9999.3f);
                 fightscene.BackgroundImages.Add(bg);
             }
 
 
             // The prop goes down before the walk limits are added, so its Y of 100 is a plain
             // value and does not follow Backgroundzoom the way the boundaries do.
-            fightscene.AddObject(new Vector2((float)840, (float)(100)), 2);
+            fightscene.AddObject(new Vector2(840, 100), 2);
 
 
             // Walk limits are stored scaled by Backgroundzoom. For example, at a zoom of 2 the top
@@ -78,9 +78,9 @@ namespace TaskForce
                 // Every rider's Y is taken from Boundaries[0].y, so the top boundary has to be
                 // added first; reordering the boundary adds would move every person placed below
                 // this point.
-                Person newperson = new Person(level, fightscene, new Vector2((float)enter, (float)(fightscene.Boundaries[0].y + 25)), 94, 399, false, PersonState.ridingmotorcycle);
-                Person newperson2 = new Person(level, fightscene, new Vector2((float)(enter + 20), (float)(fightscene.Boundaries[0].y + 30)), 94, 399, false, PersonState.ridingmotorcycle);
-                Person newperson3 = new Person(level, fightscene, new Vector2((float)(enter + 30), (float)(fightscene.Boundaries[0].y + 45)), 94, 399, false, PersonState.ridingmotorcycle);
+                Person newperson = new Person(level, fightscene, new Vector2((float)enter, fightscene.Boundaries[0].y + 25), 94, 399, false, PersonState.ridingmotorcycle);
+                Person newperson2 = new Person(level, fightscene, new Vector2(enter + 20, fightscene.Boundaries[0].y + 30), 94, 399, false, PersonState.ridingmotorcycle);
+                Person newperson3 = new Person(level, fightscene, new Vector2(enter + 30, fightscene.Boundaries[0].y + 45), 94, 399, false, PersonState.ridingmotorcycle);
 
 
                 fightscene.Persons.Add(newperson);
@@ -89,9 +89,9 @@ namespace TaskForce
 
 
                 enter = 710;
-                newperson = new Person(level, fightscene, new Vector2((float)enter, (float)(fightscene.Boundaries[0].y + 25)), 94, 699, false, PersonState.ridingmotorcycle);
-                newperson2 = new Person(level, fightscene, new Vector2((float)(enter + 80), (float)(fightscene.Boundaries[0].y + 30)), 94, 649, false, PersonState.ridingmotorcycle);
-                newperson3 = new Person(level, fightscene, new Vector2((float)(enter + 40), (float)(fightscene.Boundaries[0].y + 45)), 94, 699, false, PersonState.ridingmotorcycle);
+                newperson = new Person(level, fightscene, new Vector2((float)enter, fightscene.Boundaries[0].y + 25), 94, 699, false, PersonState.ridingmotorcycle);
+                newperson2 = new Person(level, fightscene, new Vector2(enter + 80, fightscene.Boundaries[0].y + 30), 94, 649, false, PersonState.ridingmotorcycle);
+                newperson3 = new Person(level, fightscene, new Vector2(enter + 40, fightscene.Boundaries[0].y + 45), 94, 699, false, PersonState.ridingmotorcycle);
 
 
                 fightscene.Persons.Add(newperson);
@@ -99,9 +99,9 @@ namespace TaskForce
                 fightscene.Persons.Add(newperson3);
 
                 enter = 500;
-                newperson = new Person(level, fightscene, new Vector2((float)enter, (float)(fightscene.Boundaries[0].y + 25)), 94, 699, false, PersonState.ridingmotorcycle);
-                newperson2 = new Person(level, fightscene, new Vector2((float)(enter + 50), (float)(fightscene.Boundaries[0].y + 30)), 94, 649, false, PersonState.ridingmotorcycle);
-                newperson3 = new Person(level, fightscene, new Vector2((float)(enter + 25), (float)(fightscene.Boundaries[0].y + 45)), 94, 699, false, PersonState.ridingmotorcycle);
+                newperson = new Person(level, fightscene, new Vector2((float)enter, fightscene.Boundaries[0].y + 25), 94, 699, false, PersonState.ridingmotorcycle);
+                newperson2 = new Person(level, fightscene, new Vector2(enter + 50, fightscene.Boundaries[0].y + 30), 94, 649, false, PersonState.ridingmotorcycle);
+                newperson3 = new Person(level, fightscene, new Vector2(enter + 25, fightscene.Boundaries[0].y + 45), 94, 699, false, PersonState.ridingmotorcycle);
 
 
                 fightscene.Persons.Add(newperson);
@@ -109,9 +109,9 @@ namespace TaskForce
                 fightscene.Persons.Add(newperson3);
 
                 enter = 1000;
-                newperson = new Person(level, fightscene, new Vector2((float)enter, (float)(fightscene.Boundaries[0].y + 25)), 94, 999, false, PersonState.ridingmotorcycle);
-                newperson2 = new Person(level, fightscene, new Vector2((float)(enter + 50), (float)(fightscene.Boundaries[0].y + 30)), 94, 999, false, PersonState.ridingmotorcycle);
-                newperson3 = new Person(level, fightscene, new Vector2((float)(enter + 25), (float)(fightscene.Boundaries[0].y + 45)), 94, 999, false, PersonState.ridingmotorcycle);
+                newperson = new Person(level, fightscene, new Vector2((float)enter, fightscene.Boundaries[0].y + 25), 94, 999, false, PersonState.ridingmotorcycle);
+                newperson2 = new Person(level, fightscene, new Vector2(enter + 50, fightscene.Boundaries[0].y + 30), 94, 999, false, PersonState.ridingmotorcycle);
+                newperson3 = new Person(level, fightscene, new Vector2(enter + 25, fightscene.Boundaries[0].y + 45), 94, 999, false, PersonState.ridingmotorcycle);
 
 
                 fightscene.Persons.Add(newperson);
@@ -123,9 +123,9 @@ namespace TaskForce
                 // start, and its second and third riders sit further left rather than further
                 // right.
                 enter = -200;
-                newperson = new Person(level, fightscene, new Vector2((float)enter, (float)(fightscene.Boundaries[0].y + 25)), 94, 999, false, PersonState.ridingmotorcycle);
-                newperson2 = new Person(level, fightscene, new Vector2((float)(enter - 50), (float)(fightscene.Boundaries[0].y + 30)), 94, 999, false, PersonState.ridingmotorcycle);
-                newperson3 = new Person(level, fightscene, new Vector2((float)(enter - 25), (float)(fightscene.Boundaries[0].y + 45)), 94, 999, false, PersonState.ridingmotorcycle);
+                newperson = new Person(level, fightscene, new Vector2((float)enter, fightscene.Boundaries[0].y + 25), 94, 999, false, PersonState.ridingmotorcycle);
+                newperson2 = new Person(level, fightscene, new Vector2(enter - 50, fightscene.Boundaries[0].y + 30), 94, 999, false, PersonState.ridingmotorcycle);
+                newperson3 = new Person(level, fightscene, new Vector2(enter - 25, fightscene.Boundaries[0].y + 45), 94, 999, false, PersonState.ridingmotorcycle);
 
 
                 fightscene.Persons.Add(newperson);
@@ -136,7 +136,7 @@ namespace TaskForce
 
                 // The true argument is given only to this person, who is also named as the boss
                 // below.
-                Person weirdguy = new Person(level, fightscene, new Vector2((float)(1150), (float)(fightscene.Boundaries[0].y + 25)), 108, 1499, true, PersonState.waitforrange);
+                Person weirdguy = new Person(level, fightscene, new Vector2(1150, fightscene.Boundaries[0].y + 25), 108, 1499, true, PersonState.waitforrange);
                 fightscene.Persons.Add(weirdguy);
                 // BossName is copied from the person after construction, so the name comes from
                 // the person type rather than from a literal here.
@@ -144,22 +144,22 @@ namespace TaskForce
 
                 // The companion sits 12 below the boss and 10 to the right of it. The 50 set below
                 // is the range she waits for before she acts.
-                Person attackgirl = new Person(level, fightscene, new Vector2((float)(1160), (float)(fightscene.Boundaries[0].y + 25 + 12)), 93, 1499, false, PersonState.waitforrange);
+                Person attackgirl = new Person(level, fightscene, new Vector2(1160, fightscene.Boundaries[0].y + 25 + 12), 93, 1499, false, PersonState.waitforrange);
                 fightscene.Persons.Add(attackgirl);
                 attackgirl.WaitForWhatRange = 50;
 
                 //Entrance Antigang Cast
-                newperson = new Person(level, fightscene, new Vector2((float)(1400), (float)(fightscene.Boundaries[0].y + 15)), 94, 1999, false, PersonState.ridingmotorcycle);
-                newperson2 = new Person(level, fightscene, new Vector2((float)(1450), (float)(fightscene.Boundaries[0].y + 35)), 94, 1999, false, PersonState.ridingmotorcycle);
-                newperson3 = new Person(level, fightscene, new Vector2((float)(1400), (float)(fightscene.Boundaries[0].y + 55)), 94, 1999, false, PersonState.ridingmotorcycle);
+                newperson = new Person(level, fightscene, new Vector2(1400, fightscene.Boundaries[0].y + 15), 94, 1999, false, PersonState.ridingmotorcycle);
+                newperson2 = new Person(level, fightscene, new Vector2(1450, fightscene.Boundaries[0].y + 35), 94, 1999, false, PersonState.ridingmotorcycle);
+                newperson3 = new Person(level, fightscene, new Vector2(1400, fightscene.Boundaries[0].y + 55), 94, 1999, false, PersonState.ridingmotorcycle);
 
                 fightscene.Persons.Add(newperson);
                 fightscene.Persons.Add(newperson2);
                 fightscene.Persons.Add(newperson3);
 
-                Person newpersonc = new Person(level, fightscene, new Vector2((float)(1200), (float)(fightscene.Boundaries[0].y + 10)), 57, 1999, false, PersonState.waitforrange);
-                Person newpersond = new Person(level, fightscene, new Vector2((float)(1210), (float)(fightscene.Boundaries[0].y + 25)), 57, 1999, false, PersonState.waitforrange);
-                Person newpersone = new Person(level, fightscene, new Vector2((float)(1200), (float)(fightscene.Boundaries[0].y + 40)), 57, 1999, false, PersonState.waitforrange);
+                Person newpersonc = new Person(level, fightscene, new Vector2(1200, fightscene.Boundaries[0].y + 10), 57, 1999, false, PersonState.waitforrange);
+                Person newpersond = new Person(level, fightscene, new Vector2(1210, fightscene.Boundaries[0].y + 25), 57, 1999, false, PersonState.waitforrange);
+                Person newpersone = new Person(level, fightscene, new Vector2(1200, fightscene.Boundaries[0].y + 40), 57, 1999, false, PersonState.waitforrange);
 
                 fightscene.Persons.Add(newpersonc);
                 fightscene.Persons.Add(newpersond);
@@ -182,7 +182,7 @@ namespace TaskForce
                 // The scene events run in the order they are added. It moves to 1045, the same X
                 // as SaveLine, then runs the companion's line, her kidnapping, the boss's line,
                 // and then wakes the boss and the closing wave.
-                CutSceneEvent newx = new CutSceneEvent(fightscene, CutSceneEventType.movetoposition, new Vector2((float)1045, (float)(fightscene.Boundaries[0].y + 25)), false);
+                CutSceneEvent newx = new CutSceneEvent(fightscene, CutSceneEventType.movetoposition, new Vector2(1045, fightscene.Boundaries[0].y + 25), false);
                 fightscene.CutSceneEvents.Add(newx);
 
                 // This event is built but never added, so it does not play; newx is overwritten on
@@ -223,10 +223,10 @@ namespace TaskForce
 
                 // The end-of-scene event is added twice on both paths. Keep the two paths matching
                 // if the count is changed.
-                newx = new CutSceneEvent(fightscene, CutSceneEventType.endcutscene, new Vector2((float)(1000), (float)(105)), true);
+                newx = new CutSceneEvent(fightscene, CutSceneEventType.endcutscene, new Vector2(1000, 105), true);
                 fightscene.CutSceneEvents.Add(newx);
 
-                newx = new CutSceneEvent(fightscene, CutSceneEventType.endcutscene, new Vector2((float)(1000), (float)(105)), true);
+                newx = new CutSceneEvent(fightscene, CutSceneEventType.endcutscene, new Vector2(1000, 105), true);
                 fightscene.CutSceneEvents.Add(newx);
 
 
@@ -237,27 +237,27 @@ namespace TaskForce
             {
                 // In the resume path the companion is added before the boss, the reverse of the
                 // full path, so the two sit in the reverse order in Persons.
-                Person attackgirl = new Person(level, fightscene, new Vector2((float)(1160), (float)(fightscene.Boundaries[0].y + 25 + 12)), 93, 1499, false, PersonState.waitforrange);
+                Person attackgirl = new Person(level, fightscene, new Vector2(1160, fightscene.Boundaries[0].y + 25 + 12), 93, 1499, false, PersonState.waitforrange);
                 fightscene.Persons.Add(attackgirl);
                 attackgirl.WaitForWhatRange = 50;
 
 
 
-                Person weirdguy = new Person(level, fightscene, new Vector2((float)(1150), (float)(fightscene.Boundaries[0].y + 25)), 108, 1499, true, PersonState.waitforrange);
+                Person weirdguy = new Person(level, fightscene, new Vector2(1150, fightscene.Boundaries[0].y + 25), 108, 1499, true, PersonState.waitforrange);
                 fightscene.Persons.Add(weirdguy);
                 fightscene.BossName = weirdguy.Name;
 
-                Person newperson = new Person(level, fightscene, new Vector2((float)(1400), (float)(fightscene.Boundaries[0].y + 15)), 94, 1999, false, PersonState.ridingmotorcycle);
-                Person newperson2 = new Person(level, fightscene, new Vector2((float)(1450), (float)(fightscene.Boundaries[0].y + 35)), 94, 1999, false, PersonState.ridingmotorcycle);
-                Person newperson3 = new Person(level, fightscene, new Vector2((float)(1400), (float)(fightscene.Boundaries[0].y + 55)), 94, 1999, false, PersonState.ridingmotorcycle);
+                Person newperson = new Person(level, fightscene, new Vector2(1400, fightscene.Boundaries[0].y + 15), 94, 1999, false, PersonState.ridingmotorcycle);
+                Person newperson2 = new Person(level, fightscene, new Vector2(1450, fightscene.Boundaries[0].y + 35), 94, 1999, false, PersonState.ridingmotorcycle);
+                Person newperson3 = new Person(level, fightscene, new Vector2(1400, fightscene.Boundaries[0].y + 55), 94, 1999, false, PersonState.ridingmotorcycle);
 
                 fightscene.Persons.Add(newperson);
                 fightscene.Persons.Add(newperson2);
                 fightscene.Persons.Add(newperson3);
 
-                Person newpersonc = new Person(level, fightscene, new Vector2((float)(1200), (float)(fightscene.Boundaries[0].y + 10)), 57, 1999, false, PersonState.waitforrange);
-                Person newpersond = new Person(level, fightscene, new Vector2((float)(1210), (float)(fightscene.Boundaries[0].y + 25)), 57, 1999, false, PersonState.waitforrange);
-                Person newpersone = new Person(level, fightscene, new Vector2((float)(1200), (float)(fightscene.Boundaries[0].y + 40)), 57, 1999, false, PersonState.waitforrange);
+                Person newpersonc = new Person(level, fightscene, new Vector2(1200, fightscene.Boundaries[0].y + 10), 57, 1999, false, PersonState.waitforrange);
+                Person newpersond = new Person(level, fightscene, new Vector2(1210, fightscene.Boundaries[0].y + 25), 57, 1999, false, PersonState.waitforrange);
+                Person newpersone = new Person(level, fightscene, new Vector2(1200, fightscene.Boundaries[0].y + 40), 57, 1999, false, PersonState.waitforrange);
 
                 fightscene.Persons.Add(newpersonc);
                 fightscene.Persons.Add(newpersond);
@@ -273,7 +273,7 @@ namespace TaskForce
                 fightscene.CutSceneTriggerList = new int[] { 0, 9999 };
 
 
-                CutSceneEvent newx = new CutSceneEvent(fightscene, CutSceneEventType.movetoposition, new Vector2((float)1045, (float)(fightscene.Boundaries[0].y + 25)), false);
+                CutSceneEvent newx = new CutSceneEvent(fightscene, CutSceneEventType.movetoposition, new Vector2(1045, fightscene.Boundaries[0].y + 25), false);
                 fightscene.CutSceneEvents.Add(newx);
 
                 newx = new CutSceneEvent(fightscene, CutSceneEventType.conversation, 462, attackgirl);
@@ -303,20 +303,20 @@ namespace TaskForce
                 fightscene.CutSceneEvents.Add(newx);
 
 
-                newx = new CutSceneEvent(fightscene, CutSceneEventType.endcutscene, new Vector2((float)(1000), (float)(105)), true);
+                newx = new CutSceneEvent(fightscene, CutSceneEventType.endcutscene, new Vector2(1000, 105), true);
                 fightscene.CutSceneEvents.Add(newx);
 
-                newx = new CutSceneEvent(fightscene, CutSceneEventType.endcutscene, new Vector2((float)(1000), (float)(105)), true);
+                newx = new CutSceneEvent(fightscene, CutSceneEventType.endcutscene, new Vector2(1000, 105), true);
                 fightscene.CutSceneEvents.Add(newx);
 
 
                 // Player starts are set only when resuming. Player 2 is 20 below player 1, and
                 // players 3 and 4 are 20 to the left. For example, with a top line of 102 the
                 // starts are (1011,112), (1011,132), (991,112) and (991,132).
-                fightscene.Player1Start = new Vector2((float)(1000 + 11), (float)(fightscene.Boundaries[0].y + 10));
-                fightscene.Player2Start = new Vector2((float)(fightscene.Player1Start.X), (float)(fightscene.Player1Start.Y + 20));
-                fightscene.Player3Start = new Vector2((float)(fightscene.Player1Start.X - 20), (float)(fightscene.Player1Start.Y));
-                fightscene.Player4Start = new Vector2((float)(fightscene.Player1Start.X - 20), (float)(fightscene.Player1Start.Y + 20));
+                fightscene.Player1Start = new Vector2(1000 + 11, fightscene.Boundaries[0].y + 10);
+                fightscene.Player2Start = new Vector2(fightscene.Player1Start.X, fightscene.Player1Start.Y + 20);
+                fightscene.Player3Start = new Vector2(fightscene.Player1Start.X - 20, fightscene.Player1Start.Y);
+                fightscene.Player4Start = new Vector2(fightscene.Player1Start.X - 20, fightscene.Player1Start.Y + 20);
 
 
 

@@ -78,10 +78,10 @@ namespace TaskForce
             fightscene.Boundaries.Add(temp2);
 
             // The left wall is 1 wide and runs down from y = 80.
-            temp2 = new Boundary(0, (int)(80 * fightscene.Backgroundzoom), (int)(1) , (int)(1295 * fightscene.Backgroundzoom));
+            temp2 = new Boundary(0, (int)(80 * fightscene.Backgroundzoom), 1 , (int)(1295 * fightscene.Backgroundzoom));
             fightscene.Boundaries.Add(temp2);
 
-            temp2 = new Boundary((int)(2048 * fightscene.Backgroundzoom), (int)(80 * fightscene.Backgroundzoom), (int)(1), (int)(295 * fightscene.Backgroundzoom));
+            temp2 = new Boundary((int)(2048 * fightscene.Backgroundzoom), (int)(80 * fightscene.Backgroundzoom), 1, (int)(295 * fightscene.Backgroundzoom));
             fightscene.Boundaries.Add(temp2);
         
             //Add Doors
@@ -189,10 +189,10 @@ namespace TaskForce
             newboundary = new Boundary(0, (int)(248 * fightscene.Backgroundzoom), (int)(575 * fightscene.Backgroundzoom), 1);
             fightscene.Boundaries.Add(newboundary);
 
-            newboundary = new Boundary(0, (int)(117 * fightscene.Backgroundzoom), (int)(1), (int)(190 * fightscene.Backgroundzoom));
+            newboundary = new Boundary(0, (int)(117 * fightscene.Backgroundzoom), 1, (int)(190 * fightscene.Backgroundzoom));
             fightscene.Boundaries.Add(newboundary);
 
-            newboundary = new Boundary(200, (int)(117 * fightscene.Backgroundzoom), (int)(1), (int)(190 * fightscene.Backgroundzoom));
+            newboundary = new Boundary(200, (int)(117 * fightscene.Backgroundzoom), 1, (int)(190 * fightscene.Backgroundzoom));
             fightscene.Boundaries.Add(newboundary);
 
             //Add mines
@@ -341,10 +341,10 @@ namespace TaskForce
             newboundary = new Boundary(0, (int)(248 * fightscene.Backgroundzoom), (int)(575 * fightscene.Backgroundzoom), 1);
             fightscene.Boundaries.Add(newboundary);
 
-            newboundary = new Boundary(0, (int)(117 * fightscene.Backgroundzoom), (int)(1), (int)(190 * fightscene.Backgroundzoom));
+            newboundary = new Boundary(0, (int)(117 * fightscene.Backgroundzoom), 1, (int)(190 * fightscene.Backgroundzoom));
             fightscene.Boundaries.Add(newboundary);
 
-            newboundary = new Boundary(200, (int)(117 * fightscene.Backgroundzoom), (int)(1), (int)(190 * fightscene.Backgroundzoom));
+            newboundary = new Boundary(200, (int)(117 * fightscene.Backgroundzoom), 1, (int)(190 * fightscene.Backgroundzoom));
             fightscene.Boundaries.Add(newboundary);
 
             //Add mines

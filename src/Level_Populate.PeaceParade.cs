@@ -81,7 +81,7 @@ namespace TaskForce
             // The step of 219 is shorter than the 293 tile width, so tiles overlap by 74 and leave
             // no gaps. i takes the values 0, 219, ..., 1971, which gives 10 tiles per row. The
             // last tile reaches 2264, past the 2000 level width.
-            for (float i = 0; i < 2000; i += (float)219.00)
+            for (float i = 0; i < 2000; i += 219f)
             {
                 // This is the upper sidewalk row at y 86. The one below at y 186 is the lower row.
                 bg = new BackgroundImage(fightscene, "Graphics/Backgrounds/Stock/sidewalkgray", new Vector2(i, 86), new Rectangle(0, 0, 0, 0), new Rectangle(0, 0, 293, 39), color, 0, new Vector2(0, 0), 0.75f, SpriteEffects.None, 9999.1f);
@@ -90,7 +90,7 @@ namespace TaskForce
                 fightscene.BackgroundImages.Add(bg);
             }
             // The 234-wide stripes repeat every 175, giving 12 stripes from 0 to 1925.
-            for (float i = 0; i < 2000; i += (float)175.00)
+            for (float i = 0; i < 2000; i += 175f)
             {
                 bg = new BackgroundImage(fightscene, "Graphics/Backgrounds/Stock/stripe1", new Vector2(i, 146), new Rectangle(0, 0, 0, 0), new Rectangle(0, 0, 234, 6), Color.White, 0, new Vector2(0, 0), 0.75f, SpriteEffects.None, 9999.1f);
                 fightscene.BackgroundImages.Add(bg);

@@ -65,15 +65,15 @@ namespace TaskForce
             // The robot stands at Boundaries[0].y + 25, so Boundaries[0] must stay the first
             // boundary added. Moving or reordering it shifts every sprite and start position that
             // reads it.
-            thisperson = new Person(level, fightscene, new Vector2(200f, (float)(fightscene.Boundaries[0].y + 25)), 129, 1, true, PersonState.waitforrange); //SlaughterBossRobot
+            thisperson = new Person(level, fightscene, new Vector2(200f, fightscene.Boundaries[0].y + 25), 129, 1, true, PersonState.waitforrange); //SlaughterBossRobot
             fightscene.BossName = thisperson.Name;
             // This character starts at x 2190, far outside the walls at 0 and 256.
-            person = new Person(level, fightscene, new Vector2(2190, (float)(fightscene.Boundaries[0].y + 30)), 7, 22221, false, PersonState.waitforrange); //specialperson
+            person = new Person(level, fightscene, new Vector2(2190, fightscene.Boundaries[0].y + 30), 7, 22221, false, PersonState.waitforrange); //specialperson
             fightscene.Persons.Add(thisperson);
             fightscene.Persons.Add(person);
 
             CutSceneEvent cse;
-            cse = new CutSceneEvent(fightscene, CutSceneEventType.movetoposition, new Vector2(95, (float)(fightscene.Boundaries[0].y + 25)), false);
+            cse = new CutSceneEvent(fightscene, CutSceneEventType.movetoposition, new Vector2(95, fightscene.Boundaries[0].y + 25), false);
             fightscene.CutSceneEvents.Add(cse);
 
             // Music fade and boss music are queued only when EntryPoint is not -1. With -1 the
@@ -109,22 +109,22 @@ namespace TaskForce
                 case 0:
                     // Players start in a diagonal line; each one is 10 further left and 10 lower
                     // than the one before it.
-                    fightscene.Player3Start = new Vector2(60, (float)(fightscene.Boundaries[0].y + 20));
-                    fightscene.Player1Start = new Vector2(50, (float)(fightscene.Boundaries[0].y + 30));
-                    fightscene.Player2Start = new Vector2(40, (float)(fightscene.Boundaries[0].y + 40));
-                    fightscene.Player4Start = new Vector2(30, (float)(fightscene.Boundaries[0].y + 50));
+                    fightscene.Player3Start = new Vector2(60, fightscene.Boundaries[0].y + 20);
+                    fightscene.Player1Start = new Vector2(50, fightscene.Boundaries[0].y + 30);
+                    fightscene.Player2Start = new Vector2(40, fightscene.Boundaries[0].y + 40);
+                    fightscene.Player4Start = new Vector2(30, fightscene.Boundaries[0].y + 50);
                     fightscene.CutSceneTriggerList = new int[] { 0, 9999, 9999 };
                     break;
                     
                 case 1:
-                    fightscene.Player3Start = new Vector2(200, (float)(fightscene.Boundaries[0].y + 20));
-                    fightscene.Player1Start = new Vector2(210, (float)(fightscene.Boundaries[0].y + 30));
-                    fightscene.Player2Start = new Vector2(220, (float)(fightscene.Boundaries[0].y + 40));
-                    fightscene.Player4Start = new Vector2(230, (float)(fightscene.Boundaries[0].y + 50));
+                    fightscene.Player3Start = new Vector2(200, fightscene.Boundaries[0].y + 20);
+                    fightscene.Player1Start = new Vector2(210, fightscene.Boundaries[0].y + 30);
+                    fightscene.Player2Start = new Vector2(220, fightscene.Boundaries[0].y + 40);
+                    fightscene.Player4Start = new Vector2(230, fightscene.Boundaries[0].y + 50);
                     fightscene.PlayersStartFacingLeft = true;
                     // Entering from the right door moves the boss to x 100, from its default 200,
                     // so it no longer sits on the players' start positions at 200 to 230.
-                    thisperson.Position = new Vector2(100, (float)(fightscene.Boundaries[0].y + 25));
+                    thisperson.Position = new Vector2(100, fightscene.Boundaries[0].y + 25);
                     // The first trigger differs by entry: 0 from the left door, 11110 from the
                     // right.
                     fightscene.CutSceneTriggerList = new int[] { 11110, 9999, 9999 };

@@ -56,29 +56,29 @@ namespace TaskForce
 				// Each door is added twice at the same position: once as an object of type 106 and
 				// once as a door of type 105. The two calls must keep identical coordinates, or
 				// the door graphic and its level link drift apart.
-				this.fightscene.AddObject(new Vector2((float)(299 + i * 556), 114.34f), 106);
-				this.fightscene.AddDoorToNewLevel(new Vector2((float)(299 + i * 556), 114.34f), 105, -1, -1, false);
-				this.fightscene.AddObject(new Vector2((float)(249 + i * 556), 114.34f), 106);
-				this.fightscene.AddDoorToNewLevel(new Vector2((float)(249 + i * 556), 114.34f), 105, -1, -1, false);
-				this.fightscene.AddObject(new Vector2((float)(471 + i * 556), 114.34f), 106);
+				this.fightscene.AddObject(new Vector2(299 + i * 556, 114.34f), 106);
+				this.fightscene.AddDoorToNewLevel(new Vector2(299 + i * 556, 114.34f), 105, -1, -1, false);
+				this.fightscene.AddObject(new Vector2(249 + i * 556, 114.34f), 106);
+				this.fightscene.AddDoorToNewLevel(new Vector2(249 + i * 556, 114.34f), 105, -1, -1, false);
+				this.fightscene.AddObject(new Vector2(471 + i * 556, 114.34f), 106);
 				// Only this door, the third of each bay (471, 1027, 1583), passes 98 and 0 to
 				// AddDoorToNewLevel. The other three doors in each bay pass -1 and -1.
-				this.fightscene.AddDoorToNewLevel(new Vector2((float)(471 + i * 556), 114.34f), 105, 98, 0, false);
-				this.fightscene.AddObject(new Vector2((float)(521 + i * 556), 114.34f), 106);
-				this.fightscene.AddDoorToNewLevel(new Vector2((float)(521 + i * 556), 114.34f), 105, -1, -1, false);
+				this.fightscene.AddDoorToNewLevel(new Vector2(471 + i * 556, 114.34f), 105, 98, 0, false);
+				this.fightscene.AddObject(new Vector2(521 + i * 556, 114.34f), 106);
+				this.fightscene.AddDoorToNewLevel(new Vector2(521 + i * 556, 114.34f), 105, -1, -1, false);
 			}
 			// Boundary coordinates here are multiplied by Backgroundzoom, which this method does
 			// not set, so they follow whatever value the fight scene already holds. The two
 			// horizontal lines at 148 and 214 span 0 to 2000 and bound the walkable band.
-			Boundary item = new Boundary(0, (int)((float)148 * this.fightscene.Backgroundzoom), (int)((float)2000 * this.fightscene.Backgroundzoom), 1);
+			Boundary item = new Boundary(0, (int)(148 * this.fightscene.Backgroundzoom), (int)(2000 * this.fightscene.Backgroundzoom), 1);
 			this.fightscene.Boundaries.Add(item);
-			item = new Boundary(0, (int)((float)214 * this.fightscene.Backgroundzoom), (int)((float)2000 * this.fightscene.Backgroundzoom), 1);
+			item = new Boundary(0, (int)(214 * this.fightscene.Backgroundzoom), (int)(2000 * this.fightscene.Backgroundzoom), 1);
 			this.fightscene.Boundaries.Add(item);
 			// One-unit-wide vertical walls close the left end at x 0 and the right end at x 2000.
 			// Their heights are 130 and 180 before scaling.
-			item = new Boundary(0, (int)((float)175 * this.fightscene.Backgroundzoom), 1, (int)((float)130 * this.fightscene.Backgroundzoom));
+			item = new Boundary(0, (int)(175 * this.fightscene.Backgroundzoom), 1, (int)(130 * this.fightscene.Backgroundzoom));
 			this.fightscene.Boundaries.Add(item);
-			item = new Boundary((int)((float)2000 * this.fightscene.Backgroundzoom), (int)((float)151 * this.fightscene.Backgroundzoom), 1, (int)((float)180 * this.fightscene.Backgroundzoom));
+			item = new Boundary((int)(2000 * this.fightscene.Backgroundzoom), (int)(151 * this.fightscene.Backgroundzoom), 1, (int)(180 * this.fightscene.Backgroundzoom));
 			this.fightscene.Boundaries.Add(item);
 			// Start spots are fixed values that are not scaled by Backgroundzoom, unlike the
 			// boundaries. Players 1 to 4 step left by 30 each and alternate between y 130 and 140,
@@ -120,42 +120,42 @@ namespace TaskForce
 			// Boundaries[0] must stay the line added first here. Dead bodies, props, the AI
 			// character and all four start spots take their y from Boundaries[0].y, so reordering
 			// the boundary adds moves all of them.
-			Boundary item = new Boundary(0, (int)((float)70 * this.fightscene.Backgroundzoom), (int)((float)2500 * this.fightscene.Backgroundzoom), 1);
+			Boundary item = new Boundary(0, (int)(70 * this.fightscene.Backgroundzoom), (int)(2500 * this.fightscene.Backgroundzoom), 1);
 			this.fightscene.Boundaries.Add(item);
-			item = new Boundary(0, (int)((float)150 * this.fightscene.Backgroundzoom), (int)((float)2500 * this.fightscene.Backgroundzoom), 1);
+			item = new Boundary(0, (int)(150 * this.fightscene.Backgroundzoom), (int)(2500 * this.fightscene.Backgroundzoom), 1);
 			this.fightscene.Boundaries.Add(item);
 			// The slope pieces have the same width and height, 60x60 or 100x100, so each slope
 			// rises one unit per unit across. The wall at x 256 has width 0 and height 300.
-			item = new Boundary(0, (int)((float)65 * this.fightscene.Backgroundzoom), (int)((float)60 * this.fightscene.Backgroundzoom), (int)((float)60 * this.fightscene.Backgroundzoom), BoundarySlopeType.uptop, true);
+			item = new Boundary(0, (int)(65 * this.fightscene.Backgroundzoom), (int)(60 * this.fightscene.Backgroundzoom), (int)(60 * this.fightscene.Backgroundzoom), BoundarySlopeType.uptop, true);
 			this.fightscene.Boundaries.Add(item);
-			item = new Boundary((int)((float)204 * this.fightscene.Backgroundzoom), (int)((float)65 * this.fightscene.Backgroundzoom), (int)((float)60 * this.fightscene.Backgroundzoom), (int)((float)60 * this.fightscene.Backgroundzoom), BoundarySlopeType.downtop, true);
+			item = new Boundary((int)(204 * this.fightscene.Backgroundzoom), (int)(65 * this.fightscene.Backgroundzoom), (int)(60 * this.fightscene.Backgroundzoom), (int)(60 * this.fightscene.Backgroundzoom), BoundarySlopeType.downtop, true);
 			this.fightscene.Boundaries.Add(item);
-			item = new Boundary((int)((float)256 * this.fightscene.Backgroundzoom), (int)((float)0 * this.fightscene.Backgroundzoom), (int)((float)0 * this.fightscene.Backgroundzoom), (int)((float)300 * this.fightscene.Backgroundzoom));
+			item = new Boundary((int)(256 * this.fightscene.Backgroundzoom), (int)(0 * this.fightscene.Backgroundzoom), (int)(0 * this.fightscene.Backgroundzoom), (int)(300 * this.fightscene.Backgroundzoom));
 			this.fightscene.Boundaries.Add(item);
-			item = new Boundary(21, (int)((float)65 * this.fightscene.Backgroundzoom), (int)((float)100 * this.fightscene.Backgroundzoom), (int)((float)100 * this.fightscene.Backgroundzoom), BoundarySlopeType.upbottom, true);
+			item = new Boundary(21, (int)(65 * this.fightscene.Backgroundzoom), (int)(100 * this.fightscene.Backgroundzoom), (int)(100 * this.fightscene.Backgroundzoom), BoundarySlopeType.upbottom, true);
 			this.fightscene.Boundaries.Add(item);
 			// These Persons are created already in the dead state, as scenery. Their y is an
 			// offset of 15 to 65 from the first boundary.
-			Person item2 = new Person(this.level, this.fightscene, new Vector2(203f, (float)(this.fightscene.Boundaries[0].y + 25)), 13, 119f, false, PersonState.dead);
+			Person item2 = new Person(this.level, this.fightscene, new Vector2(203f, this.fightscene.Boundaries[0].y + 25), 13, 119f, false, PersonState.dead);
 			this.fightscene.Persons.Add(item2);
-			item2 = new Person(this.level, this.fightscene, new Vector2(190f, (float)(this.fightscene.Boundaries[0].y + 15)), 137, 119f, false, PersonState.dead);
+			item2 = new Person(this.level, this.fightscene, new Vector2(190f, this.fightscene.Boundaries[0].y + 15), 137, 119f, false, PersonState.dead);
 			this.fightscene.Persons.Add(item2);
-			item2 = new Person(this.level, this.fightscene, new Vector2(232f, (float)(this.fightscene.Boundaries[0].y + 55)), 13, 119f, false, PersonState.dead);
+			item2 = new Person(this.level, this.fightscene, new Vector2(232f, this.fightscene.Boundaries[0].y + 55), 13, 119f, false, PersonState.dead);
 			this.fightscene.Persons.Add(item2);
-			item2 = new Person(this.level, this.fightscene, new Vector2(40f, (float)(this.fightscene.Boundaries[0].y + 45)), 13, 119f, false, PersonState.dead);
+			item2 = new Person(this.level, this.fightscene, new Vector2(40f, this.fightscene.Boundaries[0].y + 45), 13, 119f, false, PersonState.dead);
 			this.fightscene.Persons.Add(item2);
-			item2 = new Person(this.level, this.fightscene, new Vector2(20f, (float)(this.fightscene.Boundaries[0].y + 65)), 140, 119f, false, PersonState.dead);
+			item2 = new Person(this.level, this.fightscene, new Vector2(20f, this.fightscene.Boundaries[0].y + 65), 140, 119f, false, PersonState.dead);
 			this.fightscene.Persons.Add(item2);
-			this.fightscene.AddObject(new Vector2(190f, (float)(this.fightscene.Boundaries[0].y + 15)), 87);
-			this.fightscene.AddObject(new Vector2(220f, (float)(this.fightscene.Boundaries[0].y + 45)), 87);
-			this.fightscene.AddObject(new Vector2(140f, (float)(this.fightscene.Boundaries[0].y + 55)), 87);
-			this.fightscene.AddObject(new Vector2(150f, (float)(this.fightscene.Boundaries[0].y + 35)), 87);
-			this.fightscene.AddObject(new Vector2(70f, (float)(this.fightscene.Boundaries[0].y + 25)), 87);
-			this.fightscene.AddObject(new Vector2(50f, (float)(this.fightscene.Boundaries[0].y + 55)), 87);
+			this.fightscene.AddObject(new Vector2(190f, this.fightscene.Boundaries[0].y + 15), 87);
+			this.fightscene.AddObject(new Vector2(220f, this.fightscene.Boundaries[0].y + 45), 87);
+			this.fightscene.AddObject(new Vector2(140f, this.fightscene.Boundaries[0].y + 55), 87);
+			this.fightscene.AddObject(new Vector2(150f, this.fightscene.Boundaries[0].y + 35), 87);
+			this.fightscene.AddObject(new Vector2(70f, this.fightscene.Boundaries[0].y + 25), 87);
+			this.fightscene.AddObject(new Vector2(50f, this.fightscene.Boundaries[0].y + 55), 87);
 			this.fightscene.AddObject(new Vector2(135f, 60f), 205);
 			// TurnManually is set before FaceLeft so the character keeps facing left toward the
 			// players instead of turning on its own.
-			AICharacter aICharacter = new AICharacter(this.level, this.fightscene, new Vector2(205f, (float)(this.fightscene.Boundaries[0].y + 40)), TaskForceMember.kodoshin, LogicalGamerIndex.One);
+			AICharacter aICharacter = new AICharacter(this.level, this.fightscene, new Vector2(205f, this.fightscene.Boundaries[0].y + 40), TaskForceMember.kodoshin, LogicalGamerIndex.One);
 			this.fightscene.AICharacters.Add(aICharacter);
 			aICharacter.TurnManually = true;
 			aICharacter.FaceLeft();
@@ -176,13 +176,13 @@ namespace TaskForce
 			this.fightscene.Player2MoveToOffset = new Vector2(-10f, -10f);
 			this.fightscene.Player3MoveToOffset = new Vector2(-28f, 0f);
 			this.fightscene.Player4MoveToOffset = new Vector2(-38f, -10f);
-			CutSceneEvent cutSceneEvent = new CutSceneEvent(this.fightscene, CutSceneEventType.movetoposition, new Vector2(75f, (float)(this.fightscene.Boundaries[0].y + 30)), false);
+			CutSceneEvent cutSceneEvent = new CutSceneEvent(this.fightscene, CutSceneEventType.movetoposition, new Vector2(75f, this.fightscene.Boundaries[0].y + 30), false);
 			// Only events passed to CutSceneEvents.Add run. Order in the list is playback order:
 			// conversation, then the optional unlock, then level complete, then end-cutscene
 			// entries.
 			cutSceneEvent = new CutSceneEvent(this.fightscene, CutSceneEventType.conversation, 514, aICharacter);
 			this.fightscene.CutSceneEvents.Add(cutSceneEvent);
-			cutSceneEvent = new CutSceneEvent(this.fightscene, CutSceneEventType.movetoposition, new Vector2(70f, (float)(this.fightscene.Boundaries[0].y + 30)), false);
+			cutSceneEvent = new CutSceneEvent(this.fightscene, CutSceneEventType.movetoposition, new Vector2(70f, this.fightscene.Boundaries[0].y + 30), false);
 			cutSceneEvent = new CutSceneEvent(this.fightscene, CutSceneEventType.turnleft, 512, aICharacter);
 			cutSceneEvent = new CutSceneEvent(this.fightscene, CutSceneEventType.conversation, 512, aICharacter);
 			cutSceneEvent = new CutSceneEvent(this.fightscene, CutSceneEventType.characterunlocked, new Vector2(90f, 90f), true);
@@ -204,10 +204,10 @@ namespace TaskForce
 			cutSceneEvent = new CutSceneEvent(this.fightscene, CutSceneEventType.endcutscene, new Vector2(1000f, 105f), true);
 			this.fightscene.CutSceneEvents.Add(cutSceneEvent);
 			// Start spots are set after the boundaries exist, because they read Boundaries[0].y.
-			this.fightscene.Player1Start = new Vector2(70f, (float)(this.fightscene.Boundaries[0].y + 30));
-			this.fightscene.Player2Start = new Vector2(45f, (float)(this.fightscene.Boundaries[0].y + 35));
-			this.fightscene.Player3Start = new Vector2(35f, (float)(this.fightscene.Boundaries[0].y + 50));
-			this.fightscene.Player4Start = new Vector2(55f, (float)(this.fightscene.Boundaries[0].y + 45));
+			this.fightscene.Player1Start = new Vector2(70f, this.fightscene.Boundaries[0].y + 30);
+			this.fightscene.Player2Start = new Vector2(45f, this.fightscene.Boundaries[0].y + 35);
+			this.fightscene.Player3Start = new Vector2(35f, this.fightscene.Boundaries[0].y + 50);
+			this.fightscene.Player4Start = new Vector2(55f, this.fightscene.Boundaries[0].y + 45);
 		}
 		public void MilkManSlaughterRoom()
 		{
@@ -231,38 +231,38 @@ namespace TaskForce
 			this.fightscene.AddObject(new Vector2(27f, 110f), 103);
 			// As in the other sealed room, the first boundary added here is the one every later
 			// Boundaries[0].y reference reads, so it must stay first.
-			Boundary item = new Boundary(0, (int)((float)70 * this.fightscene.Backgroundzoom), (int)((float)2500 * this.fightscene.Backgroundzoom), 1);
+			Boundary item = new Boundary(0, (int)(70 * this.fightscene.Backgroundzoom), (int)(2500 * this.fightscene.Backgroundzoom), 1);
 			this.fightscene.Boundaries.Add(item);
-			item = new Boundary(0, (int)((float)150 * this.fightscene.Backgroundzoom), (int)((float)2500 * this.fightscene.Backgroundzoom), 1);
+			item = new Boundary(0, (int)(150 * this.fightscene.Backgroundzoom), (int)(2500 * this.fightscene.Backgroundzoom), 1);
 			this.fightscene.Boundaries.Add(item);
-			item = new Boundary(0, (int)((float)65 * this.fightscene.Backgroundzoom), (int)((float)60 * this.fightscene.Backgroundzoom), (int)((float)60 * this.fightscene.Backgroundzoom), BoundarySlopeType.uptop, true);
+			item = new Boundary(0, (int)(65 * this.fightscene.Backgroundzoom), (int)(60 * this.fightscene.Backgroundzoom), (int)(60 * this.fightscene.Backgroundzoom), BoundarySlopeType.uptop, true);
 			this.fightscene.Boundaries.Add(item);
-			item = new Boundary((int)((float)204 * this.fightscene.Backgroundzoom), (int)((float)65 * this.fightscene.Backgroundzoom), (int)((float)60 * this.fightscene.Backgroundzoom), (int)((float)60 * this.fightscene.Backgroundzoom), BoundarySlopeType.downtop, true);
+			item = new Boundary((int)(204 * this.fightscene.Backgroundzoom), (int)(65 * this.fightscene.Backgroundzoom), (int)(60 * this.fightscene.Backgroundzoom), (int)(60 * this.fightscene.Backgroundzoom), BoundarySlopeType.downtop, true);
 			this.fightscene.Boundaries.Add(item);
-			item = new Boundary((int)((float)256 * this.fightscene.Backgroundzoom), (int)((float)0 * this.fightscene.Backgroundzoom), (int)((float)0 * this.fightscene.Backgroundzoom), (int)((float)300 * this.fightscene.Backgroundzoom));
+			item = new Boundary((int)(256 * this.fightscene.Backgroundzoom), (int)(0 * this.fightscene.Backgroundzoom), (int)(0 * this.fightscene.Backgroundzoom), (int)(300 * this.fightscene.Backgroundzoom));
 			this.fightscene.Boundaries.Add(item);
-			item = new Boundary(21, (int)((float)65 * this.fightscene.Backgroundzoom), (int)((float)100 * this.fightscene.Backgroundzoom), (int)((float)100 * this.fightscene.Backgroundzoom), BoundarySlopeType.upbottom, true);
+			item = new Boundary(21, (int)(65 * this.fightscene.Backgroundzoom), (int)(100 * this.fightscene.Backgroundzoom), (int)(100 * this.fightscene.Backgroundzoom), BoundarySlopeType.upbottom, true);
 			this.fightscene.Boundaries.Add(item);
-			Person item2 = new Person(this.level, this.fightscene, new Vector2(203f, (float)(this.fightscene.Boundaries[0].y + 25)), 13, 119f, false, PersonState.dead);
+			Person item2 = new Person(this.level, this.fightscene, new Vector2(203f, this.fightscene.Boundaries[0].y + 25), 13, 119f, false, PersonState.dead);
 			this.fightscene.Persons.Add(item2);
-			item2 = new Person(this.level, this.fightscene, new Vector2(190f, (float)(this.fightscene.Boundaries[0].y + 15)), 137, 119f, false, PersonState.dead);
+			item2 = new Person(this.level, this.fightscene, new Vector2(190f, this.fightscene.Boundaries[0].y + 15), 137, 119f, false, PersonState.dead);
 			this.fightscene.Persons.Add(item2);
-			item2 = new Person(this.level, this.fightscene, new Vector2(232f, (float)(this.fightscene.Boundaries[0].y + 55)), 13, 119f, false, PersonState.dead);
+			item2 = new Person(this.level, this.fightscene, new Vector2(232f, this.fightscene.Boundaries[0].y + 55), 13, 119f, false, PersonState.dead);
 			this.fightscene.Persons.Add(item2);
-			item2 = new Person(this.level, this.fightscene, new Vector2(40f, (float)(this.fightscene.Boundaries[0].y + 45)), 13, 119f, false, PersonState.dead);
+			item2 = new Person(this.level, this.fightscene, new Vector2(40f, this.fightscene.Boundaries[0].y + 45), 13, 119f, false, PersonState.dead);
 			this.fightscene.Persons.Add(item2);
-			item2 = new Person(this.level, this.fightscene, new Vector2(20f, (float)(this.fightscene.Boundaries[0].y + 65)), 140, 119f, false, PersonState.dead);
+			item2 = new Person(this.level, this.fightscene, new Vector2(20f, this.fightscene.Boundaries[0].y + 65), 140, 119f, false, PersonState.dead);
 			this.fightscene.Persons.Add(item2);
-			this.fightscene.AddObject(new Vector2(190f, (float)(this.fightscene.Boundaries[0].y + 15)), 87);
-			this.fightscene.AddObject(new Vector2(220f, (float)(this.fightscene.Boundaries[0].y + 45)), 87);
-			this.fightscene.AddObject(new Vector2(140f, (float)(this.fightscene.Boundaries[0].y + 55)), 87);
-			this.fightscene.AddObject(new Vector2(150f, (float)(this.fightscene.Boundaries[0].y + 35)), 87);
-			this.fightscene.AddObject(new Vector2(70f, (float)(this.fightscene.Boundaries[0].y + 25)), 87);
-			this.fightscene.AddObject(new Vector2(50f, (float)(this.fightscene.Boundaries[0].y + 55)), 87);
+			this.fightscene.AddObject(new Vector2(190f, this.fightscene.Boundaries[0].y + 15), 87);
+			this.fightscene.AddObject(new Vector2(220f, this.fightscene.Boundaries[0].y + 45), 87);
+			this.fightscene.AddObject(new Vector2(140f, this.fightscene.Boundaries[0].y + 55), 87);
+			this.fightscene.AddObject(new Vector2(150f, this.fightscene.Boundaries[0].y + 35), 87);
+			this.fightscene.AddObject(new Vector2(70f, this.fightscene.Boundaries[0].y + 25), 87);
+			this.fightscene.AddObject(new Vector2(50f, this.fightscene.Boundaries[0].y + 55), 87);
 			this.fightscene.AddObject(new Vector2(135f, 60f), 205);
 			// This room shares its layout with the other sealed room. Only the waiting team member
 			// and the conversation id differ.
-			AICharacter aICharacter = new AICharacter(this.level, this.fightscene, new Vector2(205f, (float)(this.fightscene.Boundaries[0].y + 40)), TaskForceMember.milkman, LogicalGamerIndex.One);
+			AICharacter aICharacter = new AICharacter(this.level, this.fightscene, new Vector2(205f, this.fightscene.Boundaries[0].y + 40), TaskForceMember.milkman, LogicalGamerIndex.One);
 			this.fightscene.AICharacters.Add(aICharacter);
 			aICharacter.TurnManually = true;
 			aICharacter.FaceLeft();
@@ -281,12 +281,12 @@ namespace TaskForce
 			this.fightscene.Player2MoveToOffset = new Vector2(-10f, -10f);
 			this.fightscene.Player3MoveToOffset = new Vector2(-28f, 0f);
 			this.fightscene.Player4MoveToOffset = new Vector2(-38f, -10f);
-			CutSceneEvent cutSceneEvent = new CutSceneEvent(this.fightscene, CutSceneEventType.movetoposition, new Vector2(75f, (float)(this.fightscene.Boundaries[0].y + 30)), false);
+			CutSceneEvent cutSceneEvent = new CutSceneEvent(this.fightscene, CutSceneEventType.movetoposition, new Vector2(75f, this.fightscene.Boundaries[0].y + 30), false);
 			// This room's conversation uses id 756, and its event list has no character-unlock
 			// step: conversation, level complete, then three end-cutscene events.
 			cutSceneEvent = new CutSceneEvent(this.fightscene, CutSceneEventType.conversation, 756, aICharacter);
 			this.fightscene.CutSceneEvents.Add(cutSceneEvent);
-			cutSceneEvent = new CutSceneEvent(this.fightscene, CutSceneEventType.movetoposition, new Vector2(70f, (float)(this.fightscene.Boundaries[0].y + 30)), false);
+			cutSceneEvent = new CutSceneEvent(this.fightscene, CutSceneEventType.movetoposition, new Vector2(70f, this.fightscene.Boundaries[0].y + 30), false);
 			cutSceneEvent = new CutSceneEvent(this.fightscene, CutSceneEventType.turnleft, 512, aICharacter);
 			cutSceneEvent = new CutSceneEvent(this.fightscene, CutSceneEventType.conversation, 512, aICharacter);
 			cutSceneEvent = new CutSceneEvent(this.fightscene, CutSceneEventType.levelcomplete, new Vector2(90f, 90f), true);
@@ -299,10 +299,10 @@ namespace TaskForce
 			this.fightscene.CutSceneEvents.Add(cutSceneEvent);
 			// Start spots follow the same rule as the other sealed room: they are offsets from
 			// Boundaries[0].y, so that boundary must already be added.
-			this.fightscene.Player1Start = new Vector2(70f, (float)(this.fightscene.Boundaries[0].y + 30));
-			this.fightscene.Player2Start = new Vector2(45f, (float)(this.fightscene.Boundaries[0].y + 35));
-			this.fightscene.Player3Start = new Vector2(35f, (float)(this.fightscene.Boundaries[0].y + 50));
-			this.fightscene.Player4Start = new Vector2(55f, (float)(this.fightscene.Boundaries[0].y + 45));
+			this.fightscene.Player1Start = new Vector2(70f, this.fightscene.Boundaries[0].y + 30);
+			this.fightscene.Player2Start = new Vector2(45f, this.fightscene.Boundaries[0].y + 35);
+			this.fightscene.Player3Start = new Vector2(35f, this.fightscene.Boundaries[0].y + 50);
+			this.fightscene.Player4Start = new Vector2(55f, this.fightscene.Boundaries[0].y + 45);
 		}
 	}
 }

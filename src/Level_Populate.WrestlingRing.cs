@@ -59,12 +59,12 @@ namespace TaskForce
 
                 Boundary boundary1 = new Boundary(0, (int)(85.5 * fightscene.Backgroundzoom),
                     (int)(575 * fightscene.Backgroundzoom),
-                    (int)1);
+                    1);
                 fightscene.Boundaries.Add(boundary1);
 
                 Boundary boundary2 = new Boundary(0, (int)(174.5 * fightscene.Backgroundzoom), 
                     (int)(575 * fightscene.Backgroundzoom),
-                    (int)1);
+                    1);
                 fightscene.Boundaries.Add(boundary2);
 
                 //Boundaries Ladders

@@ -33,11 +33,11 @@ namespace TaskForce
                 //Boundaries Top and Bottom
 
                 Boundary boundary1 = new Boundary(0, (int)(110 * fightscene.Backgroundzoom), (int)(2000 * fightscene.Backgroundzoom),
-                    (int)1);
+                    1);
                 fightscene.Boundaries.Add(boundary1);
 
                 Boundary boundary2 = new Boundary(0, (int)(195 * fightscene.Backgroundzoom), (int)(2000 * fightscene.Backgroundzoom),
-                    (int)1);
+                    1);
                 fightscene.Boundaries.Add(boundary2);
 
                 

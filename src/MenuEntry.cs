@@ -99,7 +99,7 @@ namespace TaskForce
 
             Color unselectedColor = new Color(255, 35, 0);
             if (Global.HIZBOLLIAMODE)
-                unselectedColor = new Color(0, (int)(148), (int)255);
+                unselectedColor = new Color(0, 148, 255);
             
             Color color = isSelected ? Color.Yellow : unselectedColor;
             double time = gameTime.TotalGameTime.TotalSeconds;
@@ -116,7 +116,7 @@ namespace TaskForce
 
             // The origin is the vertical midpoint, so position marks the text's centre line, not
             // its top.
-            Vector2 origin = new Vector2(0, (float)(font.LineSpacing / 2));
+            Vector2 origin = new Vector2(0, font.LineSpacing / 2);
 
             // A black copy drawn 4 pixels lower acts as a drop shadow behind the coloured text.
             spriteBatch.DrawString(font, text, position + new Vector2(0, 4), Color.Black, 0,

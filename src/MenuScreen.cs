@@ -219,7 +219,7 @@ namespace TaskForce
             // Make the menu slide into place during transitions, using a
             // power curve to make things look more interesting (this makes
             // the movement slow down as it nears the end).
-            Vector2 titlePosition = new Vector2((float)(graphics.Viewport.Width / 2), 20);
+            Vector2 titlePosition = new Vector2(graphics.Viewport.Width / 2, 20);
             // The origin is at the text centre, so the title is centred on titlePosition and the
             // 1.25 scale grows it about that centre.
             Vector2 titleOrigin = font.MeasureString(menuTitle) / 2;

@@ -83,7 +83,7 @@ namespace TaskForce
         }
         public Vector2 BodyOrigin
         {
-            get { return new Vector2((float)(this.Animation.BodySize.X / 2.0f), (float)(this.Animation.BodySize.Y - 2.5)); }
+            get { return new Vector2(this.Animation.BodySize.X / 2.0f, (float)(this.Animation.BodySize.Y - 2.5)); }
         }
         public Vector2 ShadowOrigin
         {

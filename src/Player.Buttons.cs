@@ -74,7 +74,7 @@ namespace TaskForce
                     }
                 }
 
-                Vector2 pos = new Vector2((float)(Global.ForcedTitleSafeAreaX + fightscene.TitleSafeArea.Width / 2), (float)(Global.ForcedTitleSafeAreaY + 525));
+                Vector2 pos = new Vector2(Global.ForcedTitleSafeAreaX + fightscene.TitleSafeArea.Width / 2, Global.ForcedTitleSafeAreaY + 525);
 
 
                 string playersign = "P1 ";

@@ -422,7 +422,7 @@ namespace TaskForce
                         numberafbees++;
                     }
                 }
-                if (numberafbees >= (int)20)
+                if (numberafbees >= 20)
                 {
                     return false;
                 }

@@ -2447,8 +2447,8 @@ namespace TaskForce
                     skunkspray.direction = new Vector2((float)direction, 0f);
                     skunkspray.FlyTime = 1f;
                     skunkspray.ActivateSpray();
-                    fightscene.reuseParticleFromPool(ParticleType.smoke, position + new Vector2((float)(direction / 2), 1f), new Vector2((float)(direction / 4), -1f), 3f, Color.Green, 2f, 1f);
-                    fightscene.reuseParticleFromPool(ParticleType.smoke, position + new Vector2((float)(direction / 2), -1f), new Vector2((float)(direction / 5), -1f), 3f, Color.Green, 2f, 1f);
+                    fightscene.reuseParticleFromPool(ParticleType.smoke, position + new Vector2(direction / 2, 1f), new Vector2(direction / 4, -1f), 3f, Color.Green, 2f, 1f);
+                    fightscene.reuseParticleFromPool(ParticleType.smoke, position + new Vector2(direction / 2, -1f), new Vector2(direction / 5, -1f), 3f, Color.Green, 2f, 1f);
                     return true;
                 }
 
@@ -3973,7 +3973,7 @@ namespace TaskForce
             {
                 // The shadow's layer depth is yground, so it sorts by the landing line, not the
                 // airborne position.
-                spriteBatch.Draw(Global.ScreenManager.CutSceneSheet, new Vector2(position.X, yground), new Rectangle?(shadowsource), Color.White, 0f, new Vector2((float)(shadowsource.Width / 2), (float)(shadowsource.Height / 2)), drawshadow, SpriteEffects.None, yground);
+                spriteBatch.Draw(Global.ScreenManager.CutSceneSheet, new Vector2(position.X, yground), new Rectangle?(shadowsource), Color.White, 0f, new Vector2(shadowsource.Width / 2, shadowsource.Height / 2), drawshadow, SpriteEffects.None, yground);
             }
         }
         #endregion
