@@ -217,9 +217,9 @@ namespace TaskForce
 
             
 
-            int brd = Global.ForcedTitleSafeAreaY*2;
-            if (brd == 0)
-                brd = 144;
+            int barheight = Global.ForcedTitleSafeAreaY*2;
+            if (barheight == 0)
+                barheight = 144;
 
             spriteBatch.Draw(Global.ScreenManager.CutSceneSheet, new Rectangle(0, 0, spriteBatch.GraphicsDevice.Viewport.Width, spriteBatch.GraphicsDevice.Viewport.Height/2), new Rectangle(1952, 0, 1, 40), Color.White * TransitionAlpha, 0f, new Vector2(0, 0), SpriteEffects.None, 99f);
 
@@ -244,8 +244,8 @@ namespace TaskForce
             spriteBatch.Begin(SpriteSortMode.FrontToBack, BlendState.AlphaBlend, SamplerState.PointClamp, null, null, null, finalTransformation);
 
 
-            spriteBatch.Draw(Global.ScreenManager.CutSceneSheet, new Rectangle(0, 0, spriteBatch.GraphicsDevice.Viewport.Width, brd), new Rectangle(788, 460, 1, 1), Color.Black, 0f, new Vector2(0, 0), SpriteEffects.None, 1009f);
-            spriteBatch.Draw(Global.ScreenManager.CutSceneSheet, new Rectangle(0, spriteBatch.GraphicsDevice.Viewport.Height - brd, spriteBatch.GraphicsDevice.Viewport.Width, 200), new Rectangle(788, 460, 1, 1), Color.Black, 0f, new Vector2(0, 0), SpriteEffects.None, 1009f);
+            spriteBatch.Draw(Global.ScreenManager.CutSceneSheet, new Rectangle(0, 0, spriteBatch.GraphicsDevice.Viewport.Width, barheight), new Rectangle(788, 460, 1, 1), Color.Black, 0f, new Vector2(0, 0), SpriteEffects.None, 1009f);
+            spriteBatch.Draw(Global.ScreenManager.CutSceneSheet, new Rectangle(0, spriteBatch.GraphicsDevice.Viewport.Height - barheight, spriteBatch.GraphicsDevice.Viewport.Width, 200), new Rectangle(788, 460, 1, 1), Color.Black, 0f, new Vector2(0, 0), SpriteEffects.None, 1009f);
 
             spriteBatch.DrawString(font, subtitles[subtitlenumber], vec + new Vector2(-font.MeasureString(subtitles[subtitlenumber]).X / 2, TitleStartY - 300), Color.White * TransitionAlpha, 0f, new Vector2(0, 0), 1, SpriteEffects.None, 2000f);
             if (!KeyBoardOnly)

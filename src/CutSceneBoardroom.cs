@@ -135,10 +135,10 @@ namespace TaskForce
             spriteBatch.Begin(SpriteSortMode.BackToFront, BlendState.AlphaBlend, SamplerState.PointClamp, null, null, null, zoomed);
             // The letterbox bar height is twice ForcedTitleSafeAreaY, falling back to 144 px when
             // that is 0. For example, 36 gives 72 px bars.
-            int FAXP = Global.ForcedTitleSafeAreaY * 2;
-            if (FAXP == 0)
+            int barheight = Global.ForcedTitleSafeAreaY * 2;
+            if (barheight == 0)
             {
-                FAXP = 144;
+                barheight = 144;
             }
             // The tinted backdrop is drawn in its own zoomed batch, so the unzoomed bars and text
             // in the next batch always land on top of it.
@@ -154,9 +154,9 @@ namespace TaskForce
 
             zoomed = Matrix.CreateScale(new Vector3(1, 1, 0)) * Matrix.CreateTranslation(0, 0, 0);
             spriteBatch.Begin(SpriteSortMode.BackToFront, BlendState.AlphaBlend, SamplerState.PointClamp, null, null, null, zoomed);
-            spriteBatch.Draw(Global.ScreenManager.CutSceneSheet, new Rectangle(0, 0, spriteBatch.GraphicsDevice.Viewport.Width, FAXP),
+            spriteBatch.Draw(Global.ScreenManager.CutSceneSheet, new Rectangle(0, 0, spriteBatch.GraphicsDevice.Viewport.Width, barheight),
                     new Rectangle?(new Rectangle(788, 602, 1, 1)), Color.Black, 0, new Vector2(0, 0), SpriteEffects.None, 1009f);
-            spriteBatch.Draw(Global.ScreenManager.CutSceneSheet, new Rectangle(0, spriteBatch.GraphicsDevice.Viewport.Height - FAXP, spriteBatch.GraphicsDevice.Viewport.Width, 200),
+            spriteBatch.Draw(Global.ScreenManager.CutSceneSheet, new Rectangle(0, spriteBatch.GraphicsDevice.Viewport.Height - barheight, spriteBatch.GraphicsDevice.Viewport.Width, 200),
                     new Rectangle?(new Rectangle(788, 602, 1, 1)), Color.Black, 0, new Vector2(0, 0), SpriteEffects.None, 1009f);
 
 

@@ -180,16 +180,16 @@ namespace TaskForce
             SpriteFont debugFont = ScreenManager.Font;
 
             // World Space
-            Matrix wst = Matrix.CreateScale(new Vector3(screenzoom, screenzoom, 0)) *
+            Matrix zoomed = Matrix.CreateScale(new Vector3(screenzoom, screenzoom, 0)) *
                        Matrix.CreateTranslation(new Vector3(-cameraPosition.X, -cameraPosition.Y, 0f));
 
 
-            spriteBatch.Begin(SpriteSortMode.FrontToBack, BlendState.AlphaBlend, SamplerState.PointClamp, null, null, null, wst);
+            spriteBatch.Begin(SpriteSortMode.FrontToBack, BlendState.AlphaBlend, SamplerState.PointClamp, null, null, null, zoomed);
             // If there is no forced title-safe value, bars 144 px high are used. The bottom bar is
             // drawn 200 px tall from Height minus the offset, so it runs past the screen edge.
-            int titleSafeXOffset = Global.ForcedTitleSafeAreaY * 2;
-            if (titleSafeXOffset == 0)
-                titleSafeXOffset = 144;
+            int barheight = Global.ForcedTitleSafeAreaY * 2;
+            if (barheight == 0)
+                barheight = 144;
 
             // Sky fill stretches a 1×40 strip across the top half of the screen. Layer depth 99
             // and up puts these behind the towers at 100 to 102 under FrontToBack sorting.
@@ -237,15 +237,15 @@ namespace TaskForce
 
 
             // Screen Space
-            wst = Matrix.CreateScale(new Vector3(1f, 1f, 0)) *
+            zoomed = Matrix.CreateScale(new Vector3(1f, 1f, 0)) *
            Matrix.CreateTranslation(new Vector3(0, 0, 0));
 
-            spriteBatch.Begin(SpriteSortMode.FrontToBack, BlendState.AlphaBlend, SamplerState.PointClamp, null, null, null, wst);
+            spriteBatch.Begin(SpriteSortMode.FrontToBack, BlendState.AlphaBlend, SamplerState.PointClamp, null, null, null, zoomed);
 
-            spriteBatch.Draw(Global.ScreenManager.CutSceneSheet, new Rectangle(0, 0, spriteBatch.GraphicsDevice.Viewport.Width, titleSafeXOffset),
+            spriteBatch.Draw(Global.ScreenManager.CutSceneSheet, new Rectangle(0, 0, spriteBatch.GraphicsDevice.Viewport.Width, barheight),
                 new Rectangle(1952, 0, 1, 1), Color.Black, 0, new Vector2(0f, 0f), SpriteEffects.None, 1009);
 
-            spriteBatch.Draw(Global.ScreenManager.CutSceneSheet, new Rectangle(0, spriteBatch.GraphicsDevice.Viewport.Height - titleSafeXOffset, spriteBatch.GraphicsDevice.Viewport.Width, 200),
+            spriteBatch.Draw(Global.ScreenManager.CutSceneSheet, new Rectangle(0, spriteBatch.GraphicsDevice.Viewport.Height - barheight, spriteBatch.GraphicsDevice.Viewport.Width, 200),
                 new Rectangle(1952, 0, 1, 1), Color.Black, 0, new Vector2(0f, 0f), SpriteEffects.None, 1009);
 
 

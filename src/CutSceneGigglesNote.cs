@@ -222,13 +222,13 @@ namespace TaskForce
             SpriteFont debugFont = ScreenManager.Font;
 
             // World Space
-            Matrix wst = Matrix.CreateScale(new Vector3(screenzoom, screenzoom, 0)) *
+            Matrix zoomed = Matrix.CreateScale(new Vector3(screenzoom, screenzoom, 0)) *
                        Matrix.CreateTranslation(new Vector3(-cameraPosition.X, -cameraPosition.Y, 0f));
 
-            spriteBatch.Begin(SpriteSortMode.BackToFront, BlendState.AlphaBlend, SamplerState.PointClamp, null, null, null, wst);
-            int titleSafeXOffset = Global.ForcedTitleSafeAreaY * 2;
-            if (titleSafeXOffset == 0)
-                titleSafeXOffset = 144;
+            spriteBatch.Begin(SpriteSortMode.BackToFront, BlendState.AlphaBlend, SamplerState.PointClamp, null, null, null, zoomed);
+            int barheight = Global.ForcedTitleSafeAreaY * 2;
+            if (barheight == 0)
+                barheight = 144;
 
             Vector2 offset = new Vector2(spriteBatch.GraphicsDevice.Viewport.Width / 2, spriteBatch.GraphicsDevice.Viewport.Height / 2 + 10);
             Vector2 offset2 = new Vector2(newspaperframe.Width / 2, newspaperframe.Height / 2);
@@ -241,15 +241,15 @@ namespace TaskForce
 
 
             // Screen Space
-            wst = Matrix.CreateScale(new Vector3(1f, 1f, 0)) *
+            zoomed = Matrix.CreateScale(new Vector3(1f, 1f, 0)) *
            Matrix.CreateTranslation(new Vector3(0, 0, 0));
 
-            spriteBatch.Begin(SpriteSortMode.BackToFront, BlendState.AlphaBlend, SamplerState.PointClamp, null, null, null, wst);
+            spriteBatch.Begin(SpriteSortMode.BackToFront, BlendState.AlphaBlend, SamplerState.PointClamp, null, null, null, zoomed);
 
-            spriteBatch.Draw(Global.ScreenManager.CutSceneSheet, new Rectangle(0, 0, spriteBatch.GraphicsDevice.Viewport.Width, titleSafeXOffset),
+            spriteBatch.Draw(Global.ScreenManager.CutSceneSheet, new Rectangle(0, 0, spriteBatch.GraphicsDevice.Viewport.Width, barheight),
                 new Rectangle(788, 602, 1, 1), Color.Black, 0, new Vector2(0f, 0f), SpriteEffects.None, 1009);
 
-            spriteBatch.Draw(Global.ScreenManager.CutSceneSheet, new Rectangle(0, spriteBatch.GraphicsDevice.Viewport.Height - titleSafeXOffset, spriteBatch.GraphicsDevice.Viewport.Width, 200),
+            spriteBatch.Draw(Global.ScreenManager.CutSceneSheet, new Rectangle(0, spriteBatch.GraphicsDevice.Viewport.Height - barheight, spriteBatch.GraphicsDevice.Viewport.Width, 200),
                 new Rectangle(788, 602, 1, 1), Color.Black, 0, new Vector2(0f, 0f), SpriteEffects.None, 1009);
 
             spriteBatch.DrawString(debugFont, subtitles[subtitlenumber], viewportCenter + new Vector2(-debugFont.MeasureString(subtitles[subtitlenumber]).X / 2, TitleStartY - 300), Color.Yellow * TransitionAlpha, 0, new Vector2(0, 0), 1.0f, SpriteEffects.None, 2000);

@@ -369,9 +369,9 @@ namespace TaskForce
 
             
 
-            int bb = Global.ForcedTitleSafeAreaY * 2;
-            if (bb == 0)
-                bb = 144;
+            int barheight = Global.ForcedTitleSafeAreaY * 2;
+            if (barheight == 0)
+                barheight = 144;
 
             
  

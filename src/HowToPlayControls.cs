@@ -47,13 +47,13 @@ namespace TaskForce
 
             // The Z scale of 0 only flattens depth. X and Y keep a scale of 1 and a translation of
             // 0, so screen pixels map one-to-one.
-            Matrix mamix = Matrix.CreateScale(new Vector3(1, 1, 0))
+            Matrix globalTransformation = Matrix.CreateScale(new Vector3(1, 1, 0))
                 * Matrix.CreateTranslation(0, 0, 0);
             // BackToFront sorting draws higher layer depths first. The figures below pass depth 1
             // and sit behind every key and label, which use the default depth 0. Changing the sort
             // mode or those depths would let the figures cover the text.
             spriteBatch.Begin(SpriteSortMode.BackToFront, BlendState.AlphaBlend, SamplerState.PointClamp,
-                null, null, null, mamix);
+                null, null, null, globalTransformation);
 
 
             int width = 0; int height = 0;
@@ -235,10 +235,10 @@ namespace TaskForce
             SpriteBatch spriteBatch = ScreenManager.SpriteBatch;
             SpriteFont font = ScreenManager.Font;
 
-            Matrix mamix = Matrix.CreateScale(new Vector3(1, 1, 0))
+            Matrix globalTransformation = Matrix.CreateScale(new Vector3(1, 1, 0))
                 * Matrix.CreateTranslation(0, 0, 0);
             spriteBatch.Begin(SpriteSortMode.BackToFront, BlendState.AlphaBlend, SamplerState.PointClamp,
-                null, null, null, mamix);
+                null, null, null, globalTransformation);
 
 
             int width = 0; int height = 0;
@@ -388,10 +388,10 @@ namespace TaskForce
             GraphicsDevice device = ScreenManager.GraphicsDevice;
             SpriteBatch spriteBatch = ScreenManager.SpriteBatch;
 
-            Matrix mamix = Matrix.CreateScale(new Vector3(1, 1, 0))
+            Matrix globalTransformation = Matrix.CreateScale(new Vector3(1, 1, 0))
                 * Matrix.CreateTranslation(0, 0, 0);
             spriteBatch.Begin(SpriteSortMode.BackToFront, BlendState.AlphaBlend, SamplerState.PointClamp,
-                null, null, null, mamix);
+                null, null, null, globalTransformation);
 
             spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(0, 0, spriteBatch.GraphicsDevice.Viewport.Width, spriteBatch.GraphicsDevice.Viewport.Height), new Rectangle(1, 1, 1, 1), Color.White * transitionAlpha * .85f);
 

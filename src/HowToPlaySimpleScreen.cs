@@ -81,14 +81,14 @@ namespace TaskForce
 			viewicon = new PlayerMoveIcon(content, new Vector2(0, 0), Global.playergamertag[3], (TaskForceMember)Global.playercharacter[3],LogicalGamerIndex.Four);
 			playermoveicons.Add(viewicon);
 
-			Random removethis = new Random();
+			Random rnd = new Random();
 
 			int max = Global.hinttext.Length;
 
 			// Stores a random hint index in a shared global, so other screens can read the chosen
 			// hint. Random.Next(n) returns a value from 0 up to n - 1, not including n. With an
 			// empty hint array, max - 1 is -1, and Next throws ArgumentOutOfRangeException.
-			Global.ShowHintNumber = removethis.Next(max - 1);
+			Global.ShowHintNumber = rnd.Next(max - 1);
 		}
 
 		private void ReturnToPauseGameMenuEntrySelected(object sender, PlayerIndexEventArgs e)

@@ -516,11 +516,11 @@ namespace TaskForce
 			spriteBatch.Begin(SpriteSortMode.Immediate, BlendState.AlphaBlend, SamplerState.PointClamp, null, null, null, transform);
 
 			// Calculate some info for positioning pages and arrows
-			int xposition = Global.ForcedTitleSafeAreaY * 2;
+			int barheight = Global.ForcedTitleSafeAreaY * 2;
 			// Falls back to 144 when no forced title-safe value has been set.
-			if (xposition == 0)
+			if (barheight == 0)
 			{
-				xposition = 144;
+				barheight = 144;
 			}
 
 			int x = 0;

@@ -271,20 +271,20 @@ namespace TaskForce
             // Defaults, used when the random value is 75 or more. Values below 25, 25 to 49 and 50
             // to 74 pick the three other options, so the default also covers everything from 75
             // up.
-            int funcolour = 116;
-            Color func2colour = Color.DarkSeaGreen;
+            int Spawntype = 116;
+            Color winterior = Color.DarkSeaGreen;
             int Rand = fightscene.GetRandom();
             if (Rand < 25)
             {
-                funcolour = 118;
+                Spawntype = 118;
             }
             else if (Rand < 50)
             {
-                funcolour = 125;
+                Spawntype = 125;
             }
             else if (Rand < 75)
             {
-                funcolour = 121;
+                Spawntype = 121;
             }
 
             
@@ -293,27 +293,27 @@ namespace TaskForce
                 Rand = fightscene.GetRandom();
                 if (Rand < 25)
                 {
-                    func2colour = Color.DarkSlateBlue;
+                    winterior = Color.DarkSlateBlue;
                 }
                 else if (Rand < 50)
                 {
-                    func2colour = Color.DarkSalmon;
+                    winterior = Color.DarkSalmon;
                 }
                 else if (Rand < 75)
                 {
-                    func2colour = Color.DarkTurquoise;
+                    winterior = Color.DarkTurquoise;
                 }
             
 
            
-            // Both backdrop halves take func2colour, so the whole backdrop shares one tint.
-            BackgroundImage obg = new BackgroundImage(fightscene, "interiors1", new Vector2(0f, 0f), new Rectangle(0, 0, 0, 0), new Rectangle(1345, 0, 320, 200), func2colour, 0f, new Vector2(0f, 0f), .75f, SpriteEffects.None, 9998);
+            // Both backdrop halves take winterior, so the whole backdrop shares one tint.
+            BackgroundImage obg = new BackgroundImage(fightscene, "interiors1", new Vector2(0f, 0f), new Rectangle(0, 0, 0, 0), new Rectangle(1345, 0, 320, 200), winterior, 0f, new Vector2(0f, 0f), .75f, SpriteEffects.None, 9998);
             fightscene.BackgroundImages.Add(obg);
 
             obg = new BackgroundImage(
                 fightscene, "interiors1",
                 new Vector2(0f + (104f), 0f),
-                new Rectangle(0, 0, 0, 0), new Rectangle(1345 + 200, 0, 320, 200), func2colour, 0f,
+                new Rectangle(0, 0, 0, 0), new Rectangle(1345 + 200, 0, 320, 200), winterior, 0f,
                 new Vector2(0f, 0f), .75f, SpriteEffects.None, 9998 + 0.1f);
             fightscene.BackgroundImages.Add(obg);
 
@@ -356,12 +356,12 @@ namespace TaskForce
 
 
             // Nine enemies in three columns at x 120, 140 and 160. In each column the rows sit at
-            // y 95, 100 and 115 (70 + 25, 30, 45). All share funcolour and start in waitforrange.
-            Person per3 = new Person(level, fightscene, new Vector2(120, fightscene.Boundaries[0].y + 25), funcolour, 1f, false, PersonState.waitforrange);
+            // y 95, 100 and 115 (70 + 25, 30, 45). All share Spawntype and start in waitforrange.
+            Person per3 = new Person(level, fightscene, new Vector2(120, fightscene.Boundaries[0].y + 25), Spawntype, 1f, false, PersonState.waitforrange);
 
-            Person per4 = new Person(level, fightscene, new Vector2(120, fightscene.Boundaries[0].y + 30), funcolour, 1f, false, PersonState.waitforrange);
+            Person per4 = new Person(level, fightscene, new Vector2(120, fightscene.Boundaries[0].y + 30), Spawntype, 1f, false, PersonState.waitforrange);
 
-            Person per5 = new Person(level, fightscene, new Vector2(120, fightscene.Boundaries[0].y + 45), funcolour, 1f, false, PersonState.waitforrange);
+            Person per5 = new Person(level, fightscene, new Vector2(120, fightscene.Boundaries[0].y + 45), Spawntype, 1f, false, PersonState.waitforrange);
 
             fightscene.Persons.Add(per3);
             fightscene.Persons.Add(per4);
@@ -372,11 +372,11 @@ namespace TaskForce
 
             // The variables are reused. Each Person is already in the list, so reassigning per3 to
             // per5 does not remove the earlier ones.
-            per3 = new Person(level, fightscene, new Vector2(140, fightscene.Boundaries[0].y + 25), funcolour, 1f, false, PersonState.waitforrange);
+            per3 = new Person(level, fightscene, new Vector2(140, fightscene.Boundaries[0].y + 25), Spawntype, 1f, false, PersonState.waitforrange);
 
-            per4 = new Person(level, fightscene, new Vector2(140, fightscene.Boundaries[0].y + 30), funcolour, 1f, false, PersonState.waitforrange);
+            per4 = new Person(level, fightscene, new Vector2(140, fightscene.Boundaries[0].y + 30), Spawntype, 1f, false, PersonState.waitforrange);
 
-            per5 = new Person(level, fightscene, new Vector2(140, fightscene.Boundaries[0].y + 45), funcolour, 1f, false, PersonState.waitforrange);
+            per5 = new Person(level, fightscene, new Vector2(140, fightscene.Boundaries[0].y + 45), Spawntype, 1f, false, PersonState.waitforrange);
 
              fightscene.Persons.Add(per3);
             fightscene.Persons.Add(per4);
@@ -384,11 +384,11 @@ namespace TaskForce
 
 
 
-            per3 = new Person(level, fightscene, new Vector2(160, fightscene.Boundaries[0].y + 25), funcolour, 1f, false, PersonState.waitforrange);
+            per3 = new Person(level, fightscene, new Vector2(160, fightscene.Boundaries[0].y + 25), Spawntype, 1f, false, PersonState.waitforrange);
 
-            per4 = new Person(level, fightscene, new Vector2(160, fightscene.Boundaries[0].y + 30), funcolour, 1f, false, PersonState.waitforrange);
+            per4 = new Person(level, fightscene, new Vector2(160, fightscene.Boundaries[0].y + 30), Spawntype, 1f, false, PersonState.waitforrange);
 
-            per5 = new Person(level, fightscene, new Vector2(160, fightscene.Boundaries[0].y + 45), funcolour, 1f, false, PersonState.waitforrange);
+            per5 = new Person(level, fightscene, new Vector2(160, fightscene.Boundaries[0].y + 45), Spawntype, 1f, false, PersonState.waitforrange);
 
              fightscene.Persons.Add(per3);
             fightscene.Persons.Add(per4);
@@ -444,20 +444,20 @@ namespace TaskForce
             fightscene.Backgroundzoom = 1f;
             fightscene.CameraOffsetY = 0;
 
-            int funcolour = 116;
-            Color func2colour = Color.DarkSeaGreen;
+            int Spawntype = 116;
+            Color winterior = Color.DarkSeaGreen;
             int Rand = fightscene.GetRandom();
             if (Rand < 25)
             {
-                funcolour = 118;
+                Spawntype = 118;
             }
             else if (Rand < 50)
             {
-                funcolour = 125;
+                Spawntype = 125;
             }
             else if (Rand < 75)
             {
-                funcolour = 121;
+                Spawntype = 121;
             }
 
 
@@ -466,26 +466,26 @@ namespace TaskForce
             Rand = fightscene.GetRandom();
             if (Rand < 25)
             {
-                func2colour = Color.DarkSlateBlue;
+                winterior = Color.DarkSlateBlue;
             }
             else if (Rand < 50)
             {
-                func2colour = Color.DarkSalmon;
+                winterior = Color.DarkSalmon;
             }
             else if (Rand < 75)
             {
-                func2colour = Color.DarkTurquoise;
+                winterior = Color.DarkTurquoise;
             }
 
 
 
-            BackgroundImage obg = new BackgroundImage(fightscene, "interiors1", new Vector2(0f, 0f), new Rectangle(0, 0, 0, 0), new Rectangle(1345, 0, 320, 200), func2colour, 0f, new Vector2(0f, 0f), .75f, SpriteEffects.None, 9998);
+            BackgroundImage obg = new BackgroundImage(fightscene, "interiors1", new Vector2(0f, 0f), new Rectangle(0, 0, 0, 0), new Rectangle(1345, 0, 320, 200), winterior, 0f, new Vector2(0f, 0f), .75f, SpriteEffects.None, 9998);
             fightscene.BackgroundImages.Add(obg);
 
             obg = new BackgroundImage(
                 fightscene, "interiors1",
                 new Vector2(0f + (104f), 0f),
-                new Rectangle(0, 0, 0, 0), new Rectangle(1345 + 200, 0, 320, 200), func2colour, 0f,
+                new Rectangle(0, 0, 0, 0), new Rectangle(1345 + 200, 0, 320, 200), winterior, 0f,
                 new Vector2(0f, 0f), .75f, SpriteEffects.None, 9998 + 0.1f);
             fightscene.BackgroundImages.Add(obg);
             // Crests 1, 3 and 4 at the same x 62, 92 and 122 slots as in the passage room.
@@ -525,24 +525,11 @@ namespace TaskForce
 
             // The same 3x3 enemy grid as the passage room: x 120, 140 and 160, with rows at y 95,
             // 100 and 115.
-            Person per3 = new Person(level, fightscene, new Vector2(120, fightscene.Boundaries[0].y + 25), funcolour, 1f, false, PersonState.waitforrange);
+            Person per3 = new Person(level, fightscene, new Vector2(120, fightscene.Boundaries[0].y + 25), Spawntype, 1f, false, PersonState.waitforrange);
 
-            Person per4 = new Person(level, fightscene, new Vector2(120, fightscene.Boundaries[0].y + 30), funcolour, 1f, false, PersonState.waitforrange);
+            Person per4 = new Person(level, fightscene, new Vector2(120, fightscene.Boundaries[0].y + 30), Spawntype, 1f, false, PersonState.waitforrange);
 
-            Person per5 = new Person(level, fightscene, new Vector2(120, fightscene.Boundaries[0].y + 45), funcolour, 1f, false, PersonState.waitforrange);
-
-            fightscene.Persons.Add(per3);
-            fightscene.Persons.Add(per4);
-            fightscene.Persons.Add(per5);
-
-
-
-
-            per3 = new Person(level, fightscene, new Vector2(140, fightscene.Boundaries[0].y + 25), funcolour, 1f, false, PersonState.waitforrange);
-
-            per4 = new Person(level, fightscene, new Vector2(140, fightscene.Boundaries[0].y + 30), funcolour, 1f, false, PersonState.waitforrange);
-
-            per5 = new Person(level, fightscene, new Vector2(140, fightscene.Boundaries[0].y + 45), funcolour, 1f, false, PersonState.waitforrange);
+            Person per5 = new Person(level, fightscene, new Vector2(120, fightscene.Boundaries[0].y + 45), Spawntype, 1f, false, PersonState.waitforrange);
 
             fightscene.Persons.Add(per3);
             fightscene.Persons.Add(per4);
@@ -550,11 +537,24 @@ namespace TaskForce
 
 
 
-            per3 = new Person(level, fightscene, new Vector2(160, fightscene.Boundaries[0].y + 25), funcolour, 1f, false, PersonState.waitforrange);
 
-            per4 = new Person(level, fightscene, new Vector2(160, fightscene.Boundaries[0].y + 30), funcolour, 1f, false, PersonState.waitforrange);
+            per3 = new Person(level, fightscene, new Vector2(140, fightscene.Boundaries[0].y + 25), Spawntype, 1f, false, PersonState.waitforrange);
 
-            per5 = new Person(level, fightscene, new Vector2(160, fightscene.Boundaries[0].y + 45), funcolour, 1f, false, PersonState.waitforrange);
+            per4 = new Person(level, fightscene, new Vector2(140, fightscene.Boundaries[0].y + 30), Spawntype, 1f, false, PersonState.waitforrange);
+
+            per5 = new Person(level, fightscene, new Vector2(140, fightscene.Boundaries[0].y + 45), Spawntype, 1f, false, PersonState.waitforrange);
+
+            fightscene.Persons.Add(per3);
+            fightscene.Persons.Add(per4);
+            fightscene.Persons.Add(per5);
+
+
+
+            per3 = new Person(level, fightscene, new Vector2(160, fightscene.Boundaries[0].y + 25), Spawntype, 1f, false, PersonState.waitforrange);
+
+            per4 = new Person(level, fightscene, new Vector2(160, fightscene.Boundaries[0].y + 30), Spawntype, 1f, false, PersonState.waitforrange);
+
+            per5 = new Person(level, fightscene, new Vector2(160, fightscene.Boundaries[0].y + 45), Spawntype, 1f, false, PersonState.waitforrange);
 
             fightscene.Persons.Add(per3);
             fightscene.Persons.Add(per4);

@@ -116,25 +116,25 @@ namespace TaskForce
             fightscene.Boundaries.Add(boundary5);
 
             //populate level
-            int gereg = 172;
-            int bodeg = 80;
-            int ew_sec = 78;
-            int sok = 174;
+            int kkkmembertype = (int)PersonType.KKKMember;
+            int skinheadtype = (int)PersonType.AverageSkinhead;
+            int fatnazitype = (int)PersonType.FatNazi;
+            int bosstype = (int)PersonType.NaziBoss;
             // Entry point 0 is the left start with the full enemy run. Any other value starts near
             // the boss.
             if (fightscene.EntryPoint == 0)
             {
                 #region left start
-                Person person = new Person(level, fightscene, new Vector2(320, fightscene.Boundaries[0].y + 25), gereg);
-                Person person2 = new Person(level, fightscene, new Vector2(370, fightscene.Boundaries[0].y + 30), gereg);
-                Person person3 = new Person(level, fightscene, new Vector2(350, fightscene.Boundaries[0].y + 45), gereg);
+                Person person = new Person(level, fightscene, new Vector2(320, fightscene.Boundaries[0].y + 25), kkkmembertype);
+                Person person2 = new Person(level, fightscene, new Vector2(370, fightscene.Boundaries[0].y + 30), kkkmembertype);
+                Person person3 = new Person(level, fightscene, new Vector2(350, fightscene.Boundaries[0].y + 45), kkkmembertype);
                 fightscene.Persons.Add(person);
                 fightscene.Persons.Add(person2);
                 fightscene.Persons.Add(person3);
 
-                person = new Person(level, fightscene, new Vector2(370, fightscene.Boundaries[0].y + 25), bodeg);
-                person2 = new Person(level, fightscene, new Vector2(390, fightscene.Boundaries[0].y + 30), bodeg);
-                person3 = new Person(level, fightscene, new Vector2(370, fightscene.Boundaries[0].y + 45), bodeg);
+                person = new Person(level, fightscene, new Vector2(370, fightscene.Boundaries[0].y + 25), skinheadtype);
+                person2 = new Person(level, fightscene, new Vector2(390, fightscene.Boundaries[0].y + 30), skinheadtype);
+                person3 = new Person(level, fightscene, new Vector2(370, fightscene.Boundaries[0].y + 45), skinheadtype);
                 fightscene.Persons.Add(person);
                 fightscene.Persons.Add(person2);
                 fightscene.Persons.Add(person3);
@@ -144,54 +144,54 @@ namespace TaskForce
                 Person person4 = new Person(level, fightscene, new Vector2(560, fightscene.Boundaries[0].y + 25), 136, 749, false, PersonState.waitforrange);
                 fightscene.Persons.Add(person4);
 
-                person = new Person(level, fightscene, new Vector2(700, fightscene.Boundaries[0].y + 15), gereg, 749, false, PersonState.waitforrange);
-                person2 = new Person(level, fightscene, new Vector2(720, fightscene.Boundaries[0].y + 30), gereg, 749, false, PersonState.waitforrange);
-                person3 = new Person(level, fightscene, new Vector2(700, fightscene.Boundaries[0].y + 45), gereg, 749, false, PersonState.waitforrange);
+                person = new Person(level, fightscene, new Vector2(700, fightscene.Boundaries[0].y + 15), kkkmembertype, 749, false, PersonState.waitforrange);
+                person2 = new Person(level, fightscene, new Vector2(720, fightscene.Boundaries[0].y + 30), kkkmembertype, 749, false, PersonState.waitforrange);
+                person3 = new Person(level, fightscene, new Vector2(700, fightscene.Boundaries[0].y + 45), kkkmembertype, 749, false, PersonState.waitforrange);
                 fightscene.Persons.Add(person);
                 fightscene.Persons.Add(person2);
                 fightscene.Persons.Add(person3);
 
                 // Negative x places this group behind the left entry point.
-                person = new Person(level, fightscene, new Vector2(-400, fightscene.Boundaries[0].y + 15), gereg, 1049, false, PersonState.waitforrange);
-                person2 = new Person(level, fightscene, new Vector2(-420, fightscene.Boundaries[0].y + 30), gereg, 1049, false, PersonState.waitforrange);
-                person3 = new Person(level, fightscene, new Vector2(-400, fightscene.Boundaries[0].y + 50), gereg, 1049, false, PersonState.waitforrange);
+                person = new Person(level, fightscene, new Vector2(-400, fightscene.Boundaries[0].y + 15), kkkmembertype, 1049, false, PersonState.waitforrange);
+                person2 = new Person(level, fightscene, new Vector2(-420, fightscene.Boundaries[0].y + 30), kkkmembertype, 1049, false, PersonState.waitforrange);
+                person3 = new Person(level, fightscene, new Vector2(-400, fightscene.Boundaries[0].y + 50), kkkmembertype, 1049, false, PersonState.waitforrange);
                 fightscene.Persons.Add(person);
                 fightscene.Persons.Add(person2);
                 fightscene.Persons.Add(person3);
 
-                person = new Person(level, fightscene, new Vector2(950, fightscene.Boundaries[0].y + 15), ew_sec, 1049, false, PersonState.waitforrange);
-                person2 = new Person(level, fightscene, new Vector2(910, fightscene.Boundaries[0].y + 30), ew_sec, 1049, false, PersonState.waitforrange);
-                person3 = new Person(level, fightscene, new Vector2(925, fightscene.Boundaries[0].y + 15), ew_sec, 1049, false, PersonState.waitforrange);
+                person = new Person(level, fightscene, new Vector2(950, fightscene.Boundaries[0].y + 15), fatnazitype, 1049, false, PersonState.waitforrange);
+                person2 = new Person(level, fightscene, new Vector2(910, fightscene.Boundaries[0].y + 30), fatnazitype, 1049, false, PersonState.waitforrange);
+                person3 = new Person(level, fightscene, new Vector2(925, fightscene.Boundaries[0].y + 15), fatnazitype, 1049, false, PersonState.waitforrange);
                 fightscene.Persons.Add(person);
                 fightscene.Persons.Add(person2);
                 fightscene.Persons.Add(person3);
 
-                person = new Person(level, fightscene, new Vector2(900, fightscene.Boundaries[0].y + 15), bodeg, 1049, false, PersonState.waitforrange);
-                person2 = new Person(level, fightscene, new Vector2(850, fightscene.Boundaries[0].y + 30), bodeg, 1049, false, PersonState.waitforrange);
-                person3 = new Person(level, fightscene, new Vector2(875, fightscene.Boundaries[0].y + 45), bodeg, 1049, false, PersonState.waitforrange);
+                person = new Person(level, fightscene, new Vector2(900, fightscene.Boundaries[0].y + 15), skinheadtype, 1049, false, PersonState.waitforrange);
+                person2 = new Person(level, fightscene, new Vector2(850, fightscene.Boundaries[0].y + 30), skinheadtype, 1049, false, PersonState.waitforrange);
+                person3 = new Person(level, fightscene, new Vector2(875, fightscene.Boundaries[0].y + 45), skinheadtype, 1049, false, PersonState.waitforrange);
                 fightscene.Persons.Add(person);
                 fightscene.Persons.Add(person2);
                 fightscene.Persons.Add(person3);
 
-                person = new Person(level, fightscene, new Vector2(1100, fightscene.Boundaries[0].y + 25), ew_sec, 1199, false, PersonState.waitforrange);
-                person2 = new Person(level, fightscene, new Vector2(1150, fightscene.Boundaries[0].y + 30), ew_sec, 1199, false, PersonState.waitforrange);
-                person3 = new Person(level, fightscene, new Vector2(1125, fightscene.Boundaries[0].y + 45), ew_sec, 1199, false, PersonState.waitforrange);
+                person = new Person(level, fightscene, new Vector2(1100, fightscene.Boundaries[0].y + 25), fatnazitype, 1199, false, PersonState.waitforrange);
+                person2 = new Person(level, fightscene, new Vector2(1150, fightscene.Boundaries[0].y + 30), fatnazitype, 1199, false, PersonState.waitforrange);
+                person3 = new Person(level, fightscene, new Vector2(1125, fightscene.Boundaries[0].y + 45), fatnazitype, 1199, false, PersonState.waitforrange);
                 fightscene.Persons.Add(person);
                 fightscene.Persons.Add(person2);
                 fightscene.Persons.Add(person3);
 
-                person = new Person(level, fightscene, new Vector2(1170, fightscene.Boundaries[0].y + 15), ew_sec, 1199, false, PersonState.waitforrange);
+                person = new Person(level, fightscene, new Vector2(1170, fightscene.Boundaries[0].y + 15), fatnazitype, 1199, false, PersonState.waitforrange);
                 fightscene.Persons.Add(person);
                 #endregion
                 #region right start
                 // The right-start group is also placed on a left entry, so the boss fight happens
                 // in both branches. Only the checkpoints and cutscenes differ.
-                person = new Person(level, fightscene, new Vector2(1430, fightscene.Boundaries[0].y + 25), ew_sec, 1449, false, PersonState.waitforrange);
-                person3 = new Person(level, fightscene, new Vector2(1430, fightscene.Boundaries[0].y + 45), ew_sec, 1449, false, PersonState.waitforrange);
+                person = new Person(level, fightscene, new Vector2(1430, fightscene.Boundaries[0].y + 25), fatnazitype, 1449, false, PersonState.waitforrange);
+                person3 = new Person(level, fightscene, new Vector2(1430, fightscene.Boundaries[0].y + 45), fatnazitype, 1449, false, PersonState.waitforrange);
                 fightscene.Persons.Add(person);
                 fightscene.Persons.Add(person3);
 
-                Person person5 = new Person(level, fightscene, new Vector2(1400, fightscene.Boundaries[0].y + 25), sok, 1449, true);
+                Person person5 = new Person(level, fightscene, new Vector2(1400, fightscene.Boundaries[0].y + 25), bosstype, 1449, true);
                 fightscene.Persons.Add(person5);
                 // The boss is registered by name. With BossCompletesLevel false, the level is left
                 // through the door rather than by this kill.
@@ -272,12 +272,12 @@ namespace TaskForce
                 // Same boss group as the right start inside the left-entry branch, but the boss
                 // variable here is person2. The cutscene events below must refer to it under that
                 // name.
-                Person person = new Person(level, fightscene, new Vector2(1430, fightscene.Boundaries[0].y + 25), ew_sec, 1449, false, PersonState.waitforrange);
-                Person person3 = new Person(level, fightscene, new Vector2(1430, fightscene.Boundaries[0].y + 45), ew_sec, 1449, false, PersonState.waitforrange);
+                Person person = new Person(level, fightscene, new Vector2(1430, fightscene.Boundaries[0].y + 25), fatnazitype, 1449, false, PersonState.waitforrange);
+                Person person3 = new Person(level, fightscene, new Vector2(1430, fightscene.Boundaries[0].y + 45), fatnazitype, 1449, false, PersonState.waitforrange);
                 fightscene.Persons.Add(person);
                 fightscene.Persons.Add(person3);
 
-                Person person2 = new Person(level, fightscene, new Vector2(1400, fightscene.Boundaries[0].y + 25), sok, 1449, true);
+                Person person2 = new Person(level, fightscene, new Vector2(1400, fightscene.Boundaries[0].y + 25), bosstype, 1449, true);
                 fightscene.Persons.Add(person2);
                 fightscene.BossName = person2.Name;
 

@@ -51,7 +51,7 @@ namespace TaskForce
 
             // The random offsets are not seeded, so the clutter lands in a different place on
             // every load.
-            System.Random ggg = new Random();
+            System.Random rnd = new Random();
             // This gives twelve columns, at i = 100 through 1750. Because j starts at 135 and its
             // step of 100 passes 200, the inner loop runs only once, giving a single row at j =
             // 135.
@@ -61,7 +61,7 @@ namespace TaskForce
                 {
                     // The value of extra runs from 1 to 20. It shifts the whole cluster by the
                     // same amount, so the six objects keep their shape relative to each other.
-                    int extra = ggg.Next(20) + 1;
+                    int extra = rnd.Next(20) + 1;
                     // The fractional parts, 0.1 through 0.6, keep the six y values in a cluster
                     // distinct even when extra makes their whole-number parts equal.
                     fightscene.AddObject(new Vector2(i, j + extra + 0.1f), 4);
@@ -160,14 +160,14 @@ namespace TaskForce
                 fightscene.BackgroundImages.Add(new BackgroundImage(fightscene, "Graphics/Backgrounds/Stock/stripe1", new Vector2(i, 146), new Rectangle(0, 0, 0, 0), new Rectangle(0, 0, 234, 6), Color.White, 0, new Vector2(0, 0), 0.75f, SpriteEffects.None, 9999.1f));
             }
 
-            System.Random ggg = new Random();
+            System.Random rnd = new Random();
             // This gives twelve columns, at i = 25 through 1675, with one row at j = 130. Here
             // extra runs only from 1 to 10, so the clutter spreads less than on the first stage.
             for (float i = 25; i < 1800; i += 150)
             {
                 for (float j = 130; j < 200; j += 100)
                 {
-                    int extra = ggg.Next(10) + 1;
+                    int extra = rnd.Next(10) + 1;
                     fightscene.AddObject(new Vector2(i, j + extra + 0.1f), 4);
                     fightscene.AddObject(new Vector2(i + 20 + extra, j + 20 + extra + 0.2f), 3);
                     fightscene.AddObject(new Vector2(i - (25 + extra), j + 10 - extra + 0.3f), 5);

@@ -155,7 +155,7 @@ namespace TaskForce
 
 
             PersonType thugtype = PersonType.Thug;
-            PersonType bussincrazy = PersonType.ThugWithWeapon;
+            PersonType armedthugtype = PersonType.ThugWithWeapon;
             PersonType tougherthugtype = PersonType.ThugTougher;
 
             Person p4;
@@ -194,9 +194,9 @@ namespace TaskForce
             }
 
             //Place more persons
-            p = new Person(level, fightscene, new Vector2(860, fightscene.Boundaries[0].y + 15), (int)bussincrazy, 999, false);
-            p2 = new Person(level, fightscene, new Vector2(920, fightscene.Boundaries[0].y + 30), (int)bussincrazy, 999, false);
-            p3 = new Person(level, fightscene, new Vector2(870, fightscene.Boundaries[0].y + 30), (int)bussincrazy, 999, false);
+            p = new Person(level, fightscene, new Vector2(860, fightscene.Boundaries[0].y + 15), (int)armedthugtype, 999, false);
+            p2 = new Person(level, fightscene, new Vector2(920, fightscene.Boundaries[0].y + 30), (int)armedthugtype, 999, false);
+            p3 = new Person(level, fightscene, new Vector2(870, fightscene.Boundaries[0].y + 30), (int)armedthugtype, 999, false);
 
             fightscene.Persons.Add(p);
             fightscene.Persons.Add(p2);
@@ -215,7 +215,7 @@ namespace TaskForce
 
             //Place boss team
             p = new Person(level, fightscene, new Vector2(1030, fightscene.Boundaries[0].y + 15), (int)thugtype, 1199, false);
-            p2 = new Person(level, fightscene, new Vector2(1050, fightscene.Boundaries[0].y + 30), (int)bussincrazy, 1199, false);
+            p2 = new Person(level, fightscene, new Vector2(1050, fightscene.Boundaries[0].y + 30), (int)armedthugtype, 1199, false);
             p3 = new Person(level, fightscene, new Vector2(1060, fightscene.Boundaries[0].y + 25), (int)tougherthugtype, 1199, false);
 
             fightscene.Persons.Add(p);

@@ -212,7 +212,7 @@ namespace TaskForce
             // PointClamp keeps the 4x-scaled icons sharp.
             spriteBatch.Begin(SpriteSortMode.Immediate, BlendState.AlphaBlend, SamplerState.PointClamp, null, null, null, globalTransformation);
 
-            int tooth = Global.ForcedTitleSafeAreaY * 2; if (tooth == 0) tooth = 144;
+            int barheight = Global.ForcedTitleSafeAreaY * 2; if (barheight == 0) barheight = 144;
             // Scaling black by TransitionAlpha darkens the whole viewport more as the screen
             // transitions in.
             spriteBatch.Draw(backgroundTexture, new Rectangle(0, 0, spriteBatch.GraphicsDevice.Viewport.Width, spriteBatch.GraphicsDevice.Viewport.Height), Color.Black * TransitionAlpha);

@@ -290,8 +290,8 @@ namespace TaskForce
                 {
                     // This uses a fresh System.Random seeded from the clock, not the scene's
                     // GetRandom, so this choice is outside the scene's random sequence.
-                    Random GenPar = new Random();
-                    int randompar = GenPar.Next(100);
+                    Random rnd = new Random();
+                    int randompar = rnd.Next(100);
                     if (randompar < 50)
                     {
                         hurtanimationcurrent = hurtanimation1;

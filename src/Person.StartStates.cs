@@ -666,9 +666,9 @@ namespace TaskForce
 
             // Uses its own Random instead of the scene's GetRandom, so snipe offsets do not follow
             // the scene's random sequence.
-            Random non = new Random();
-            int offsetrand = non.Next(100);
-            int sidenrand = non.Next(100);
+            Random rnd = new Random();
+            int offsetrand = rnd.Next(100);
+            int sidenrand = rnd.Next(100);
 
             // Thirds: vertical offset of -10, 0 or 10.
             if (offsetrand < 33)
