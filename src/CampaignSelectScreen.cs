@@ -339,8 +339,7 @@ namespace TaskForce
                 }
                 output = output + word + ' ';
             }           
-            String final = newOutput + output;
-            return final;
+            return newOutput + output;
         }
 
 

@@ -542,9 +542,7 @@ namespace TaskForce
             // add the last line to the return string
             returnString = returnString + line;
 
-            string finalstring = returnString;
-
-            return finalstring;
+            return returnString;
         }
 
         void ChooseRandomMilkmanText()

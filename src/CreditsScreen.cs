@@ -304,9 +304,7 @@ namespace TaskForce
 
             returnString = returnString + line;
 
-            string s1 = returnString;
-
-            return s1;
+            return returnString;
         }
         
 		/// <summary>

@@ -557,8 +557,8 @@ namespace TaskForce
                 {
                     characterstodisplay++;
 
-                    Random RStep1 = new Random();
-                    int step1 = RStep1.Next(5);
+                    Random rnd = new Random();
+                    int step1 = rnd.Next(5);
                     // Each typed character plays one of the first five click sounds, picked at
                     // random, at a low volume.
                     ScreenManager.PlaySound(ScreenManager.clicksounds[step1], (.025f * Global.SoundEffectsVolume), 0f, 0f, false, false, false, false);                    
@@ -667,9 +667,7 @@ namespace TaskForce
                 }
                 s += sub + ' ';
             }
-            string asd = Out + s;            
-            string asdxx = asd.Substring(0, characterstodisplay);
-            return asdxx;
+            return (Out + s).Substring(0, characterstodisplay);
         }
 
         private void DrawBoardRoom(GameTime gameTime, SpriteBatch spriteBatch, Vector2 position){

@@ -55,8 +55,7 @@ namespace TaskForce
 			holdinga =true;
             KeyBoardOnly = false;
 			vigilanteDiaryMenuEntry = new MenuEntry("VIGILANTE DIARY");
-			string hmm =( "ACHIEVEMENT CARD ALBUM");
-			cardalbumMenuEntry = new MenuEntry (hmm);
+			cardalbumMenuEntry = new MenuEntry("ACHIEVEMENT CARD ALBUM");
 			howtoplayGameMenuEntry = new MenuEntry("HOW TO PLAY");
 			keybindingsGameMenuEntry = new MenuEntry("KEYBOARD SETUP");
 			progressMenuEntry = new MenuEntry("RESET GAME PROGRESS");
