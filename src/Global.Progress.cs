@@ -106,29 +106,29 @@ namespace TaskForce
                             {
                                 playerglobals[0].EnemyKillMethod[l] = int.Parse(streamreader.ReadLine());
                             }
-                            for (int num7 = 0; num7 < 50; num7++)
+                            for (int i = 0; i < 50; i++)
                             {
-                                playerglobals[0].PerkPoints[num7] = int.Parse(streamreader.ReadLine());
+                                playerglobals[0].PerkPoints[i] = int.Parse(streamreader.ReadLine());
                             }
                             // The perk grids follow the same row order, with 60 entries per
                             // character, giving 50 * 60 = 3000 lines for each grid.
-                            for (int num8 = 0; num8 < 50; num8++)
+                            for (int i = 0; i < 50; i++)
                             {
-                                for (int num9 = 0; num9 < 60; num9++)
+                                for (int j = 0; j < 60; j++)
                                 {
-                                    playerglobals[0].PerksUnlocked[num8, num9] = int.Parse(streamreader.ReadLine());
+                                    playerglobals[0].PerksUnlocked[i, j] = int.Parse(streamreader.ReadLine());
                                 }
                             }
-                            for (int num10 = 0; num10 < 50; num10++)
+                            for (int i = 0; i < 50; i++)
                             {
-                                for (int num11 = 0; num11 < 60; num11++)
+                                for (int j = 0; j < 60; j++)
                                 {
-                                    playerglobals[0].PerksHidden[num10, num11] = int.Parse(streamreader.ReadLine());
+                                    playerglobals[0].PerksHidden[i, j] = int.Parse(streamreader.ReadLine());
                                 }
                             }
-                            for (int num12 = 0; num12 < 200; num12++)
+                            for (int i = 0; i < 200; i++)
                             {
-                                playerglobals[0].MissFistPunchersFreed[num12] = int.Parse(streamreader.ReadLine());
+                                playerglobals[0].MissFistPunchersFreed[i] = int.Parse(streamreader.ReadLine());
                             }
                             // Single counters sit between the arrays, so each one takes exactly
                             // one line at this position.
@@ -136,23 +136,23 @@ namespace TaskForce
                             playerglobals[0].EnemiesConverted = int.Parse(streamreader.ReadLine());
                             // Per-character death, combo and card counters use 20 slots, not the
                             // 50 used by the arrays above.
-                            for (int num13 = 0; num13 < 20; num13++)
+                            for (int i = 0; i < 20; i++)
                             {
-                                playerglobals[0].PlayerDeathsByCharacter[num13] = int.Parse(streamreader.ReadLine());
+                                playerglobals[0].PlayerDeathsByCharacter[i] = int.Parse(streamreader.ReadLine());
                             }
                             playerglobals[0].PlayerContinues = int.Parse(streamreader.ReadLine());
                             playerglobals[0].TotalSecondsPlayed = int.Parse(streamreader.ReadLine());
-                            for (int num14 = 0; num14 < 20; num14++)
+                            for (int i = 0; i < 20; i++)
                             {
-                                playerglobals[0].BestComboByCharacter[num14] = int.Parse(streamreader.ReadLine());
+                                playerglobals[0].BestComboByCharacter[i] = int.Parse(streamreader.ReadLine());
                             }
-                            for (int num15 = 0; num15 < 20; num15++)
+                            for (int i = 0; i < 20; i++)
                             {
-                                playerglobals[0].ExtraCardCounters[num15] = int.Parse(streamreader.ReadLine());
+                                playerglobals[0].ExtraCardCounters[i] = int.Parse(streamreader.ReadLine());
                             }
-                            for (int num16 = 0; num16 < 100; num16++)
+                            for (int i = 0; i < 100; i++)
                             {
-                                playerglobals[0].StuffWeForgot[num16] = int.Parse(streamreader.ReadLine());
+                                playerglobals[0].StuffWeForgot[i] = int.Parse(streamreader.ReadLine());
                             }
                             // Best times are optional trailing blocks. A file that ends here
                             // leaves all single-player times at zero instead of throwing. The
@@ -160,16 +160,16 @@ namespace TaskForce
                             // through it still throws.
                             if (streamreader.EndOfStream)
                             {
-                                for (int num17 = 0; num17 < 200; num17++)
+                                for (int i = 0; i < 200; i++)
                                 {
-                                    playerglobals[0].LevelBestTimesSP[num17] = 0;
+                                    playerglobals[0].LevelBestTimesSP[i] = 0;
                                 }
                             }
                             else
                             {
-                                for (int num18 = 0; num18 < 200; num18++)
+                                for (int i = 0; i < 200; i++)
                                 {
-                                    playerglobals[0].LevelBestTimesSP[num18] = int.Parse(streamreader.ReadLine());
+                                    playerglobals[0].LevelBestTimesSP[i] = int.Parse(streamreader.ReadLine());
                                 }
                             }
                             // The multiplayer times are checked separately, so a file that has
@@ -177,16 +177,16 @@ namespace TaskForce
                             // to zero.
                             if (streamreader.EndOfStream)
                             {
-                                for (int num19 = 0; num19 < 200; num19++)
+                                for (int i = 0; i < 200; i++)
                                 {
-                                    playerglobals[0].LevelBestTimesMP[num19] = 0;
+                                    playerglobals[0].LevelBestTimesMP[i] = 0;
                                 }
                             }
                             else
                             {
-                                for (int num20 = 0; num20 < 200; num20++)
+                                for (int i = 0; i < 200; i++)
                                 {
-                                    playerglobals[0].LevelBestTimesMP[num20] = int.Parse(streamreader.ReadLine());
+                                    playerglobals[0].LevelBestTimesMP[i] = int.Parse(streamreader.ReadLine());
                                 }
                             }
                         }
@@ -280,74 +280,74 @@ namespace TaskForce
                             {
                                 playerglobals[1].EnemyKillMethod[l] = int.Parse(streamreader.ReadLine());
                             }
-                            for (int num7 = 0; num7 < 50; num7++)
+                            for (int i = 0; i < 50; i++)
                             {
-                                playerglobals[1].PerkPoints[num7] = int.Parse(streamreader.ReadLine());
+                                playerglobals[1].PerkPoints[i] = int.Parse(streamreader.ReadLine());
                             }
-                            for (int num8 = 0; num8 < 50; num8++)
+                            for (int i = 0; i < 50; i++)
                             {
-                                for (int num9 = 0; num9 < 60; num9++)
+                                for (int j = 0; j < 60; j++)
                                 {
-                                    playerglobals[1].PerksUnlocked[num8, num9] = int.Parse(streamreader.ReadLine());
+                                    playerglobals[1].PerksUnlocked[i, j] = int.Parse(streamreader.ReadLine());
                                 }
                             }
-                            for (int num10 = 0; num10 < 50; num10++)
+                            for (int i = 0; i < 50; i++)
                             {
-                                for (int num11 = 0; num11 < 60; num11++)
+                                for (int j = 0; j < 60; j++)
                                 {
-                                    playerglobals[1].PerksHidden[num10, num11] = int.Parse(streamreader.ReadLine());
+                                    playerglobals[1].PerksHidden[i, j] = int.Parse(streamreader.ReadLine());
                                 }
                             }
-                            for (int num12 = 0; num12 < 200; num12++)
+                            for (int i = 0; i < 200; i++)
                             {
-                                playerglobals[1].MissFistPunchersFreed[num12] = int.Parse(streamreader.ReadLine());
+                                playerglobals[1].MissFistPunchersFreed[i] = int.Parse(streamreader.ReadLine());
                             }
                             playerglobals[1].GunsConfiscated = int.Parse(streamreader.ReadLine());
                             playerglobals[1].EnemiesConverted = int.Parse(streamreader.ReadLine());
-                            for (int num13 = 0; num13 < 20; num13++)
+                            for (int i = 0; i < 20; i++)
                             {
-                                playerglobals[1].PlayerDeathsByCharacter[num13] = int.Parse(streamreader.ReadLine());
+                                playerglobals[1].PlayerDeathsByCharacter[i] = int.Parse(streamreader.ReadLine());
                             }
                             playerglobals[1].PlayerContinues = int.Parse(streamreader.ReadLine());
                             playerglobals[1].TotalSecondsPlayed = int.Parse(streamreader.ReadLine());
-                            for (int num14 = 0; num14 < 20; num14++)
+                            for (int i = 0; i < 20; i++)
                             {
-                                playerglobals[1].BestComboByCharacter[num14] = int.Parse(streamreader.ReadLine());
+                                playerglobals[1].BestComboByCharacter[i] = int.Parse(streamreader.ReadLine());
                             }
-                            for (int num15 = 0; num15 < 20; num15++)
+                            for (int i = 0; i < 20; i++)
                             {
-                                playerglobals[1].ExtraCardCounters[num15] = int.Parse(streamreader.ReadLine());
+                                playerglobals[1].ExtraCardCounters[i] = int.Parse(streamreader.ReadLine());
                             }
-                            for (int num16 = 0; num16 < 100; num16++)
+                            for (int i = 0; i < 100; i++)
                             {
-                                playerglobals[1].StuffWeForgot[num16] = int.Parse(streamreader.ReadLine());
+                                playerglobals[1].StuffWeForgot[i] = int.Parse(streamreader.ReadLine());
                             }
                             if (streamreader.EndOfStream)
                             {
-                                for (int num17 = 0; num17 < 200; num17++)
+                                for (int i = 0; i < 200; i++)
                                 {
-                                    playerglobals[1].LevelBestTimesSP[num17] = 0;
+                                    playerglobals[1].LevelBestTimesSP[i] = 0;
                                 }
                             }
                             else
                             {
-                                for (int num18 = 0; num18 < 200; num18++)
+                                for (int i = 0; i < 200; i++)
                                 {
-                                    playerglobals[1].LevelBestTimesSP[num18] = int.Parse(streamreader.ReadLine());
+                                    playerglobals[1].LevelBestTimesSP[i] = int.Parse(streamreader.ReadLine());
                                 }
                             }
                             if (streamreader.EndOfStream)
                             {
-                                for (int num19 = 0; num19 < 200; num19++)
+                                for (int i = 0; i < 200; i++)
                                 {
-                                    playerglobals[1].LevelBestTimesMP[num19] = 0;
+                                    playerglobals[1].LevelBestTimesMP[i] = 0;
                                 }
                             }
                             else
                             {
-                                for (int num20 = 0; num20 < 200; num20++)
+                                for (int i = 0; i < 200; i++)
                                 {
-                                    playerglobals[1].LevelBestTimesMP[num20] = int.Parse(streamreader.ReadLine());
+                                    playerglobals[1].LevelBestTimesMP[i] = int.Parse(streamreader.ReadLine());
                                 }
                             }
                         }
@@ -438,74 +438,74 @@ namespace TaskForce
                             {
                                 playerglobals[2].EnemyKillMethod[l] = int.Parse(streamreader.ReadLine());
                             }
-                            for (int num7 = 0; num7 < 50; num7++)
+                            for (int i = 0; i < 50; i++)
                             {
-                                playerglobals[2].PerkPoints[num7] = int.Parse(streamreader.ReadLine());
+                                playerglobals[2].PerkPoints[i] = int.Parse(streamreader.ReadLine());
                             }
-                            for (int num8 = 0; num8 < 50; num8++)
+                            for (int i = 0; i < 50; i++)
                             {
-                                for (int num9 = 0; num9 < 60; num9++)
+                                for (int j = 0; j < 60; j++)
                                 {
-                                    playerglobals[2].PerksUnlocked[num8, num9] = int.Parse(streamreader.ReadLine());
+                                    playerglobals[2].PerksUnlocked[i, j] = int.Parse(streamreader.ReadLine());
                                 }
                             }
-                            for (int num10 = 0; num10 < 50; num10++)
+                            for (int i = 0; i < 50; i++)
                             {
-                                for (int num11 = 0; num11 < 60; num11++)
+                                for (int j = 0; j < 60; j++)
                                 {
-                                    playerglobals[2].PerksHidden[num10, num11] = int.Parse(streamreader.ReadLine());
+                                    playerglobals[2].PerksHidden[i, j] = int.Parse(streamreader.ReadLine());
                                 }
                             }
-                            for (int num12 = 0; num12 < 200; num12++)
+                            for (int i = 0; i < 200; i++)
                             {
-                                playerglobals[2].MissFistPunchersFreed[num12] = int.Parse(streamreader.ReadLine());
+                                playerglobals[2].MissFistPunchersFreed[i] = int.Parse(streamreader.ReadLine());
                             }
                             playerglobals[2].GunsConfiscated = int.Parse(streamreader.ReadLine());
                             playerglobals[2].EnemiesConverted = int.Parse(streamreader.ReadLine());
-                            for (int num13 = 0; num13 < 20; num13++)
+                            for (int i = 0; i < 20; i++)
                             {
-                                playerglobals[2].PlayerDeathsByCharacter[num13] = int.Parse(streamreader.ReadLine());
+                                playerglobals[2].PlayerDeathsByCharacter[i] = int.Parse(streamreader.ReadLine());
                             }
                             playerglobals[2].PlayerContinues = int.Parse(streamreader.ReadLine());
                             playerglobals[2].TotalSecondsPlayed = int.Parse(streamreader.ReadLine());
-                            for (int num14 = 0; num14 < 20; num14++)
+                            for (int i = 0; i < 20; i++)
                             {
-                                playerglobals[2].BestComboByCharacter[num14] = int.Parse(streamreader.ReadLine());
+                                playerglobals[2].BestComboByCharacter[i] = int.Parse(streamreader.ReadLine());
                             }
-                            for (int num15 = 0; num15 < 20; num15++)
+                            for (int i = 0; i < 20; i++)
                             {
-                                playerglobals[2].ExtraCardCounters[num15] = int.Parse(streamreader.ReadLine());
+                                playerglobals[2].ExtraCardCounters[i] = int.Parse(streamreader.ReadLine());
                             }
-                            for (int num16 = 0; num16 < 100; num16++)
+                            for (int i = 0; i < 100; i++)
                             {
-                                playerglobals[2].StuffWeForgot[num16] = int.Parse(streamreader.ReadLine());
+                                playerglobals[2].StuffWeForgot[i] = int.Parse(streamreader.ReadLine());
                             }
                             if (streamreader.EndOfStream)
                             {
-                                for (int num17 = 0; num17 < 200; num17++)
+                                for (int i = 0; i < 200; i++)
                                 {
-                                    playerglobals[2].LevelBestTimesSP[num17] = 0;
+                                    playerglobals[2].LevelBestTimesSP[i] = 0;
                                 }
                             }
                             else
                             {
-                                for (int num18 = 0; num18 < 200; num18++)
+                                for (int i = 0; i < 200; i++)
                                 {
-                                    playerglobals[2].LevelBestTimesSP[num18] = int.Parse(streamreader.ReadLine());
+                                    playerglobals[2].LevelBestTimesSP[i] = int.Parse(streamreader.ReadLine());
                                 }
                             }
                             if (streamreader.EndOfStream)
                             {
-                                for (int num19 = 0; num19 < 200; num19++)
+                                for (int i = 0; i < 200; i++)
                                 {
-                                    playerglobals[2].LevelBestTimesMP[num19] = 0;
+                                    playerglobals[2].LevelBestTimesMP[i] = 0;
                                 }
                             }
                             else
                             {
-                                for (int num20 = 0; num20 < 200; num20++)
+                                for (int i = 0; i < 200; i++)
                                 {
-                                    playerglobals[2].LevelBestTimesMP[num20] = int.Parse(streamreader.ReadLine());
+                                    playerglobals[2].LevelBestTimesMP[i] = int.Parse(streamreader.ReadLine());
                                 }
                             }
                         }
@@ -596,74 +596,74 @@ namespace TaskForce
                             {
                                 playerglobals[3].EnemyKillMethod[l] = int.Parse(streamreader.ReadLine());
                             }
-                            for (int num7 = 0; num7 < 50; num7++)
+                            for (int i = 0; i < 50; i++)
                             {
-                                playerglobals[3].PerkPoints[num7] = int.Parse(streamreader.ReadLine());
+                                playerglobals[3].PerkPoints[i] = int.Parse(streamreader.ReadLine());
                             }
-                            for (int num8 = 0; num8 < 50; num8++)
+                            for (int i = 0; i < 50; i++)
                             {
-                                for (int num9 = 0; num9 < 60; num9++)
+                                for (int j = 0; j < 60; j++)
                                 {
-                                    playerglobals[3].PerksUnlocked[num8, num9] = int.Parse(streamreader.ReadLine());
+                                    playerglobals[3].PerksUnlocked[i, j] = int.Parse(streamreader.ReadLine());
                                 }
                             }
-                            for (int num10 = 0; num10 < 50; num10++)
+                            for (int i = 0; i < 50; i++)
                             {
-                                for (int num11 = 0; num11 < 60; num11++)
+                                for (int j = 0; j < 60; j++)
                                 {
-                                    playerglobals[3].PerksHidden[num10, num11] = int.Parse(streamreader.ReadLine());
+                                    playerglobals[3].PerksHidden[i, j] = int.Parse(streamreader.ReadLine());
                                 }
                             }
-                            for (int num12 = 0; num12 < 200; num12++)
+                            for (int i = 0; i < 200; i++)
                             {
-                                playerglobals[3].MissFistPunchersFreed[num12] = int.Parse(streamreader.ReadLine());
+                                playerglobals[3].MissFistPunchersFreed[i] = int.Parse(streamreader.ReadLine());
                             }
                             playerglobals[3].GunsConfiscated = int.Parse(streamreader.ReadLine());
                             playerglobals[3].EnemiesConverted = int.Parse(streamreader.ReadLine());
-                            for (int num13 = 0; num13 < 20; num13++)
+                            for (int i = 0; i < 20; i++)
                             {
-                                playerglobals[3].PlayerDeathsByCharacter[num13] = int.Parse(streamreader.ReadLine());
+                                playerglobals[3].PlayerDeathsByCharacter[i] = int.Parse(streamreader.ReadLine());
                             }
                             playerglobals[3].PlayerContinues = int.Parse(streamreader.ReadLine());
                             playerglobals[3].TotalSecondsPlayed = int.Parse(streamreader.ReadLine());
-                            for (int num14 = 0; num14 < 20; num14++)
+                            for (int i = 0; i < 20; i++)
                             {
-                                playerglobals[3].BestComboByCharacter[num14] = int.Parse(streamreader.ReadLine());
+                                playerglobals[3].BestComboByCharacter[i] = int.Parse(streamreader.ReadLine());
                             }
-                            for (int num15 = 0; num15 < 20; num15++)
+                            for (int i = 0; i < 20; i++)
                             {
-                                playerglobals[3].ExtraCardCounters[num15] = int.Parse(streamreader.ReadLine());
+                                playerglobals[3].ExtraCardCounters[i] = int.Parse(streamreader.ReadLine());
                             }
-                            for (int num16 = 0; num16 < 100; num16++)
+                            for (int i = 0; i < 100; i++)
                             {
-                                playerglobals[3].StuffWeForgot[num16] = int.Parse(streamreader.ReadLine());
+                                playerglobals[3].StuffWeForgot[i] = int.Parse(streamreader.ReadLine());
                             }
                             if (streamreader.EndOfStream)
                             {
-                                for (int num17 = 0; num17 < 200; num17++)
+                                for (int i = 0; i < 200; i++)
                                 {
-                                    playerglobals[3].LevelBestTimesSP[num17] = 0;
+                                    playerglobals[3].LevelBestTimesSP[i] = 0;
                                 }
                             }
                             else
                             {
-                                for (int num18 = 0; num18 < 200; num18++)
+                                for (int i = 0; i < 200; i++)
                                 {
-                                    playerglobals[3].LevelBestTimesSP[num18] = int.Parse(streamreader.ReadLine());
+                                    playerglobals[3].LevelBestTimesSP[i] = int.Parse(streamreader.ReadLine());
                                 }
                             }
                             if (streamreader.EndOfStream)
                             {
-                                for (int num19 = 0; num19 < 200; num19++)
+                                for (int i = 0; i < 200; i++)
                                 {
-                                    playerglobals[3].LevelBestTimesMP[num19] = 0;
+                                    playerglobals[3].LevelBestTimesMP[i] = 0;
                                 }
                             }
                             else
                             {
-                                for (int num20 = 0; num20 < 200; num20++)
+                                for (int i = 0; i < 200; i++)
                                 {
-                                    playerglobals[3].LevelBestTimesMP[num20] = int.Parse(streamreader.ReadLine());
+                                    playerglobals[3].LevelBestTimesMP[i] = int.Parse(streamreader.ReadLine());
                                 }
                             }
                         }

@@ -145,10 +145,10 @@ namespace TaskForce {
 			// Values above 5 are reduced by 5 until they are no more than 5. For example, 17
 			// becomes 12, then 7, then 2. A value of 0 or below is left as it is and matches no
 			// case, so the fighter keeps its default stats.
-			int num = fightscene.GetRandom();
-			for (; num > 5; num -= 5) {
+			int profile = fightscene.GetRandom();
+			for (; profile > 5; profile -= 5) {
 			}
-			switch (num) {
+			switch (profile) {
 				case 1:
 					JumpKickDefense = 10;
 					break;
@@ -160,10 +160,10 @@ namespace TaskForce {
 				case 3: {
 						// A fresh roll picks the held object: below 33 gives the first object, 33
 						// to 65 the second, and anything else the third.
-						int num2 = fightscene.GetRandom();
-						if (num2 < 33) {
+						int objectroll = fightscene.GetRandom();
+						if (objectroll < 33) {
 							fightscene.AddObject(position, 9, null, this);
-						} else if (num2 < 66) {
+						} else if (objectroll < 66) {
 							fightscene.AddObject(position, 10, null, this);
 						} else {
 							fightscene.AddObject(position, 11, null, this);
@@ -196,10 +196,10 @@ namespace TaskForce {
 			altbodyblack = true;
 			// Values above 9 are reduced by 10, so 47 becomes 7. Any non-negative roll ends in 0
 			// to 9, which is the range of fleshColors this index can reach.
-			int num3 = fightscene.GetRandom();
-			for (; num3 > 9; num3 -= 10) {
+			int skinindex = fightscene.GetRandom();
+			for (; skinindex > 9; skinindex -= 10) {
 			}
-			Color skin = fleshColors[num3];
+			Color skin = fleshColors[skinindex];
 			// Body tint uses the same colour as the skin, so the torso matches the rolled skin
 			// tone.
 			Color color = skin;
@@ -219,10 +219,10 @@ namespace TaskForce {
 		/// added, and two of the five profiles get JumpKickDefense 60.
 		/// </summary>
 		public void InitiateBeachGoerNoWeapon() {
-			int num = fightscene.GetRandom();
-			for (; num > 5; num -= 5) {
+			int profile = fightscene.GetRandom();
+			for (; profile > 5; profile -= 5) {
 			}
-			switch (num) {
+			switch (profile) {
 				case 1:
 					JumpKickDefense = 10;
 					break;
@@ -244,10 +244,10 @@ namespace TaskForce {
 
 			altbodyblack = true;
 			// Folded into 0 to 9 the same way as the skin roll above, so it indexes fleshColors.
-			int num2 = fightscene.GetRandom();
-			for (; num2 > 9; num2 -= 10) {
+			int skinindex = fightscene.GetRandom();
+			for (; skinindex > 9; skinindex -= 10) {
 			}
-			Color skin = fleshColors[num2];
+			Color skin = fleshColors[skinindex];
 			Color color = skin;
 			Vector2 randomBody = Global.AnimationManager.GetRandomBody(Type);
 			Vector2 randomFlesh = Global.AnimationManager.GetRandomFlesh(Type);
@@ -311,13 +311,13 @@ namespace TaskForce {
 		/// colour.
 		/// </summary>
 		public void InitiateNurse() {
-			int num = fightscene.GetRandom();
+			int colorroll = fightscene.GetRandom();
 			Color color = Color.DeepPink;
-			if (num < 25) {
+			if (colorroll < 25) {
 				color = Color.DarkMagenta;
-			} else if (num < 50) {
+			} else if (colorroll < 50) {
 				color = Color.LightBlue;
-			} else if (num < 75) {
+			} else if (colorroll < 75) {
 				color = Color.SkyBlue;
 			}
 
@@ -373,21 +373,21 @@ namespace TaskForce {
 		/// 75 or more gives DeepPink with White legs.
 		/// </summary>
 		public void InitiateTeenGirl() {
-			int num = fightscene.GetRandom();
+			int colorroll = fightscene.GetRandom();
 			Color color = Color.DeepPink;
-			if (num < 25) {
+			if (colorroll < 25) {
 				color = Color.DarkMagenta;
-			} else if (num < 50) {
+			} else if (colorroll < 50) {
 				color = Color.LightBlue;
-			} else if (num < 75) {
+			} else if (colorroll < 75) {
 				color = Color.SkyBlue;
 			}
 			Color legcolor = Color.White;
-			if (num < 25) {
+			if (colorroll < 25) {
 				legcolor = Color.Blue;
-			} else if (num < 50) {
+			} else if (colorroll < 50) {
 				legcolor = Color.LightBlue;
-			} else if (num < 75) {
+			} else if (colorroll < 75) {
 				legcolor = Color.SkyBlue;
 			}
 			Vector2 randomBody = Global.AnimationManager.GetRandomBody(Type);
@@ -537,10 +537,10 @@ namespace TaskForce {
 		public void InitiateStrongLuchador() {
 			// Values above 18 are reduced by 18, so 40 becomes 22, then 4. A roll of 36 stops at
 			// 18, so luchadorlegcolors must have an entry at index 18.
-			int num = fightscene.GetRandom();
-			for (; num > 18; num -= 18) {
+			int legcolorindex = fightscene.GetRandom();
+			for (; legcolorindex > 18; legcolorindex -= 18) {
 			}
-			Color color = luchadorlegcolors[num];
+			Color color = luchadorlegcolors[legcolorindex];
 			Vector2 randomBody = Global.AnimationManager.GetRandomBody(Type);
 			Vector2 randomFlesh = Global.AnimationManager.GetRandomFlesh(Type);
 			fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)randomFlesh.X, (int)randomFlesh.Y, Color.Tan, (int)randomBody.X, (int)randomBody.Y, Color.Tan, 0, Global.AnimationManager.GetRandomLegs(Type), color, shadow, this);
@@ -561,10 +561,10 @@ namespace TaskForce {
 			suicidebombing = 100;
 			// Below 45 the bomber explodes close, 45 to 89 it explodes far, and 90 or more sets
 			// both.
-			int num = fightscene.GetRandom();
-			if (num < 45) {
+			int distanceroll = fightscene.GetRandom();
+			if (distanceroll < 45) {
 				explodesclose = true;
-			} else if (num < 90) {
+			} else if (distanceroll < 90) {
 				explodesfar = true;
 			} else {
 				explodesclose = true;
@@ -596,35 +596,35 @@ namespace TaskForce {
 		public void InitiateBiker() {
 			// Folded into at most 30 the same way, so 65 becomes 35, then 5. bikerheadPaths must
 			// reach index 30.
-			int num = fightscene.GetRandom();
-			for (; num > 30; num -= 30) {
+			int headindex = fightscene.GetRandom();
+			for (; headindex > 30; headindex -= 30) {
 			}
-			_ = bikerheadPaths[num];
+			_ = bikerheadPaths[headindex];
 			Color color = Color.Black;
 			Color color2 = Color.SkyBlue;
 			// Only one of the two tints changes per roll. Below 50 the body tint changes while the
 			// legs stay SkyBlue. From 50 up the legs turn DarkBlue or DarkGray while the body
 			// stays Black.
-			int num2 = fightscene.GetRandom();
-			if (num2 < 25) {
+			int colorroll = fightscene.GetRandom();
+			if (colorroll < 25) {
 				color = Color.DarkRed;
-			} else if (num2 < 50) {
+			} else if (colorroll < 50) {
 				color = Color.Black;
-			} else if (num2 < 75) {
+			} else if (colorroll < 75) {
 				color2 = Color.DarkBlue;
 			} else {
 				color2 = Color.DarkGray;
 			}
-			num2 = fightscene.GetRandom();
+			colorroll = fightscene.GetRandom();
 			Color color3 = Color.White;
 			// This roll decides the skin: 25 to 49 gives Tan, 50 to 74 SaddleBrown, and any other
 			// value White.
-			num2 = fightscene.GetRandom();
-			if (num2 < 25) {
+			colorroll = fightscene.GetRandom();
+			if (colorroll < 25) {
 				color3 = Color.White;
-			} else if (num2 < 50) {
+			} else if (colorroll < 50) {
 				color3 = Color.Tan;
-			} else if (num2 < 75) {
+			} else if (colorroll < 75) {
 				color3 = Color.SaddleBrown;
 			} else {
 				color3 = Color.White;

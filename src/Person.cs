@@ -1085,9 +1085,9 @@ namespace TaskForce
 			{
 				// localBounds is given relative to the sprite's top-left corner. The corner is
 				// rounded first and the offset added after.
-				int num = (int)Math.Round((double)(Position.X - sprite.Origin.X)) + localBounds.X;
-				int num2 = (int)Math.Round((double)(Position.Y - sprite.Origin.Y)) + localBounds.Y;
-				return new Rectangle(num, num2, localBounds.Width, localBounds.Height);
+				int left = (int)Math.Round((double)(Position.X - sprite.Origin.X)) + localBounds.X;
+				int top = (int)Math.Round((double)(Position.Y - sprite.Origin.Y)) + localBounds.Y;
+				return new Rectangle(left, top, localBounds.Width, localBounds.Height);
 			}
 		}
 
@@ -1099,26 +1099,26 @@ namespace TaskForce
 		{
 			get
 			{
-				int num = (int)Math.Round((double)(Position.X - 5f));
-				float num2 = sprite.Origin.Y + (float)lifebaryextraoffset;
+				int left = (int)Math.Round((double)(Position.X - 5f));
+				float barheight = sprite.Origin.Y + (float)lifebaryextraoffset;
 				// A fallen or stomped body is lower on screen, so the bar drops to a third of the
 				// usual height above the feet. Origin.Y 40 with no extra offset goes from 40 to
 				// about 13.3. The run animation is left out so that a downed person who plays it
 				// keeps the full height.
 				if ((IsDown && sprite.Playing != runanimation) || sprite.Playing == stompedAnimation)
 				{
-					num2 /= 3f;
+					barheight /= 3f;
 				}
 				// This can stack with the cut above. Down and thrown together gives 40 / 3 * 0.5,
 				// about 6.7.
 				if (isHoisted || IsThrown)
 				{
-					num2 *= 0.5f;
+					barheight *= 0.5f;
 				}
 				// PositionZ is added to Y, so a negative Z (in the air) lifts the bar with the
 				// body.
-				int num3 = (int)Math.Round((double)(Position.Y - num2 + (float)lifebary + PositionZ));
-				return new Rectangle(num, num3, 10, 2);
+				int top = (int)Math.Round((double)(Position.Y - barheight + (float)lifebary + PositionZ));
+				return new Rectangle(left, top, 10, 2);
 			}
 		}
 
@@ -1131,19 +1131,19 @@ namespace TaskForce
 				// the 10-pixel frame of MaxLifeBarRectangle. A maxhealth of zero throws
 				// DivideByZeroException here. Negative health gives a negative width. Health above
 				// about 21 million overflows the multiplication by 100.
-				int num = (int)Math.Round((double)(Position.X - 5f));
-				float num2 = sprite.Origin.Y + (float)lifebaryextraoffset;
+				int left = (int)Math.Round((double)(Position.X - 5f));
+				float barheight = sprite.Origin.Y + (float)lifebaryextraoffset;
 				if ((IsDown && sprite.Playing != runanimation) || sprite.Playing == stompedAnimation)
 				{
-					num2 /= 3f;
+					barheight /= 3f;
 				}
 				if (isHoisted || IsThrown)
 				{
-					num2 *= 0.5f;
+					barheight *= 0.5f;
 				}
-				int num3 = (int)Math.Round((double)(Position.Y - num2 + (float)lifebary + PositionZ));
-				int num4 = health * 100 / maxhealth / 10;
-				return new Rectangle(num, num3, num4, 2);
+				int top = (int)Math.Round((double)(Position.Y - barheight + (float)lifebary + PositionZ));
+				int width = health * 100 / maxhealth / 10;
+				return new Rectangle(left, top, width, 2);
 			}
 		}
 
@@ -1162,12 +1162,12 @@ namespace TaskForce
 		{
 			get
 			{
-				int num = (int)Math.Round((double)(Position.X - sprite.Origin.X)) + localBounds.X;
+				int left = (int)Math.Round((double)(Position.X - sprite.Origin.X)) + localBounds.X;
 				// Only the bottom quarter of the body, ending at the feet, is used for ground
 				// collision. Height / 4 is integer division, so a 50-high body gives 12 pixels,
 				// from Y - 12 to Y.
-				int num2 = (int)Math.Round((double)(Position.Y - (float)(localBounds.Height / 4)));
-				return new Rectangle(num, num2, localBounds.Width, localBounds.Height / 4);
+				int top = (int)Math.Round((double)(Position.Y - (float)(localBounds.Height / 4)));
+				return new Rectangle(left, top, localBounds.Width, localBounds.Height / 4);
 			}
 		}
 
@@ -1175,11 +1175,11 @@ namespace TaskForce
 		{
 			get
 			{
-				int num = (int)Math.Round((double)(Position.X - sprite.Origin.X)) + localBounds.X;
+				int left = (int)Math.Round((double)(Position.X - sprite.Origin.X)) + localBounds.X;
 				// Same foot strip as CollisionRectangle, moved by PositionZ so it follows a body
 				// in the air.
-				int num2 = (int)Math.Round((double)(Position.Y - (float)(localBounds.Height / 4) + PositionZ));
-				return new Rectangle(num, num2, localBounds.Width, localBounds.Height / 4);
+				int top = (int)Math.Round((double)(Position.Y - (float)(localBounds.Height / 4) + PositionZ));
+				return new Rectangle(left, top, localBounds.Width, localBounds.Height / 4);
 			}
 		}
 
@@ -1187,11 +1187,11 @@ namespace TaskForce
 		{
 			get
 			{
-				int num = (int)Math.Round((double)(Position.X - sprite.Origin.X)) + localBounds.X;
+				int left = (int)Math.Round((double)(Position.X - sprite.Origin.X)) + localBounds.X;
 				// Uses the Y where the throw started, not the current Y, so boundary checks while
 				// flying stay on the original lane.
-				int num2 = (int)Math.Round((double)(thrownystart - (float)(localBounds.Height / 4)));
-				return new Rectangle(num, num2, localBounds.Width, localBounds.Height / 4);
+				int top = (int)Math.Round((double)(thrownystart - (float)(localBounds.Height / 4)));
+				return new Rectangle(left, top, localBounds.Width, localBounds.Height / 4);
 			}
 		}
 

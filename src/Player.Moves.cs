@@ -160,47 +160,47 @@ namespace TaskForce
 		{
 			ReleasePerson();
 			int random = fightscene.GetRandom();
-			int num = 90;
-			bool flag = true;
-			int num2 = 1;
+			int threshold = 90;
+			bool belowlimit = true;
+			int allowedconversions = 1;
 			// Allowed conversions grow by one per 5 points of uniqueattributevalue, e.g. 12 gives
 			// 1 + 2 = 3, then are capped at the scene's MaxConversions.
-			num2 = 1 + uniqueattributevalue / 5;
-			if (num2 > fightscene.MaxConversions)
+			allowedconversions = 1 + uniqueattributevalue / 5;
+			if (allowedconversions > fightscene.MaxConversions)
 			{
-				num2 = fightscene.MaxConversions;
+				allowedconversions = fightscene.MaxConversions;
 			}
-			int num3 = 0;
+			int livingallies = 0;
 			// Only living allies count toward the limit, so a converted person who has died frees
 			// a slot.
 			foreach (Person person in controlledpeople)
 			{
 				if (person.IsAlive)
 				{
-					num3++;
+					livingallies++;
 				}
 			}
-			// While below the limit a conversion is certain (flag stays true); at or above it, the
-			// random roll against num decides.
-			if (num3 >= num2)
+			// While below the limit a conversion is certain (belowlimit stays true); at or above it, the
+			// random roll against threshold decides.
+			if (livingallies >= allowedconversions)
 			{
-				flag = false;
+				belowlimit = false;
 			}
 			if (type == TaskForceMember.hella)
 			{
 				// 20 * v / 20.0 is just v rounded, so the hella threshold drops one point per
 				// attribute point, e.g. v = 10 gives 80, and any roll above 80 converts.
-				num = 90 - (int)(20 * uniqueattributevalue / 20.0 + 0.5);
+				threshold = 90 - (int)(20 * uniqueattributevalue / 20.0 + 0.5);
 			}
-			// Once the scene-wide cap is reached num becomes 999, so the roll cannot succeed, and
-			// flag is already false because num2 never exceeds the cap.
-			if (num3 >= fightscene.MaxConversions)
+			// Once the scene-wide cap is reached threshold becomes 999, so the roll cannot succeed, and
+			// belowlimit is already false because allowedconversions never exceeds the cap.
+			if (livingallies >= fightscene.MaxConversions)
 			{
-				num = 999;
+				threshold = 999;
 			}
 			// Bosses never switch sides, and the scene can switch conversion off as a whole,
 			// whatever the roll.
-			if ((random > num || flag) && !holdingthisperson.IsBoss && fightscene.CanConvert)
+			if ((random > threshold || belowlimit) && !holdingthisperson.IsBoss && fightscene.CanConvert)
 			{
 				holdingthisperson.SwitchSides();
 				AddExperience((int)(25f * fightscene.ExperienceMultiplier));
@@ -209,16 +209,16 @@ namespace TaskForce
 				// The convert is kept from falling back behind the player: its MaximumX is at
 				// least 50 pixels right of the player, or its own X if that is further right.
 				holdingthisperson.MaximumX = Math.Max(position.X + 50f, holdingthisperson.Position.X);
-				bool flag2 = false;
-				flag2 = Global.playerglobals[(int)logicalgamerindex].ConvertEnemy();
-				if (flag2)
+				bool cardunlocked = false;
+				cardunlocked = Global.playerglobals[(int)logicalgamerindex].ConvertEnemy();
+				if (cardunlocked)
 				{
-					int num4 = 0;
+					int livingplayers = 0;
 					foreach (Player player in fightscene.Players)
 					{
 						if (player.IsAlive)
 						{
-							num4++;
+							livingplayers++;
 						}
 					}
 					Vector2 positionOnScreen = new Vector2(Global.ForcedTitleSafeAreaX + fightscene.TitleSafeArea.Width / 2, Global.ForcedTitleSafeAreaY + 525);
@@ -237,7 +237,7 @@ namespace TaskForce
 					}
 					// With one living player the "Pn " prefix is dropped, so only "NEW CARD!" is
 					// shown.
-					if (num4 == 1)
+					if (livingplayers == 1)
 					{
 						text = "";
 					}
@@ -290,12 +290,12 @@ namespace TaskForce
 		{
 			// Bomb cost falls with specialattributevalue under integer division, e.g. a value of
 			// 20 gives 75 - 3000/100 = 45; at 50 or above the cost is zero or negative.
-			int num = 75 - 75 * specialattributevalue * 2 / 100;
+			int cost = 75 - 75 * specialattributevalue * 2 / 100;
 			// Special is spent only when it covers the full cost; otherwise nothing is planted and
 			// the shortage is signalled.
-			if (skill >= num)
+			if (skill >= cost)
 			{
-				skill -= num;
+				skill -= cost;
 				reuseObjectBombFromPool(position + new Vector2(0f, 1f));
 				PlayBombTimerSound();
 				return;
@@ -586,12 +586,12 @@ namespace TaskForce
 
 		private void AttemptGrab(Person p)
 		{
-			int num = 10;
+			int power = 10;
 			if (p.StartsBehindDoor && p.CurrentState == PersonState.waitforrange)
 			{
 				return;
 			}
-			int num2;
+			int heldx;
 			int random = fightscene.GetRandom();
 			// Each grab in an unbroken chain raises the block chance by 12 points, e.g. grabchain
 			// 3 blocks rolls below 36, and rolls below 24 turn into a counter kick; confused
@@ -615,11 +615,11 @@ namespace TaskForce
 				grabchaintimer = maxgrabchaintimer;
 				if (flip == SpriteEffects.None)
 				{
-					num2 = -1;
+					heldx = -1;
 				}
 				else
 				{
-					num2 = 1;
+					heldx = 1;
 				}
 				// Too little strength always fails the grab: more than 10 short means a certain
 				// counter kick, otherwise a coin flip between counter kick and defend.
@@ -648,7 +648,7 @@ namespace TaskForce
 						p.Hit(this, null, null, 5, 0.03f, 1, true, 1);
 						return;
 					}
-					p.GrabbedByPlayer(this, num, num2, -5);
+					p.GrabbedByPlayer(this, power, heldx, -5);
 					holdingthisperson = p;
 					isHoldingPerson = true;
 					holdingPersonComboChain = 0;
@@ -666,38 +666,38 @@ namespace TaskForce
 
 		public virtual void ReleaseHeart(int direction)
 		{
-			float num = 1f;
-			int num2 = 1;
-			int num3 = 5;
-			int num4 = 50;
+			float speedscale = 1f;
+			int cost = 1;
+			int passes = 5;
+			int spreaddivisor = 50;
 			if (Global.playerglobals[(int)logicalgamerindex].PerksUnlocked[(int)type, 21] == 1 || Global.DebugMode)
 			{
-				num3 = 5;
-				num2 = 3;
-				num4 = 20;
+				passes = 5;
+				cost = 3;
+				spreaddivisor = 20;
 			}
 			else if (Global.playerglobals[(int)logicalgamerindex].PerksUnlocked[(int)type, 20] == 1 || Global.DebugMode)
 			{
-				num3 = 5;
-				num2 = 3;
+				passes = 5;
+				cost = 3;
 			}
-			// Each pass costs num2 special and fires four projectiles: left and right, each at a
+			// Each pass costs its cost in special and fires four projectiles: left and right, each at a
 			// random vertical speed and its mirror; the loop stops as soon as special runs short.
-			for (int i = 0; i < num3; i++)
+			for (int i = 0; i < passes; i++)
 			{
-				if (skill < num2)
+				if (skill < cost)
 				{
 					return;
 				}
-				skill -= num2;
-				// The vertical speed is the roll divided by num4, so the second perk (divisor 20)
+				skill -= cost;
+				// The vertical speed is the roll divided by spreaddivisor, so the second perk (divisor 20)
 				// gives a wider spread than the default 50.
-				int num5 = fightscene.GetRandom() / num4;
-				reuseProjectileFromPool(position - new Vector2(0f, 17f), new Vector2(-5f * (float)direction * num, num5));
-				reuseProjectileFromPool(position - new Vector2(0f, 17f), new Vector2(5f * (float)direction * num, num5));
-				num5 *= -1;
-				reuseProjectileFromPool(position - new Vector2(0f, 17f), new Vector2(-5f * (float)direction * num, num5));
-				reuseProjectileFromPool(position - new Vector2(0f, 17f), new Vector2(5f * (float)direction * num, num5));
+				int yspeed = fightscene.GetRandom() / spreaddivisor;
+				reuseProjectileFromPool(position - new Vector2(0f, 17f), new Vector2(-5f * (float)direction * speedscale, yspeed));
+				reuseProjectileFromPool(position - new Vector2(0f, 17f), new Vector2(5f * (float)direction * speedscale, yspeed));
+				yspeed *= -1;
+				reuseProjectileFromPool(position - new Vector2(0f, 17f), new Vector2(-5f * (float)direction * speedscale, yspeed));
+				reuseProjectileFromPool(position - new Vector2(0f, 17f), new Vector2(5f * (float)direction * speedscale, yspeed));
 			}
 		}
 
@@ -705,131 +705,131 @@ namespace TaskForce
 		{
 			// Cost per pass falls with specialattributevalue, e.g. 25 gives 6 - 300/100 = 3; the
 			// hella perks force it to 1.
-			int num = 6 - 6 * specialattributevalue * 2 / 100;
-			int num2 = 2;
+			int cost = 6 - 6 * specialattributevalue * 2 / 100;
+			int passes = 2;
 			if (type == TaskForceMember.beekeeper)
 			{
-				num2 = 5;
+				passes = 5;
 			}
 			else if (type == TaskForceMember.hella)
 			{
 				if (Global.playerglobals[(int)logicalgamerindex].PerksUnlocked[(int)type, 21] == 1 || Global.DebugMode)
 				{
-					num2 = 5;
-					num = 1;
+					passes = 5;
+					cost = 1;
 				}
 				else if (Global.playerglobals[(int)logicalgamerindex].PerksUnlocked[(int)type, 20] == 1 || Global.DebugMode)
 				{
-					num2 = 1;
-					num = 1;
+					passes = 1;
+					cost = 1;
 				}
 			}
-			for (int i = 0; i < num2; i++)
+			for (int i = 0; i < passes; i++)
 			{
-				if (skill < num)
+				if (skill < cost)
 				{
 					return;
 				}
-				skill -= num;
-				int num3 = fightscene.GetRandom() / 20;
+				skill -= cost;
+				int yspeed = fightscene.GetRandom() / 20;
 				if (FacingLeft)
 				{
-					reuseProjectileFromPool(position - new Vector2(0f, 17f), new Vector2(-15f * (float)direction, num3));
+					reuseProjectileFromPool(position - new Vector2(0f, 17f), new Vector2(-15f * (float)direction, yspeed));
 				}
 				else
 				{
-					reuseProjectileFromPool(position - new Vector2(0f, 17f), new Vector2(15f * (float)direction, num3));
+					reuseProjectileFromPool(position - new Vector2(0f, 17f), new Vector2(15f * (float)direction, yspeed));
 				}
-				num3 *= -1;
+				yspeed *= -1;
 				if (FacingLeft)
 				{
-					reuseProjectileFromPool(position - new Vector2(0f, 17f), new Vector2(-15f * (float)direction, num3));
+					reuseProjectileFromPool(position - new Vector2(0f, 17f), new Vector2(-15f * (float)direction, yspeed));
 				}
 				else
 				{
-					reuseProjectileFromPool(position - new Vector2(0f, 17f), new Vector2(15f * (float)direction, num3));
+					reuseProjectileFromPool(position - new Vector2(0f, 17f), new Vector2(15f * (float)direction, yspeed));
 				}
 			}
 		}
 
 		public virtual void ReleaseKodoshinProjectileOld(int direction)
 		{
-			int num = 1;
-			int num2 = 5;
-			int num3 = 50;
-			num2 = 5;
-			num = 3;
-			num3 = 20;
-			for (int i = 0; i < num2; i++)
+			int cost = 1;
+			int passes = 5;
+			int spreaddivisor = 50;
+			passes = 5;
+			cost = 3;
+			spreaddivisor = 20;
+			for (int i = 0; i < passes; i++)
 			{
-				if (skill < num)
+				if (skill < cost)
 				{
 					return;
 				}
-				skill -= num;
-				int num4 = fightscene.GetRandom() / num3;
-				reuseProjectileFromPool(position - new Vector2(0f, 17f), new Vector2(-5f * (float)direction, num4));
-				reuseProjectileFromPool(position - new Vector2(0f, 17f), new Vector2(5f * (float)direction, num4));
-				num4 *= -1;
-				reuseProjectileFromPool(position - new Vector2(0f, 17f), new Vector2(-5f * (float)direction, num4));
-				reuseProjectileFromPool(position - new Vector2(0f, 17f), new Vector2(5f * (float)direction, num4));
+				skill -= cost;
+				int yspeed = fightscene.GetRandom() / spreaddivisor;
+				reuseProjectileFromPool(position - new Vector2(0f, 17f), new Vector2(-5f * (float)direction, yspeed));
+				reuseProjectileFromPool(position - new Vector2(0f, 17f), new Vector2(5f * (float)direction, yspeed));
+				yspeed *= -1;
+				reuseProjectileFromPool(position - new Vector2(0f, 17f), new Vector2(-5f * (float)direction, yspeed));
+				reuseProjectileFromPool(position - new Vector2(0f, 17f), new Vector2(5f * (float)direction, yspeed));
 			}
 		}
 
 		public virtual void ReleaseBee(int direction)
 		{
-			int num = 0;
+			int yoffset = 0;
 			// Same cost curve as the other projectiles: 6 minus 12 percent of
 			// specialattributevalue, integer arithmetic.
-			int num2 = 6 - 6 * specialattributevalue * 2 / 100;
-			int num3 = 5;
+			int cost = 6 - 6 * specialattributevalue * 2 / 100;
+			int passes = 5;
 			if (type == TaskForceMember.beekeeper)
 			{
-				num3 = 5;
+				passes = 5;
 			}
 			// robotunicorn releases 8 pairs per call; other types default to 5 unless a hella perk
 			// changes it.
 			if (type == TaskForceMember.robotunicorn)
 			{
-				num3 = 8;
+				passes = 8;
 			}
 			else if (type == TaskForceMember.hella)
 			{
 				if (Global.playerglobals[(int)logicalgamerindex].PerksUnlocked[(int)type, 21] == 1 || Global.DebugMode)
 				{
-					num3 = 5;
-					num2 = 1;
+					passes = 5;
+					cost = 1;
 				}
 				else if (Global.playerglobals[(int)logicalgamerindex].PerksUnlocked[(int)type, 20] == 1 || Global.DebugMode)
 				{
-					num3 = 1;
-					num2 = 1;
+					passes = 1;
+					cost = 1;
 				}
 			}
-			for (int i = 0; i < num3; i++)
+			for (int i = 0; i < passes; i++)
 			{
-				if (skill < num2)
+				if (skill < cost)
 				{
 					return;
 				}
-				skill -= num2;
-				int num4 = fightscene.GetRandom() / 20;
+				skill -= cost;
+				int yspeed = fightscene.GetRandom() / 20;
 				if (FacingLeft)
 				{
-					reuseProjectileFromPool(position - new Vector2(0f, 17f + (float)num), new Vector2(-5f * (float)direction, num4));
+					reuseProjectileFromPool(position - new Vector2(0f, 17f + (float)yoffset), new Vector2(-5f * (float)direction, yspeed));
 				}
 				else
 				{
-					reuseProjectileFromPool(position - new Vector2(0f, 17f + (float)num), new Vector2(5f * (float)direction, num4));
+					reuseProjectileFromPool(position - new Vector2(0f, 17f + (float)yoffset), new Vector2(5f * (float)direction, yspeed));
 				}
-				num4 *= -1;
+				yspeed *= -1;
 				if (FacingLeft)
 				{
-					reuseProjectileFromPool(position - new Vector2(0f, 17f + (float)num), new Vector2(-5f * (float)direction, num4));
+					reuseProjectileFromPool(position - new Vector2(0f, 17f + (float)yoffset), new Vector2(-5f * (float)direction, yspeed));
 				}
 				else
 				{
-					reuseProjectileFromPool(position - new Vector2(0f, 17f + (float)num), new Vector2(5f * (float)direction, num4));
+					reuseProjectileFromPool(position - new Vector2(0f, 17f + (float)yoffset), new Vector2(5f * (float)direction, yspeed));
 				}
 			}
 		}
@@ -838,29 +838,29 @@ namespace TaskForce
 		{
 			// A single pair of butterflies costs 3 minus 6 percent of specialattributevalue, e.g.
 			// 50 makes it free.
-			int num = 3 - 3 * specialattributevalue * 2 / 100;
-			if (skill >= num)
+			int cost = 3 - 3 * specialattributevalue * 2 / 100;
+			if (skill >= cost)
 			{
-				skill -= num;
+				skill -= cost;
 				Random random = new Random();
 				// The vertical speed is in -4..5, and the second butterfly gets the negated value,
 				// so the pair spreads symmetrically.
-				int num2 = 5 - random.Next(10);
+				int yspeed = 5 - random.Next(10);
 				if (FacingLeft)
 				{
-					reuseProjectileFromPool(position - new Vector2(0f, 17f), new Vector2(-5f * (float)direction, num2));
+					reuseProjectileFromPool(position - new Vector2(0f, 17f), new Vector2(-5f * (float)direction, yspeed));
 				}
 				else
 				{
-					reuseProjectileFromPool(position - new Vector2(0f, 17f), new Vector2(5f * (float)direction, num2));
+					reuseProjectileFromPool(position - new Vector2(0f, 17f), new Vector2(5f * (float)direction, yspeed));
 				}
-				num2 *= -1;
+				yspeed *= -1;
 				if (FacingLeft)
 				{
-					reuseProjectileFromPool(position - new Vector2(0f, 17f), new Vector2(-5f * (float)direction, num2));
+					reuseProjectileFromPool(position - new Vector2(0f, 17f), new Vector2(-5f * (float)direction, yspeed));
 					return;
 				}
-				reuseProjectileFromPool(position - new Vector2(0f, 17f), new Vector2(5f * (float)direction, num2));
+				reuseProjectileFromPool(position - new Vector2(0f, 17f), new Vector2(5f * (float)direction, yspeed));
 				return;
 			}
 			NotEnoughSpecial();
