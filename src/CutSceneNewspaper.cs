@@ -325,9 +325,8 @@ namespace TaskForce
             //star spinner background.
             spriteBatch.Draw(Global.ScreenManager.CutSceneSheet, new Rectangle(0, 0, spriteBatch.GraphicsDevice.Viewport.Width, spriteBatch.GraphicsDevice.Viewport.Height), new Rectangle(838, 706, 50, 40), Color.Black, 0, new Vector2(0, 0), SpriteEffects.None, 99f);
 
-            // With BackToFront sorting, a larger layer depth is drawn first, so the page is drawn
-            // after the background at depth 99. Depths above 1 fall outside the 0 to 1 range that
-            // SpriteBatch depth normally uses.
+            // With BackToFront sorting, a larger layer depth is drawn first, so the page at depth 0
+            // is drawn after the background at depth 99.
             spriteBatch.Draw(newspaper, TextureCenter, source, Color.White, rotatenewspaper, SourceCenter, scalenewspaper, SpriteEffects.None, 0f);
          
             spriteBatch.End();
