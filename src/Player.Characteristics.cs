@@ -137,14 +137,14 @@ namespace TaskForce
 		flashkickcolor = 120;
 		flashpunchcolor = 124;
 
-		int currentexperiencelevel = Global.playerglobals [(int)logicalgamerindex].CharacterAttributes [(int)type, 0];
+		int currentexperiencelevel = Global.playerglobals [(int)logicalgamerindex].CharacterAttributes [(int)playertype, 0];
 		experience_nextlevel = experienceNeededForLevel (currentexperiencelevel + 1);
 
 		usedonlylife = false;
 
 		isAlive = true;
-		maxhealth = Global.playerglobals [(int)logicalgamerindex].CharacterMaxHealth [(int)type];
-		maxskill = Global.playerglobals [(int)logicalgamerindex].CharacterMaxSpecial [(int)type];
+		maxhealth = Global.playerglobals [(int)logicalgamerindex].CharacterMaxHealth [(int)playertype];
+		maxskill = Global.playerglobals [(int)logicalgamerindex].CharacterMaxSpecial [(int)playertype];
 		health = maxhealth;
 		skill = maxskill;
 		kodamagelimit = 12;
@@ -160,12 +160,12 @@ namespace TaskForce
 
 		kodamagelimit += defenseattributevalue;
 
-		if (Global.DebugMode || Global.playerglobals [(int)logicalgamerindex].PerksUnlocked [(int)type, (int)PerksUniversal.REVIVEFAST] == 1)
+		if (Global.DebugMode || Global.playerglobals [(int)logicalgamerindex].PerksUnlocked [(int)playertype, (int)PerksUniversal.REVIVEFAST] == 1)
 			RevivePushesNeeded = 3;
 
-		if (Global.DebugMode || Global.playerglobals [(int)logicalgamerindex].PerksUnlocked [(int)type, (int)PerksUniversal.PHOENIXDOUBLE] == 1)
+		if (Global.DebugMode || Global.playerglobals [(int)logicalgamerindex].PerksUnlocked [(int)playertype, (int)PerksUniversal.PHOENIXDOUBLE] == 1)
 			maxphoenix = 2;
-		else if (Global.playerglobals [(int)logicalgamerindex].PerksUnlocked [(int)type, (int)PerksUniversal.PHOENIX] == 1)
+		else if (Global.playerglobals [(int)logicalgamerindex].PerksUnlocked [(int)playertype, (int)PerksUniversal.PHOENIX] == 1)
 			maxphoenix = 1;
 
 
